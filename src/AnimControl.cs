@@ -1,0 +1,6 @@
+using UnityEngine;
+
+/// <summary>
+/// Plain sequential values, not flags; one command at a time.
+/// </summary>
+public enum AnimControl{playAll, pauseAll, stopAll, killAll, none }

@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public class AssassinContractItem_01 : InventoryItem
+{
+	/// <summary>
+	/// Price 1, conversion value 100. Using the scroll shows a bubble and is not taken out of the
+	/// inventory here.
+	/// </summary>
+	public AssassinContractItem_01() : base(1, 100, TextManager.getTextManager().GetText("InvItemName_ContractScroll_01"), "textures/Bang", InventoryItemType.Physical)
+	{
+		this.description = TextManager.getTextManager().GetText("InvItemDescription_ContractScroll_01");
+		this.explanation = TextManager.getTextManager().GetText("InvItemExplanation_ContractScroll_01");
+		this.SetAllSpriteNumbers(19459);
+		this.usable = true;
+	}
+
+	public override void UseItem()
+	{
+		// Cell centre plus the grid's world offset puts the bubble over the player.
+		Vector2 _position = new Vector2((float)GameManager.player.GridPosX + 0.5f + GameManager.gridManager.CurrentGrid.transform.position.x, (float)GameManager.player.GridPosY + 0.5f + GameManager.gridManager.CurrentGrid.transform.position.y);
+		SpeechBubblePanel.CreateNew(TextManager.getTextManager().GetText("InvItemDescription_ContractScrollRead_01"), this.graphic, ImageAlign.left, _position, SpeechBubbleAlign.none, SpeechBubbleType.game_event);
+		base.UseItem();
+	}
+
+	public override void AddedToInventory(PlayerObject _player)
+	{
+		base.AddedToInventory(_player);
+	}
+
+	public override void RemovedFromInventory(PlayerObject _player)
+	{
+		base.RemovedFromInventory(_player);
+	}
+}

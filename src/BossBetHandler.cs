@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class BossBetHandler : GameEventHandler
+{
+    public BossBetHandler() : base( 1 )
+    {
+        this.typeList.Add( typeof ( EnemyDeathEvent ) );
+    }
+
+    public virtual void ProcessGameEvent( EnemyDeathEvent _event )
+    {
+        // Only treasure or equipment drops are changed.
+        if ( _event.enemy.DropItem != null && ( _event.enemy.DropItem.ItemType & ItemBase.EnumItemType.TREASURE_EQUIPMENT ) > 0 )
+        {
+            // Integer division raises the value by half, rounded down. Example: 7 becomes 10.
+            _event.enemy.DropItem.Value = _event.enemy.DropItem.Value + ( _event.enemy.DropItem.Value / 2 );
+        }
+    }
+}

@@ -1,0 +1,10 @@
+/// <summary>
+/// Carries no data; storeEvent is left at the GameEvent value.
+/// </summary>
+public class ConfirmInsuranceEvent : GameEvent
+{
+    public ConfirmInsuranceEvent()
+    {
+
+    }
+}

@@ -1,0 +1,38 @@
+using UnityEngine;
+
+/// <summary>
+/// Unbuilt elf home; it unlocks nothing itself, and upgrading for 200 gold spawns ElfHome_lvl1.
+/// </summary>
+public class ElfHome_lvl0 : BuildingBase
+{
+	public ElfHome_lvl0() : base(KingdomManager.interfaceManager.KingdomPanel)
+	{
+		this.canUpgrade = true;
+		this.upgradeCost = 200;
+		this.name = "ElfHome00";
+		string text = "textures/Buildings/ElfHome_lvl0";
+		this.buildingButton = TextButton.CreateNew(7f, 1f, TextManager.getTextManager().GetText("ElfHome_Name00"));
+		this.parentPanel.AddChild(this.buildingButton);
+		this.buildingButton.transform.localPosition = new Vector3(1f, 15.9f, -1f);
+		this.buildingButton.ToolTip = TextManager.getTextManager().GetText("ElfHome_ToolTip00");
+		this.buildingButton.AddEvent(MouseEventType.mouseClick, typeof(UIShowBuildingPanelEvent), new object[]
+		{
+			this
+		});
+		this.seriesBuildings.Add(typeof(ElfHome_lvl1));
+	}
+
+	protected override void CreateBuildingPanel()
+	{
+		this.buildingPanel = BuildingBasePanel.CreateNew(this);
+	}
+
+	/// <summary>
+	/// The base upgrade runs before the next tier's spawn event is queued.
+	/// </summary>
+	public override void Upgrade()
+	{
+		base.Upgrade();
+		EventManager.AddEvent(new BuildingSpawnEvent(typeof(ElfHome_lvl1)));
+	}
+}

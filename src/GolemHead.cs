@@ -1,0 +1,27 @@
+public class GolemHead : MonsterHeadItem
+{
+	/// <summary>
+	/// Unused here; these overrides only pass the call on to the base class.
+	/// </summary>
+	protected PlayerObject player;
+
+	public GolemHead() : base(350, -1, TextManager.getTextManager().GetText("InvItemName_GolemHead"), "textures/vampire", InventoryItemType.Physical | InventoryItemType.Usable)
+	{
+		this.SetAllSpriteNumbers(15360);
+	}
+
+	public override void AddedToInventory(PlayerObject _player)
+	{
+		base.AddedToInventory(_player);
+	}
+
+	public override void RemovedFromInventory(PlayerObject _player)
+	{
+		base.RemovedFromInventory(_player);
+	}
+
+	public override void UseItem()
+	{
+		base.UseItem();
+	}
+}

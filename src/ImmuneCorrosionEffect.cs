@@ -1,0 +1,16 @@
+using UnityEngine;
+
+/// <summary>
+/// Plain on/off effect with a fixed description.
+/// </summary>
+public class ImmuneCorrosionEffect : AppliedEffect
+{
+
+    public ImmuneCorrosionEffect(EffectManager _effectManager)
+        : base(_effectManager)
+    {
+        Description = TextManager.getTextManager().GetText("EffectDescription_ImmuneCorrosionEffect");
+        ShortDescription = TextManager.getTextManager().GetText("EffectShortDescription_ImmuneCorrosionEffect");
+        spriteNum = 6180;
+    }
+}

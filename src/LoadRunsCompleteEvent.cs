@@ -1,0 +1,10 @@
+/// <summary>
+/// Signals that dungeon runs have loaded; storeEvent is cleared.
+/// </summary>
+public class LoadRunsCompleteEvent : GameEvent
+{
+    public LoadRunsCompleteEvent()
+    {
+        storeEvent = false;
+    }
+}

@@ -1,0 +1,10 @@
+/// <summary>
+/// Signals a monster shop purchase; storeEvent is cleared.
+/// </summary>
+public class MonsterShopBuyEvent : GameEvent
+{
+    public MonsterShopBuyEvent()
+    {
+        storeEvent = false;
+    }
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Signals a player victory; carries no data.
+/// </summary>
+public class PlayerVictoryEvent : GameEvent
+{
+    public PlayerVictoryEvent()
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+/// <summary>
+/// Uses only the base class's level and position.
+/// </summary>
+public class PotionShopSpawnEvent : SpawnPickupEventBase 
+{
+    public PotionShopSpawnEvent(GridLevel _parentLevel, GridPos _gridPos) 
+		: base(_parentLevel, _gridPos) 
+	{
+    }
+}

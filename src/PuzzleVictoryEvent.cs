@@ -1,0 +1,9 @@
+/// <summary>
+/// Signals that a puzzle was won; carries no data.
+/// </summary>
+public class PuzzleVictoryEvent : GameEvent
+{
+    public PuzzleVictoryEvent()
+    {
+    }
+}

@@ -1,0 +1,12 @@
+/// <summary>
+/// Asks for a restart with the named profile.
+/// </summary>
+public class RestartWithProfileEvent : GameEvent
+{
+    public string profileName;
+
+    public RestartWithProfileEvent(string _profileName)
+    {
+        profileName = _profileName;
+    }
+}

@@ -1,0 +1,22 @@
+/// <summary>
+/// Sets whether a quest is selected; status true means active.
+/// </summary>
+public class SetQuestSelectionEvent : GameEvent
+{
+    public QuestBase quest;
+    public bool status;
+
+    public SetQuestSelectionEvent(QuestBase _quest, bool _status)
+    {
+        quest = _quest;
+        status = _status;
+    }
+
+    /// <summary>
+    /// Reads quest.Name, so a null quest throws when described.
+    /// </summary>
+    public override string ToString()
+    {
+        return base.ToString() + " setting quest " + quest.Name + " to active = " + status;
+    }
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class ShopPickupEvent : GameEvent 
+{
+    public ShopInteraction shop;
+    public ShopPickupEvent(ShopInteraction _shop) 
+	{
+		shop = _shop;
+    }
+}

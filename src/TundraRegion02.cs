@@ -1,0 +1,12 @@
+using CodeControl;
+using Caldenex.CodeControl;
+using BrireraTween;
+using Ionic.Zlib;
+
+/// <summary>
+/// Uses RegionBase defaults: no sub-dungeons, frequency 5.
+/// </summary>
+public class TundraRegion02 : RegionBase
+{
+	
+}

@@ -1,0 +1,19 @@
+/// <summary>
+/// Carries the trigger fired once all tutorial 03 signs are read.
+/// </summary>
+public class Tutorial03Event : GameEvent
+{
+    public QuestTrigger item;
+
+    public Tutorial03Event(QuestTrigger _item)
+    {
+        item = _item;
+        // Clears the base storeEvent flag for this event.
+        storeEvent = false;
+    }
+
+    public override string ToString()
+    {
+        return base.ToString() + "read all the tutorial 03 signs ";
+    }
+}

@@ -1,0 +1,60 @@
+using UnityEngine;
+
+/// <summary>
+/// Tutorial entrance that presets a human tutorial fighter and starts play when clicked.
+/// </summary>
+public class TutorialDungeon01_Building : DungeonBuildingBase
+{
+	public TutorialDungeon01_Building()
+	{
+		this.name = TextManager.getTextManager().GetText("Dungeon_Tut1_Name");
+		this.description = TextManager.getTextManager().GetText("Dungeon_Tut1_Desc");
+		this.dungeon = new TutorialDungeon01();
+		// Outside demo mode, the constructor also posts UIShowMapEvent and moves the go-to-kingdom
+		// button to y 100.
+		if (InfoCarrier.GetInfoCarrier().DemoMode)
+		{
+			this.mapPos = new Vector2(7.5f, 12f);
+		}
+		else
+		{
+			this.mapPos = new Vector2(10f, 10f);
+			EventManager.AddEvent(new UIShowMapEvent());
+			KingdomManager.interfaceManager.MainMapPanel.goToKingdomButton.LocalPosition = new Vector3(1f, 100f, -1f);
+		}
+	}
+
+	public override void SetupDungeon()
+	{
+		this.parentPanel = KingdomManager.interfaceManager.MainMapPanel;
+		base.SetupDungeon();
+	}
+
+	/// <summary>
+	/// Click events are added in this order: set dungeon, choose race, choose class, then
+	/// GoPlayEvent last.
+	/// </summary>
+	protected override void SetupButtons()
+	{
+		base.SetupButtons();
+		// The dungeon is set with an empty string and false as its extra arguments.
+		this.buildingButton.AddEvent(MouseEventType.mouseClick, typeof(SetDungeonEvent), new object[]
+		{
+			this.Dungeon,
+			string.Empty,
+			false
+		});
+		this.buildingButton.AddEvent(MouseEventType.mouseClick, typeof(RaceChoiceEvent), new object[]
+		{
+			typeof(RaceHuman),
+			TextManager.getTextManager().GetText("RaceName_Human")
+		});
+		this.buildingButton.AddEvent(MouseEventType.mouseClick, typeof(ClassChoiceEvent), new object[]
+		{
+			typeof(ClassTutorialFighter),
+			TextManager.getTextManager().GetText("ClassName_TutorialFighter")
+		});
+		// Added after the race and class choices, so it comes last among the click events.
+		this.buildingButton.AddEvent(MouseEventType.mouseClick, typeof(GoPlayEvent), new object[0]);
+	}
+}

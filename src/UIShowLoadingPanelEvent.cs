@@ -1,0 +1,10 @@
+/// <summary>
+/// Shows the loading panel; not kept in the event history.
+/// </summary>
+public class UIShowLoadingPanelEvent : GameEvent
+{
+    public UIShowLoadingPanelEvent()
+    {
+        storeEvent = false;
+    }
+}
