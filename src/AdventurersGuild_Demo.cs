@@ -35,7 +35,7 @@ public class AdventurersGuild_Demo : BuildingBase{
 
 		buildingButton = TextButton.CreateNew(7,1,TextManager.getTextManager().GetText("AdventurersGuild_Name03"));
 		parentPanel.AddChild(buildingButton);
-		buildingButton.GO.transform.localPosition = new Vector3(1f,17f,-1f);
+		buildingButton.gameObject.transform.localPosition = new Vector3(1f,17f,-1f);
 		buildingButton.ToolTip = TextManager.getTextManager().GetText("AdventurersGuild_ToolTip03");
 		// Clicking opens this building's panel; the building itself is passed as the event
 		// argument.

@@ -18,7 +18,7 @@ public class AdventurersGuild_Tutorial : BuildingBase{
 
 		buildingButton = TextButton.CreateNew(7,1,TextManager.getTextManager().GetText("AdventurersGuild_Name00"));
 		parentPanel.AddChild(buildingButton);
-		buildingButton.GO.transform.localPosition = new Vector3(12f,17f,-1f);
+		buildingButton.gameObject.transform.localPosition = new Vector3(12f,17f,-1f);
 		buildingButton.ToolTip = TextManager.getTextManager().GetText("AdventurersGuild_ToolTip00");
 		buildingButton.AddEvent(MouseEventType.mouseClick,typeof(UIShowBuildingHelpEvent),new object[]{this});
 		

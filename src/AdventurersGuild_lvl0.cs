@@ -17,7 +17,7 @@ public class AdventurersGuild_lvl0 : BuildingBase
 		
 		buildingButton = TextButton.CreateNew(7,1,TextManager.getTextManager().GetText("AdventurersGuild_Name00_2"));
 		parentPanel.AddChild(buildingButton);
-		buildingButton.GO.transform.localPosition = new Vector3(12f,17f,-1f);
+		buildingButton.gameObject.transform.localPosition = new Vector3(12f,17f,-1f);
 		buildingButton.ToolTip = TextManager.getTextManager().GetText("AdventurersGuild_ToolTip00_2");
 		buildingButton.AddEvent(MouseEventType.mouseClick,typeof(UIShowBuildingPanelEvent),new object[]{this});
 		// lvl0 is the only guild level that glows.

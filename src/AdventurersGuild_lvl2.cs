@@ -34,7 +34,7 @@ public class AdventurersGuild_lvl2 : BuildingBase
 
 		buildingButton = TextButton.CreateNew(7,1,TextManager.getTextManager().GetText("AdventurersGuild_Name02"));
 		parentPanel.AddChild(buildingButton);
-		buildingButton.GO.transform.localPosition = new Vector3(12f,17f,-1f);
+		buildingButton.gameObject.transform.localPosition = new Vector3(12f,17f,-1f);
 		buildingButton.ToolTip = TextManager.getTextManager().GetText("AdventurersGuild_ToolTip02");
 		buildingButton.AddEvent(MouseEventType.mouseClick,typeof(UIShowBuildingPanelEvent),new object[]{this});
 		

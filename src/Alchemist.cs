@@ -18,7 +18,7 @@ public class Alchemist : BuildingBase{
 		
 		buildingButton = TextButton.CreateNew(7,1,TextManager.getTextManager().GetText("Alchemist_Name00"));
 		parentPanel.AddChild(buildingButton);
-		buildingButton.GO.transform.localPosition = new Vector3(1f,4f,-1f);
+		buildingButton.gameObject.transform.localPosition = new Vector3(1f,4f,-1f);
 		buildingButton.ToolTip = TextManager.getTextManager().GetText("Alchemist_ToolTip00");
 		buildingButton.AddEvent(MouseEventType.mouseClick,typeof(UIShowBuildingPanelEvent),new object[]{this});
 

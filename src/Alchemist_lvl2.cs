@@ -16,7 +16,7 @@ public class Alchemist_lvl2 : BuildingBase{
 		
 		buildingButton = TextButton.CreateNew(7,1,TextManager.getTextManager().GetText("Alchemist_Name02"));
 		parentPanel.AddChild(buildingButton);
-		buildingButton.GO.transform.localPosition = new Vector3(1f,4f,-1f);
+		buildingButton.gameObject.transform.localPosition = new Vector3(1f,4f,-1f);
 		buildingButton.ToolTip = TextManager.getTextManager().GetText("Alchemist_ToolTip02");
 		buildingButton.AddEvent(MouseEventType.mouseClick,typeof(UIShowBuildingPanelEvent),new object[]{this});
 

@@ -37,7 +37,7 @@ public class AnimParticles : AnimBase {
         get { return pRenderer; }
     }
 
-    public static AnimParticles CreateNew(string _spritePath, float _minPartSize, float _maxPartSize, float _sizeGrow, float _minPartLife, float _maxPartLife, float _emissionRadius, int _minEmissionsPerSecond, int _maxEmissionsPerSecond, Color[] _colors, bool _autoFadeColorInOut, Vector3 _startingVelocity, Vector3 _randomStartingVelocity, Vector3 _constantForce, Vector3 _randomConstantForce, bool _centreRandomVelocity, ParticleShaderEnum _shaderType, bool _loops, float _emitterLife, bool _regWithManager) {
+    public static AnimParticles CreateNew(string _spritePath, float _minPartSize, float _maxPartSize, float _sizeGrow, float _minPartLife, float _maxPartLife, float _emissionRadius, int _minEmissionsPerSecond, int _maxEmissionsPerSecond, Color[] _colors, bool _autoFadeColorInOut, Vector3 _startingVelocity, Vector3 _randomStartingVelocity, Vector3 _constantForce, Vector3 _randomConstantForce, bool _centreRandomVelocity, ParticleShaderEnum _shaderType, bool _loops, float _emitterLife = 1.0f, bool _regWithManager = true) {
         GameObject go = new GameObject();
         AnimParticles newAnim = go.AddComponent(typeof(AnimParticles)) as AnimParticles;
         newAnim.name = "AnimatedParticleSystem";
@@ -121,7 +121,7 @@ public class AnimParticles : AnimBase {
         return newAnim;
     }
 
-    public static AnimParticles CreateNew(string _spritePath, float _minPartSize, float _maxPartSize, float _sizeGrow, float _minPartLife, float _maxPartLife, float _emissionRadius, int _minEmissionsPerSecond, int _maxEmissionsPerSecond, Color[] _colors, bool _autoFadeColorInOut, Vector3 _startingVelocity, Vector3 _randomStartingVelocity, Vector3 _constantForce, Vector3 _randomConstantForce, bool _centreRandomVelocity, bool _randomStartingRotation, float _constantRotation, float _randomConstantRotation, ParticleShaderEnum _shaderType, bool _loops, float _emitterLife, bool _regWithManager) {
+    public static AnimParticles CreateNew(string _spritePath, float _minPartSize, float _maxPartSize, float _sizeGrow, float _minPartLife, float _maxPartLife, float _emissionRadius, int _minEmissionsPerSecond, int _maxEmissionsPerSecond, Color[] _colors, bool _autoFadeColorInOut, Vector3 _startingVelocity, Vector3 _randomStartingVelocity, Vector3 _constantForce, Vector3 _randomConstantForce, bool _centreRandomVelocity, bool _randomStartingRotation, float _constantRotation, float _randomConstantRotation, ParticleShaderEnum _shaderType, bool _loops, float _emitterLife, bool _regWithManager = true) {
         AnimParticles newAnim = CreateNew(_spritePath, _minPartSize, _maxPartSize, _sizeGrow, _minPartLife, _maxPartLife, _emissionRadius, _minEmissionsPerSecond, _maxEmissionsPerSecond, _colors, _autoFadeColorInOut, _startingVelocity, _randomStartingVelocity, _constantForce, _randomConstantForce, _centreRandomVelocity, _shaderType, _loops, _emitterLife, _regWithManager);
 
         newAnim.pEmitter.rndRotation = _randomStartingRotation;
@@ -142,7 +142,7 @@ public class AnimParticles : AnimBase {
         return newAnim;
     }
 
-    public static AnimParticles CreateNewOneShot(string _spritePath, float _minPartSize, float _maxPartSize, float _sizeGrow, float _minPartLife, float _maxPartLife, float _emissionRadius, int _numberOfParticles, Color[] _colors, bool _autoFadeColorInOut, Vector3 _startingVelocity, Vector3 _randomStartingVelocity, Vector3 _constantForce, Vector3 _randomConstantForce, bool _centreRandomVelocity, ParticleShaderEnum _shaderType, bool _regWithManager) {
+    public static AnimParticles CreateNewOneShot(string _spritePath, float _minPartSize, float _maxPartSize, float _sizeGrow, float _minPartLife, float _maxPartLife, float _emissionRadius, int _numberOfParticles, Color[] _colors, bool _autoFadeColorInOut = false, Vector3 _startingVelocity = default(Vector3), Vector3 _randomStartingVelocity = default(Vector3), Vector3 _constantForce = default(Vector3), Vector3 _randomConstantForce = default(Vector3), bool _centreRandomVelocity = false, ParticleShaderEnum _shaderType = ParticleShaderEnum.additive, bool _regWithManager = true) {
         AnimParticles newAnim = CreateNew(_spritePath, _minPartSize, _maxPartSize, _sizeGrow, _minPartLife, _maxPartLife, _emissionRadius, _numberOfParticles, _numberOfParticles, _colors, _autoFadeColorInOut, _startingVelocity, _randomStartingVelocity, _constantForce, _randomConstantForce, _centreRandomVelocity, _shaderType, false, 1.0f, _regWithManager);
         newAnim.oneShotEmission = true;
 
@@ -247,7 +247,7 @@ public class AnimParticles : AnimBase {
         previousPosWorld = transform.position;
     }
 
-    public override void Play(float _delay, bool _recurseToChildren)
+    public override void Play(float _delay, bool _recurseToChildren = false)
     {
         base.Play(_delay, _recurseToChildren);
         pEmitter.enabled = true;

@@ -1,13 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-public enum AnimatedListAnimTypeEnum
-	{
-		none,
-		enemy,
-		gold
-	}
-
 /// <summary>
 /// Items are placed one at a time, a short wait apart, left to right, wrapping to a new row when
 /// the next one would pass maxWidth. A list can hand off to nextList when it finishes.

@@ -1,5 +1,5 @@
 public class AttackPickupHandler : GameEventHandler {
-	public AttackPickupHandler() :base((int)GameEventHandler.Priority.Level3_Pickup){
+	public AttackPickupHandler() :base((int)GameEventPriority.Level3_Pickup){
 		typeList.Add(typeof(AttackSpawnEvent));
 		typeList.Add(typeof(AttackPickupEvent));
 	}

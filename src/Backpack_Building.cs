@@ -18,7 +18,7 @@ public class Backpack_Building : BuildingBase
 		
 		buildingButton = TextButton.CreateNew(7,1,"Backpack");
 		parentPanel.AddChild(buildingButton);
-		buildingButton.GO.transform.localPosition = new Vector3(12f,11f,-1f);
+		buildingButton.gameObject.transform.localPosition = new Vector3(12f,11f,-1f);
 	}
 	
 	// Setup slots
@@ -43,10 +43,10 @@ public class Backpack_Building : BuildingBase
 	/// </summary>
 	public override void SetStateOverlay(KingdomState kingdomStates){
 		base.SetStateOverlay(kingdomStates);
-		buildingButton.GO.transform.localPosition = new Vector3(buildingButton.GO.transform.localPosition.x,buildingButton.GO.transform.localPosition.y,3f);
+		buildingButton.gameObject.transform.localPosition = new Vector3(buildingButton.gameObject.transform.localPosition.x,buildingButton.gameObject.transform.localPosition.y,3f);
 	
 		if(kingdomStates == KingdomState.Preparation){
-			buildingButton.GO.transform.localPosition = new Vector3(buildingButton.GO.transform.localPosition.x,buildingButton.GO.transform.localPosition.y,-1f);
+			buildingButton.gameObject.transform.localPosition = new Vector3(buildingButton.gameObject.transform.localPosition.x,buildingButton.gameObject.transform.localPosition.y,-1f);
 		}
 	}
 	

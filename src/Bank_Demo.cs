@@ -17,7 +17,7 @@ public class Bank_Demo : BuildingBase{
 		string texture = "textures/Buildings/AdventurersGuild_lvl1";
 		
 		buildingButton = TextButton.CreateNew(7,1,TextManager.getTextManager().GetText("Witch_Name01"));
-        buildingButton.GO.transform.position = new Vector3(12f, 24f, -1f);
+        buildingButton.gameObject.transform.position = new Vector3(12f, 24f, -1f);
 		buildingButton.ToolTip = TextManager.getTextManager().GetText("Witch_ToolTip01");
 
         // Starts with demo gold selected, then refreshes the panels so the choice shows at once.

@@ -18,7 +18,7 @@ public class Bank_lvl1 : BuildingBase
 		
 		buildingButton = TextButton.CreateNew(7,1,TextManager.getTextManager().GetText("Bank_Name01"));
 		parentPanel.AddChild(buildingButton);
-		buildingButton.GO.transform.localPosition = new Vector3(12f,8.5f,-1f);
+		buildingButton.gameObject.transform.localPosition = new Vector3(12f,8.5f,-1f);
 		buildingButton.ToolTip = TextManager.getTextManager().GetText("Bank_ToolTip01");
 		buildingButton.AddEvent(MouseEventType.mouseClick,typeof(UIShowBuildingPanelEvent),new object[]{this});
 		

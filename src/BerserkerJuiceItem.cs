@@ -8,7 +8,7 @@ public class BerserkerJuiceItem : PotionBaseItem
 
 		this.Charges = 1;
 		this.ConvertPerCharge = true;
-		this.valuePerCharge = PotionBaseItem.val;
+		this.valuePerCharge = this.val;
 	}
 	public override void UseItem()
 	{

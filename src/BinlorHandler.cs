@@ -77,7 +77,7 @@ public class BinlorHandler : BaseGodHandler
 			if (nearestWalls.Count > 0)
 			{
 				GridLevel currentGrid = GameManager.gridManager.CurrentGrid;
-				currentGrid.SetGridFlags(nearestWalls[0], currentGrid.terrain[nearestWalls[0].x, nearestWalls[0].y].Flags & ~GridFlags.Wall);
+				currentGrid.SetGridFlags(nearestWalls[0], currentGrid.terrain[nearestWalls[0].x, nearestWalls[0].y].Flags & ~GridFlags.Destructible);
 				currentGrid.SetGridFlags(nearestWalls[0], currentGrid.terrain[nearestWalls[0].x, nearestWalls[0].y].Flags | GridFlags.Passable);
 				// Raised before the WallRemoveEvent is queued, so that event's handler uses up
 				// this credit rather than granting piety.

@@ -10,7 +10,7 @@ public class BossBetHandler : GameEventHandler
     public virtual void ProcessGameEvent( EnemyDeathEvent _event )
     {
         // Only treasure or equipment drops are changed.
-        if ( _event.enemy.DropItem != null && ( _event.enemy.DropItem.ItemType & ItemBase.EnumItemType.TREASURE_EQUIPMENT ) > 0 )
+        if ( _event.enemy.DropItem != null && ( _event.enemy.DropItem.ItemType & InventoryItemType.Physical ) > 0 )
         {
             // Integer division raises the value by half, rounded down. Example: 7 becomes 10.
             _event.enemy.DropItem.Value = _event.enemy.DropItem.Value + ( _event.enemy.DropItem.Value / 2 );

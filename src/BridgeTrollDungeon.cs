@@ -60,8 +60,8 @@ public class BridgeTrollDungeon : DungeonBuilderBase
 		{
 			for( int j = 0; j < myGrid.yBlocks; ++j )
 			{
-				if( ((int)myGrid.GetGridFlags(new GridPos(i,j)) & (int)GridFlags.Extended) > 0 &&
-					((int)myGrid.GetGridFlags(new GridPos(i,j)) & (int)GridFlags.Anchor) > 0 )
+				if( ((int)myGrid.GetGridFlags(new GridPos(i,j)) & (int)GridFlags.Flyable) > 0 &&
+					((int)myGrid.GetGridFlags(new GridPos(i,j)) & (int)GridFlags.Passable) > 0 )
 				{
 					anchorX = i;
 					anchorY = j;

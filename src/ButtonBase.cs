@@ -114,7 +114,7 @@ public class ButtonBase : DDGameObject
         simulatedEventArgs = new Dictionary<MouseEventType, List<object[]>>(4);
 	}
 
-	public void AddEvent(MouseEventType _mouseEvent, System.Type _eventType, object[] _arguments)
+	public void AddEvent(MouseEventType _mouseEvent, System.Type _eventType, params object[] _arguments)
 	{
 		if (!eventTypes.ContainsKey(_mouseEvent))
 		{
@@ -320,7 +320,7 @@ public class ButtonBase : DDGameObject
 	}
 	
 	// creates a button using the specified sprites
-	public static ButtonBase CreateNew(float _width, float _height, SpriteBase _normalSprite, SpriteBase _mouseOverSprite, SpriteBase _clickedSprite)
+	public static ButtonBase CreateNew(float _width, float _height, SpriteBase _normalSprite, SpriteBase _mouseOverSprite = null, SpriteBase _clickedSprite = null)
 	{
 		return CreateNew(_width, _height, _normalSprite, _mouseOverSprite, _clickedSprite, null);
 	}
@@ -380,7 +380,7 @@ public class ButtonBase : DDGameObject
 		return buttonBase;
 	}
 
-	public static ButtonBase CreateNew(float _width, float _height, Mesh _collisionMesh, SpriteBase _normalSprite, SpriteBase _mouseOverSprite, SpriteBase _clickedSprite)
+	public static ButtonBase CreateNew(float _width, float _height, Mesh _collisionMesh, SpriteBase _normalSprite, SpriteBase _mouseOverSprite = null, SpriteBase _clickedSprite = null)
 	{
 		return ButtonBase.CreateNew(_width, _height, _collisionMesh, _normalSprite, _mouseOverSprite, _clickedSprite, null);
 	}
@@ -439,7 +439,7 @@ public class ButtonBase : DDGameObject
 	}
 	
 	// sets the button to use the specified sprites
-	public virtual void SetSprites(SpriteBase _normalSprite, SpriteBase _mouseOverSprite, SpriteBase _clickedSprite, SpriteBase _disabledSprite)
+	public virtual void SetSprites(SpriteBase _normalSprite, SpriteBase _mouseOverSprite = null, SpriteBase _clickedSprite = null, SpriteBase _disabledSprite = null)
 	{
 		bool visible;
 		// A null normal sprite is ignored and the old one kept, so the button always has a normal

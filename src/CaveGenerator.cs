@@ -38,7 +38,7 @@ public class CaveGenerator : GeneratorBase
 				
 				flagGrid[0,2] = GridFlags.Passable;
 				flagGrid[1,2] = GridFlags.Passable;
-				flagGrid[2,2] = GridFlags.Flyable | GridFlags.Horizontal;
+				flagGrid[2,2] = GridFlags.Flyable | GridFlags.Passable;
 				
 				flagGrid[2,0] = GridFlags.Flyable;
 				flagGrid[2,1] = GridFlags.Flyable;
@@ -162,14 +162,14 @@ public class CaveGenerator : GeneratorBase
 					}
 				}
 				
-				flagGrid[0,0] = GridFlags.Flyable | GridFlags.Horizontal;
-				flagGrid[1,1] = GridFlags.Flyable | GridFlags.Horizontal;
-				flagGrid[2,2] = GridFlags.Flyable | GridFlags.Horizontal;
-				flagGrid[3,3] = GridFlags.Flyable | GridFlags.Horizontal;
+				flagGrid[0,0] = GridFlags.Flyable | GridFlags.Passable;
+				flagGrid[1,1] = GridFlags.Flyable | GridFlags.Passable;
+				flagGrid[2,2] = GridFlags.Flyable | GridFlags.Passable;
+				flagGrid[3,3] = GridFlags.Flyable | GridFlags.Passable;
 				
-				flagGrid[0,2] = GridFlags.Flyable | GridFlags.Horizontal;
-				flagGrid[2,0] = GridFlags.Flyable | GridFlags.Horizontal;
-				flagGrid[3,0] = GridFlags.Flyable | GridFlags.Horizontal;
+				flagGrid[0,2] = GridFlags.Flyable | GridFlags.Passable;
+				flagGrid[2,0] = GridFlags.Flyable | GridFlags.Passable;
+				flagGrid[3,0] = GridFlags.Flyable | GridFlags.Passable;
 				
 				break;
 				
@@ -202,7 +202,7 @@ public class CaveGenerator : GeneratorBase
 				}
 				
 				flagGrid[0,1] = GridFlags.Flyable;
-				flagGrid[1,1] = GridFlags.Flyable | GridFlags.Horizontal;
+				flagGrid[1,1] = GridFlags.Flyable | GridFlags.Passable;
 				flagGrid[2,1] = GridFlags.Flyable;
 				flagGrid[2,2] = GridFlags.Flyable;
 				flagGrid[3,2] = GridFlags.Flyable;

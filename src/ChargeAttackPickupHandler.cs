@@ -4,7 +4,7 @@
 /// </summary>
 public class ChargeAttackPickupHandler : GameEventHandler {
     public ChargeAttackPickupHandler()
-        : base((int)GameEventHandler.Priority.Level4_PickupResult) {
+        : base((int)GameEventPriority.Level4_PickupResult) {
         typeList.Add(typeof(AttackPickupEvent));
         typeList.Add(typeof(HealthPickupEvent));
         typeList.Add(typeof(ManaPickupEvent));

@@ -1,6 +1,6 @@
 public class ChargeManaPickupHandler : GameEventHandler {
     public ChargeManaPickupHandler()
-        : base((int)GameEventHandler.Priority.Level4_PickupResult) {
+        : base((int)GameEventPriority.Level4_PickupResult) {
         typeList.Add(typeof(AttackPickupEvent));
         typeList.Add(typeof(HealthPickupEvent));
         typeList.Add(typeof(ManaPickupEvent));

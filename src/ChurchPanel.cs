@@ -174,7 +174,7 @@ public class ChurchPanel : BuildingBasePanel
 
             godChoiceButtons[count].ToolTip = slot.ToolTip;
             // Cost only shows outside Waiting and Selling, and only for slots that cost something.
-            if (KingdomManager.kingdom.CurrentState != KingdomState.Waiting && KingdomManager.kingdom.CurrentState != KingdomState.Selling && slot.Cost > 0)
+            if (KingdomManager.kingdom.CurrentState != KingdomState.Building && KingdomManager.kingdom.CurrentState != KingdomState.Selling && slot.Cost > 0)
             {
                 if (slot.Cost + KingdomManager.kingdom.PreparationCost > KingdomManager.kingdom.Gold)
                 {

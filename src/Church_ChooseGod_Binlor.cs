@@ -73,7 +73,7 @@ public class Church_ChooseGod_Binlor : Church_ChooseGod
 
                 // Clears WallWalkable and then adds Flyable, reading the flags fresh each time so
                 // the first change is kept.
-                level.SetGridFlags(allwalls[temp], level.terrain[allwalls[temp].x, allwalls[temp].y].Flags & ~GridFlags.WallWalkable);
+                level.SetGridFlags(allwalls[temp], level.terrain[allwalls[temp].x, allwalls[temp].y].Flags & ~GridFlags.Destructible);
 
                 level.SetGridFlags(allwalls[temp], level.terrain[allwalls[temp].x, allwalls[temp].y].Flags | GridFlags.Flyable);
 

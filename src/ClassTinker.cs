@@ -13,12 +13,12 @@ public class ClassTinker : PlayerClass
 
     public override void SetupStats(PlayerObject _player)
     {
-        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.Place));
-        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.Place));
-        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.Place));
-        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.Place));
-        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.Place));
-        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.Place));
+        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.combat));
+        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.combat));
+        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.combat));
+        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.combat));
+        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.combat));
+        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.combat));
 
         // The effects are added by type, so the effect manager builds each instance.
         _player.Effects.AddEffect(typeof(TinkerMerchantEffect));

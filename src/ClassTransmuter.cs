@@ -14,12 +14,12 @@ public class ClassTransmuter : PlayerClass
 
     public override void SetupStats(PlayerObject _player)
     {
-        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.Place));
-        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.Place));
-        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.Place));
-        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.Place));
-        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.Place));
-        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.Place));
+        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.combat));
+        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.combat));
+        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.combat));
+        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.combat));
+        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.combat));
+        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.combat));
 
         // The glyph is added with AddFreeItem, the same way the other classes grant starting
         // items.

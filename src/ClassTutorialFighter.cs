@@ -12,12 +12,12 @@ public class ClassTutorialFighter : PlayerClass {
     }
     
     public override void SetupStats(PlayerObject _player) {
-        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.Place));
-        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.Place));
-        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.Place));
-        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.Place));
-        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.Place));
-        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.Place));
+        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.combat));
+        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.combat));
+        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.combat));
+        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.combat));
+        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.combat));
+        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.combat));
     }
 
     public override void SetupHandlers(PlayerObject _player) {

@@ -19,12 +19,12 @@ public class ClassVampire : PlayerClass
 
     public override void SetupStats(PlayerObject _player)
     {
-        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.Place));
-        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.Place));
-        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.Place));
-        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.Place));
-        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.Place));
-        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.Place));
+        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.combat));
+        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.combat));
+        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.combat));
+        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.combat));
+        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.combat));
+        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.combat));
 
         // Health regen is a float and mana regen an integer, each set to one.
         _player.HealthRegen = 1.0f;

@@ -13,12 +13,12 @@ public class ClassWarlord : PlayerClass
 
     public override void SetupStats(PlayerObject _player)
     {
-        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.Place));
-        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.Place));
-        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.Place));
-        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.Place));
-        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.Place));
-        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.Place));
+        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.combat));
+        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.combat));
+        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.combat));
+        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.combat));
+        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.combat));
+        _player.Inventory.AddSlot(new InventorySlot(_player.Inventory, InventoryItemType.combat));
 
         _player.Inventory.AddFreeItem(new DeathProtectionGlyph());
 

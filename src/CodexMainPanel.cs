@@ -36,7 +36,7 @@ public class CodexMainPanel : InfoPanelBase
 	protected override void SetupDDGameObject()
 	{
 		base.SetupDDGameObject();
-		RemoveOn = InfoPanelBase.RemoveOnEnum.Never;
+		RemoveOn = RemoveOnEnum.Never;
 	}
 	
 	public static CodexMainPanel CreateNew()

@@ -15,7 +15,7 @@ public class CorrodedEffect : AppliedEffect
 	{
 		base.Apply();
 		// The corrosion sound plays only when the affected entities include the player flag.
-		if ((effectManager.AffectedEntity & AffectedEntity.Player) > AffectedEntity.None)
+		if ((effectManager.AffectedEntity & Affects.Player) > Affects.None)
 		{
 			EventManager.AddEvent(new AudioCorrosionEvent(0f, true));
 		}

@@ -46,25 +46,25 @@ public class DarkForestTileset : Tileset
         tilePatterns.Add(tp);
 
         // Sprites 17–20 check a single side of a destructible cell for an open neighbour
-        // (Passable, Indestructible or NoClip). Of the four, only sprite 20 draws on the Floor
+        // (Passable or Flyable, not Destructible). Of the four, only sprite 20 draws on the Floor
         // level rather than the Wall level.
         tp = new TilePattern(this, SpriteLevel.Wall);
-        tp.SetFlagPattern(ALL, ALL, ALL, ALL, GridFlags.Destructible, ALL, ALL, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, ALL);
+        tp.SetFlagPattern(ALL, ALL, ALL, ALL, GridFlags.Destructible, ALL, ALL, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, ALL);
         tp.AddTile(17);
         tilePatterns.Add(tp);
 
         tp = new TilePattern(this, SpriteLevel.Wall);
-        tp.SetFlagPattern(ALL, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, ALL, ALL, GridFlags.Destructible, ALL, ALL, ALL, ALL);
+        tp.SetFlagPattern(ALL, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, ALL, ALL, GridFlags.Destructible, ALL, ALL, ALL, ALL);
         tp.AddTile(18);
         tilePatterns.Add(tp);
 
         tp = new TilePattern(this, SpriteLevel.Wall);
-        tp.SetFlagPattern(ALL, ALL, ALL, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, GridFlags.Destructible, ALL, ALL, ALL, ALL);
+        tp.SetFlagPattern(ALL, ALL, ALL, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible, ALL, ALL, ALL, ALL);
         tp.AddTile(19);
         tilePatterns.Add(tp);
 
         tp = new TilePattern(this, SpriteLevel.Floor);
-        tp.SetFlagPattern(ALL, ALL, ALL, ALL, GridFlags.Destructible, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, ALL, ALL, ALL);
+        tp.SetFlagPattern(ALL, ALL, ALL, ALL, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, ALL, ALL, ALL);
         tp.AddTile(20);
         tilePatterns.Add(tp);
 
@@ -93,97 +93,97 @@ public class DarkForestTileset : Tileset
         // Sprites 68–71 need two destructible side neighbours and an open diagonal between them.
         // This picks out the inner corners of a wall mass.
         tp = new TilePattern(this, SpriteLevel.Wall);
-        tp.SetFlagPattern(ALL, ALL, ALL, ALL, GridFlags.Destructible, GridFlags.Destructible, ALL, GridFlags.Destructible, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip);
+        tp.SetFlagPattern(ALL, ALL, ALL, ALL, GridFlags.Destructible, GridFlags.Destructible, ALL, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible);
         tp.AddTile(68);
         tilePatterns.Add(tp);
 
         tp = new TilePattern(this, SpriteLevel.Wall);
-        tp.SetFlagPattern(ALL, ALL, ALL, GridFlags.Destructible, GridFlags.Destructible, ALL, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, GridFlags.Destructible, ALL);
+        tp.SetFlagPattern(ALL, ALL, ALL, GridFlags.Destructible, GridFlags.Destructible, ALL, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible, ALL);
         tp.AddTile(69);
         tilePatterns.Add(tp);
 
         tp = new TilePattern(this, SpriteLevel.Wall);
-        tp.SetFlagPattern(GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, GridFlags.Destructible, ALL, GridFlags.Destructible, GridFlags.Destructible, ALL, ALL, ALL, ALL);
+        tp.SetFlagPattern(GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible, ALL, GridFlags.Destructible, GridFlags.Destructible, ALL, ALL, ALL, ALL);
         tp.AddTile(70);
         tilePatterns.Add(tp);
 
         tp = new TilePattern(this, SpriteLevel.Wall);
-        tp.SetFlagPattern(ALL, GridFlags.Destructible, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, ALL, GridFlags.Destructible, GridFlags.Destructible, ALL, ALL, ALL);
+        tp.SetFlagPattern(ALL, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, ALL, GridFlags.Destructible, GridFlags.Destructible, ALL, ALL, ALL);
         tp.AddTile(71);
         tilePatterns.Add(tp);
 
-        // This pattern and the three after it (85–88) match an Indestructible|NoClip centre with
-        // one open side. The open side may be that, This or Passable.
+        // This pattern and the three after it (85–88) match a Flyable, not Destructible centre with
+        // one open side. The open side may be Destructible or Passable, not Flyable.
         tp = new TilePattern(this, SpriteLevel.Floor);
-        tp.SetFlagPattern(ALL, ALL, ALL, ALL, GridFlags.Indestructible | GridFlags.NoClip, ALL, ALL, GridFlags.that | GridFlags.This | GridFlags.Passable, ALL);
+        tp.SetFlagPattern(ALL, ALL, ALL, ALL, GridFlags.Flyable | GridFlags.NotDestructible, ALL, ALL, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, ALL);
         tp.AddTile(85);
         tilePatterns.Add(tp);
 
         tp = new TilePattern(this, SpriteLevel.Floor);
-        tp.SetFlagPattern(ALL, GridFlags.that | GridFlags.This | GridFlags.Passable, ALL, ALL, GridFlags.Indestructible | GridFlags.NoClip, ALL, ALL, ALL, ALL);
+        tp.SetFlagPattern(ALL, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, ALL, ALL, GridFlags.Flyable | GridFlags.NotDestructible, ALL, ALL, ALL, ALL);
         tp.AddTile(86);
         tilePatterns.Add(tp);
 
         tp = new TilePattern(this, SpriteLevel.Floor);
-        tp.SetFlagPattern(ALL, ALL, ALL, GridFlags.that | GridFlags.This | GridFlags.Passable, GridFlags.Indestructible | GridFlags.NoClip, ALL, ALL, ALL, ALL);
+        tp.SetFlagPattern(ALL, ALL, ALL, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.Flyable | GridFlags.NotDestructible, ALL, ALL, ALL, ALL);
         tp.AddTile(87);
         tilePatterns.Add(tp);
 
         tp = new TilePattern(this, SpriteLevel.Floor);
-        tp.SetFlagPattern(ALL, ALL, ALL, ALL, GridFlags.Indestructible | GridFlags.NoClip, GridFlags.that | GridFlags.This | GridFlags.Passable, ALL, ALL, ALL);
+        tp.SetFlagPattern(ALL, ALL, ALL, ALL, GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, ALL, ALL, ALL);
         tp.AddTile(88);
         tilePatterns.Add(tp);
 
         // Sprites 102–105 are the two-sided versions of 85–88. Each one needs two adjacent sides
-        // to match that|This|Passable.
+        // to match Destructible|Passable|NotFlyable.
         tp = new TilePattern(this, SpriteLevel.Floor);
-        tp.SetFlagPattern(ALL, GridFlags.that | GridFlags.This | GridFlags.Passable, ALL, ALL, GridFlags.Indestructible | GridFlags.NoClip, GridFlags.that | GridFlags.This | GridFlags.Passable, ALL, ALL, ALL);
+        tp.SetFlagPattern(ALL, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, ALL, ALL, GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, ALL, ALL, ALL);
         tp.AddTile(102);
         tilePatterns.Add(tp);
 
         tp = new TilePattern(this, SpriteLevel.Floor);
-        tp.SetFlagPattern(ALL, ALL, ALL, ALL, GridFlags.Indestructible | GridFlags.NoClip, GridFlags.that | GridFlags.This | GridFlags.Passable, ALL, GridFlags.that | GridFlags.This | GridFlags.Passable, ALL);
+        tp.SetFlagPattern(ALL, ALL, ALL, ALL, GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, ALL, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, ALL);
         tp.AddTile(103);
         tilePatterns.Add(tp);
 
         tp = new TilePattern(this, SpriteLevel.Floor);
-        tp.SetFlagPattern(ALL, ALL, ALL, GridFlags.that | GridFlags.This | GridFlags.Passable, GridFlags.Indestructible | GridFlags.NoClip, ALL, ALL, GridFlags.that | GridFlags.This | GridFlags.Passable, ALL);
+        tp.SetFlagPattern(ALL, ALL, ALL, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.Flyable | GridFlags.NotDestructible, ALL, ALL, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, ALL);
         tp.AddTile(104);
         tilePatterns.Add(tp);
 
         tp = new TilePattern(this, SpriteLevel.Floor);
-        tp.SetFlagPattern(ALL, GridFlags.that | GridFlags.This | GridFlags.Passable, ALL, GridFlags.that | GridFlags.This | GridFlags.Passable, GridFlags.Indestructible | GridFlags.NoClip, ALL, ALL, ALL, ALL);
+        tp.SetFlagPattern(ALL, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, ALL, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.Flyable | GridFlags.NotDestructible, ALL, ALL, ALL, ALL);
         tp.AddTile(105);
         tilePatterns.Add(tp);
 
-        // Sprites 119–121 need two adjacent Indestructible|NoClip sides with a that|This|Passable
+        // Sprites 119–121 need two adjacent Flyable|NotDestructible sides with a Destructible|Passable|NotFlyable
         // cell on the diagonal between them.
         tp = new TilePattern(this, SpriteLevel.Floor);
-        tp.SetFlagPattern(ALL, GridFlags.Indestructible | GridFlags.NoClip, GridFlags.that | GridFlags.This | GridFlags.Passable, ALL, GridFlags.Indestructible | GridFlags.NoClip, GridFlags.Indestructible | GridFlags.NoClip, ALL, ALL, ALL);
+        tp.SetFlagPattern(ALL, GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, ALL, GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Flyable | GridFlags.NotDestructible, ALL, ALL, ALL);
         tp.AddTile(119);
         tilePatterns.Add(tp);
 
         tp = new TilePattern(this, SpriteLevel.Floor);
-        tp.SetFlagPattern(ALL, ALL, ALL, ALL, GridFlags.Indestructible | GridFlags.NoClip, GridFlags.Indestructible | GridFlags.NoClip, ALL, GridFlags.Indestructible | GridFlags.NoClip, GridFlags.that | GridFlags.This | GridFlags.Passable);
+        tp.SetFlagPattern(ALL, ALL, ALL, ALL, GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Flyable | GridFlags.NotDestructible, ALL, GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable);
         tp.AddTile(120);
         tilePatterns.Add(tp);
 
         tp = new TilePattern(this, SpriteLevel.Floor);
-        tp.SetFlagPattern(ALL, ALL, ALL, GridFlags.Indestructible | GridFlags.NoClip, GridFlags.Indestructible | GridFlags.NoClip, ALL, GridFlags.that | GridFlags.This | GridFlags.Passable, GridFlags.Indestructible | GridFlags.NoClip, ALL);
+        tp.SetFlagPattern(ALL, ALL, ALL, GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Flyable | GridFlags.NotDestructible, ALL, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.Flyable | GridFlags.NotDestructible, ALL);
         tp.AddTile(121);
         tilePatterns.Add(tp);
 
         // Sprite 122 is the only pattern here that tests the top-left neighbour as
-        // that|This|Passable. It also requires the centre and two sides to be Flyable.
+        // Destructible|Passable|NotFlyable. It also requires the centre and two sides to be Flyable.
         tp = new TilePattern(this, SpriteLevel.Floor);
-        tp.SetFlagPattern(GridFlags.that | GridFlags.This | GridFlags.Passable, GridFlags.Flyable, ALL, GridFlags.Flyable, GridFlags.Flyable, ALL, ALL, ALL, ALL);
+        tp.SetFlagPattern(GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.Flyable, ALL, GridFlags.Flyable, GridFlags.Flyable, ALL, ALL, ALL, ALL);
         tp.AddTile(122);
         tilePatterns.Add(tp);
 
-        // Ground marked Floor, Indestructible and Passable picks from five sprites. Three of them
+        // Ground that is exactly Passable|Flyable picks from five sprites. Three of them
         // come from row 8 (136–138), and two come from row 2 (34 and 37).
         tp = new TilePattern(this, SpriteLevel.Floor);
-        tp.SetFlagPattern(ALL, ALL, ALL, ALL, GridFlags.Floor | GridFlags.Indestructible | GridFlags.Passable, ALL, ALL, ALL, ALL);
+        tp.SetFlagPattern(ALL, ALL, ALL, ALL, GridFlags.Passable | GridFlags.Flyable | GridFlags.Exact, ALL, ALL, ALL, ALL);
         tp.AddTile(136);
         tp.AddTile(137);
         tp.AddTile(138);
@@ -195,81 +195,81 @@ public class DarkForestTileset : Tileset
         // diagonal neighbours are Destructible, and each combination selects an edge, corner or
         // junction sprite.
         tp = new TilePattern(this, SpriteLevel.Effects);
-        tp.SetFlagPattern(ALL, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, ALL, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, GridFlags.Destructible, ALL, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, ALL);
+        tp.SetFlagPattern(ALL, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, ALL, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible, ALL, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, ALL);
         tp.AddTile(106);
         tilePatterns.Add(tp);
 
         tp = new TilePattern(this, SpriteLevel.Effects);
-        tp.SetFlagPattern(ALL, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, ALL, GridFlags.Destructible, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, ALL, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, ALL);
+        tp.SetFlagPattern(ALL, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, ALL, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, ALL, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, ALL);
         tp.AddTile(108);
         tilePatterns.Add(tp);
 
         tp = new TilePattern(this, SpriteLevel.Effects);
-        tp.SetFlagPattern(ALL, GridFlags.Destructible, ALL, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, ALL, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, ALL);
+        tp.SetFlagPattern(ALL, GridFlags.Destructible, ALL, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, ALL, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, ALL);
         tp.AddTile(90);
         tilePatterns.Add(tp);
 
         tp = new TilePattern(this, SpriteLevel.Effects);
-        // Unlike its neighbours, this pattern leaves NoClip out of the top and right sides. It
-        // only accepts Passable|Indestructible there.
-        tp.SetFlagPattern(ALL, GridFlags.Passable | GridFlags.Indestructible, GridFlags.Destructible, ALL, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, GridFlags.Passable | GridFlags.Indestructible, ALL, ALL, ALL);
+        // Unlike its neighbours, this pattern leaves NotDestructible out of the top and right sides. It
+        // only accepts Passable|Flyable there.
+        tp.SetFlagPattern(ALL, GridFlags.Passable | GridFlags.Flyable, GridFlags.Destructible, ALL, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Passable | GridFlags.Flyable, ALL, ALL, ALL);
         tp.AddTile(89);
         tilePatterns.Add(tp);
 
         tp = new TilePattern(this, SpriteLevel.Effects);
-        tp.SetFlagPattern(GridFlags.Destructible, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, ALL, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, ALL, ALL, ALL, ALL);
+        tp.SetFlagPattern(GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, ALL, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, ALL, ALL, ALL, ALL);
         tp.AddTile(91);
         tilePatterns.Add(tp);
 
         tp = new TilePattern(this, SpriteLevel.Effects);
-        tp.SetFlagPattern(ALL, ALL, ALL, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, ALL, GridFlags.Destructible, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, ALL);
+        tp.SetFlagPattern(ALL, ALL, ALL, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, ALL, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, ALL);
         tp.AddTile(125);
         tilePatterns.Add(tp);
 
         tp = new TilePattern(this, SpriteLevel.Effects);
-        tp.SetFlagPattern(ALL, ALL, ALL, ALL, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, ALL, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, GridFlags.Destructible);
+        tp.SetFlagPattern(ALL, ALL, ALL, ALL, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, ALL, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible);
         tp.AddTile(123);
         tilePatterns.Add(tp);
 
         tp = new TilePattern(this, SpriteLevel.Effects);
-        tp.SetFlagPattern(ALL, GridFlags.Destructible, ALL, GridFlags.Destructible, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, ALL, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, ALL);
+        tp.SetFlagPattern(ALL, GridFlags.Destructible, ALL, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, ALL, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, ALL);
         tp.AddTile(140);
         tilePatterns.Add(tp);
 
         tp = new TilePattern(this, SpriteLevel.Effects);
-        tp.SetFlagPattern(ALL, GridFlags.Destructible, ALL, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, GridFlags.Destructible, ALL, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, ALL);
+        tp.SetFlagPattern(ALL, GridFlags.Destructible, ALL, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible, ALL, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, ALL);
         tp.AddTile(141);
         tilePatterns.Add(tp);
 
         tp = new TilePattern(this, SpriteLevel.Effects);
-        tp.SetFlagPattern(ALL, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, ALL, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, GridFlags.Destructible, ALL, GridFlags.Destructible, ALL);
+        tp.SetFlagPattern(ALL, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, ALL, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible, ALL, GridFlags.Destructible, ALL);
         tp.AddTile(142);
         tilePatterns.Add(tp);
 
         tp = new TilePattern(this, SpriteLevel.Effects);
-        tp.SetFlagPattern(ALL, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, ALL, GridFlags.Destructible, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, ALL, GridFlags.Destructible, ALL);
+        tp.SetFlagPattern(ALL, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, ALL, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, ALL, GridFlags.Destructible, ALL);
         tp.AddTile(143);
         tilePatterns.Add(tp);
 
         tp = new TilePattern(this, SpriteLevel.Effects);
-        tp.SetFlagPattern(ALL, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, ALL, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, ALL, GridFlags.Destructible, ALL);
+        tp.SetFlagPattern(ALL, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, ALL, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, ALL, GridFlags.Destructible, ALL);
         tp.AddTile(124);
         tilePatterns.Add(tp);
 
         tp = new TilePattern(this, SpriteLevel.Effects);
-        tp.SetFlagPattern(ALL, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, ALL, GridFlags.Destructible, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, GridFlags.Destructible, ALL, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, ALL);
+        tp.SetFlagPattern(ALL, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, ALL, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible, ALL, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, ALL);
         tp.AddTile(126);
         tilePatterns.Add(tp);
 
         tp = new TilePattern(this, SpriteLevel.Effects);
-        tp.SetFlagPattern(ALL, GridFlags.Destructible, ALL, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, ALL, GridFlags.Destructible, ALL);
+        tp.SetFlagPattern(ALL, GridFlags.Destructible, ALL, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, ALL, GridFlags.Destructible, ALL);
         tp.AddTile(109);
         tilePatterns.Add(tp);
 
         // Sprite 107 is the case where all four side neighbours are Destructible. The centre for
-        // this pattern omits NoClip.
+        // this pattern omits NotDestructible.
         tp = new TilePattern(this, SpriteLevel.Effects);
-        tp.SetFlagPattern(ALL, GridFlags.Destructible, ALL, GridFlags.Destructible, GridFlags.Passable | GridFlags.Indestructible, GridFlags.Destructible, ALL, GridFlags.Destructible, ALL);
+        tp.SetFlagPattern(ALL, GridFlags.Destructible, ALL, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable, GridFlags.Destructible, ALL, GridFlags.Destructible, ALL);
         tp.AddTile(107);
         tilePatterns.Add(tp);
 
@@ -283,22 +283,22 @@ public class DarkForestTileset : Tileset
         // Sprites 92, 110, 75 and 127 cover three destructible sides with the fourth side open.
         // The open side is bottom, right, left and top, in that order.
         tp = new TilePattern(this, SpriteLevel.Effects);
-        tp.SetFlagPattern(ALL, GridFlags.Destructible, ALL, GridFlags.Destructible, GridFlags.Passable | GridFlags.Indestructible, GridFlags.Destructible, ALL, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, ALL);
+        tp.SetFlagPattern(ALL, GridFlags.Destructible, ALL, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable, GridFlags.Destructible, ALL, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, ALL);
         tp.AddTile(92);
         tilePatterns.Add(tp);
 
         tp = new TilePattern(this, SpriteLevel.Effects);
-        tp.SetFlagPattern(ALL, GridFlags.Destructible, ALL, GridFlags.Destructible, GridFlags.Passable | GridFlags.Indestructible, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, ALL, GridFlags.Destructible, ALL);
+        tp.SetFlagPattern(ALL, GridFlags.Destructible, ALL, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, ALL, GridFlags.Destructible, ALL);
         tp.AddTile(110);
         tilePatterns.Add(tp);
 
         tp = new TilePattern(this, SpriteLevel.Effects);
-        tp.SetFlagPattern(ALL, GridFlags.Destructible, ALL, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, GridFlags.Destructible, ALL, GridFlags.Destructible, ALL);
+        tp.SetFlagPattern(ALL, GridFlags.Destructible, ALL, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible, ALL, GridFlags.Destructible, ALL);
         tp.AddTile(75);
         tilePatterns.Add(tp);
 
         tp = new TilePattern(this, SpriteLevel.Effects);
-        tp.SetFlagPattern(ALL, GridFlags.Passable | GridFlags.Indestructible | GridFlags.NoClip, ALL, GridFlags.Destructible, GridFlags.Passable | GridFlags.Indestructible, GridFlags.Destructible, ALL, GridFlags.Destructible, ALL);
+        tp.SetFlagPattern(ALL, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, ALL, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable, GridFlags.Destructible, ALL, GridFlags.Destructible, ALL);
         tp.AddTile(127);
         tilePatterns.Add(tp);
 
@@ -306,7 +306,7 @@ public class DarkForestTileset : Tileset
 
         // Bottom Left
         tp = new TilePattern(this, SpriteLevel.Floor, 22, 46);
-        tp.SetFlagPattern(ALL, ALL, ALL, ALL, GridFlags.Floor | GridFlags.Passable, ALL, ALL, ALL, ALL);
+        tp.SetFlagPattern(ALL, ALL, ALL, ALL, GridFlags.Passable | GridFlags.Exact, ALL, ALL, ALL, ALL);
         // Indices 155 and 172 sit in the same column, one row apart (155 + 17 = 172).
         tp.AddTile(155);
         tp.AddTile(172);
@@ -315,7 +315,7 @@ public class DarkForestTileset : Tileset
 
         // Top Left
         tp = new TilePattern(this, SpriteLevel.Floor, 45, 63);
-        tp.SetFlagPattern(ALL, ALL, ALL, ALL, GridFlags.Floor | GridFlags.Passable, ALL, ALL, ALL, ALL);
+        tp.SetFlagPattern(ALL, ALL, ALL, ALL, GridFlags.Passable | GridFlags.Exact, ALL, ALL, ALL, ALL);
         // Indices 154 and 171 are likewise one row apart in column 1.
         tp.AddTile(154);
         tp.AddTile(171);
@@ -324,7 +324,7 @@ public class DarkForestTileset : Tileset
 
         // Center
         tp = new TilePattern(this, SpriteLevel.Floor, 40, 62);
-        tp.SetFlagPattern(ALL, ALL, ALL, ALL, GridFlags.Floor | GridFlags.Passable, ALL, ALL, ALL, ALL);
+        tp.SetFlagPattern(ALL, ALL, ALL, ALL, GridFlags.Passable | GridFlags.Exact, ALL, ALL, ALL, ALL);
         // The three centre sprites 139, 156 and 173 run down column 3 on rows 8–10.
         tp.AddTile(139);
         tp.AddTile(156);
@@ -334,25 +334,25 @@ public class DarkForestTileset : Tileset
 
         // Left
         tp = new TilePattern(this, SpriteLevel.Floor, 16, 41);
-        // This pattern also requires the left neighbour to carry Floor|that, so it only applies
+        // This pattern also requires the left neighbour to be exactly Destructible, so it only applies
         // next to such a cell.
-        tp.SetFlagPattern(ALL, ALL, ALL, GridFlags.Floor | GridFlags.that, GridFlags.Floor | GridFlags.Passable, ALL, ALL, ALL, ALL);
+        tp.SetFlagPattern(ALL, ALL, ALL, GridFlags.Destructible | GridFlags.Exact, GridFlags.Passable | GridFlags.Exact, ALL, ALL, ALL, ALL);
         tp.AddTile(153);
         tp.SetEffectFlag = true;
         optionalTilePatterns.Add(tp);
 
         // Top
         tp = new TilePattern(this, SpriteLevel.Floor, 24, 33);
-        // This pattern requires the right neighbour to carry Floor|that instead of the left.
-        tp.SetFlagPattern(ALL, ALL, ALL, ALL, GridFlags.Floor | GridFlags.Passable, GridFlags.Floor | GridFlags.that, ALL, ALL, ALL);
+        // This pattern requires the right neighbour to be exactly Destructible instead of the left.
+        tp.SetFlagPattern(ALL, ALL, ALL, ALL, GridFlags.Passable | GridFlags.Exact, GridFlags.Destructible | GridFlags.Exact, ALL, ALL, ALL);
         tp.AddTile(170);
         tp.SetEffectFlag = true;
         optionalTilePatterns.Add(tp);
 
         // Right
         tp = new TilePattern(this, SpriteLevel.Floor, 50, 61);
-        // Unlike the other floor options, this one matches Floor|Indestructible, without Passable.
-        tp.SetFlagPattern(ALL, ALL, ALL, ALL, GridFlags.Floor | GridFlags.Indestructible, ALL, ALL, ALL, ALL);
+        // Unlike the other floor options, this one matches exactly Flyable, without Passable.
+        tp.SetFlagPattern(ALL, ALL, ALL, ALL, GridFlags.Flyable | GridFlags.Exact, ALL, ALL, ALL, ALL);
         // Index 36 is listed twice, once before and once after 35.
         tp.AddTile(36);
         tp.AddTile(35);

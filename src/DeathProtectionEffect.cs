@@ -59,7 +59,7 @@ public class DeathProtectionEffect : AppliedEffect
         {
             EventManager.AddEvent(new AudioDeathProtectOn(0, true));
         }
-        if ((effectManager.AffectedEntity & Affects.Opponent) > 0)
+        if ((effectManager.AffectedEntity & Affects.Enemy) > 0)
         {
         }
     }
@@ -70,7 +70,7 @@ public class DeathProtectionEffect : AppliedEffect
         {
             EventManager.AddEvent(new AudioDeathProtectOff(0, true));
         }
-        if ((effectManager.AffectedEntity & Affects.Opponent) > 0)
+        if ((effectManager.AffectedEntity & Affects.Enemy) > 0)
         {
             EventManager.AddEvent(new AudioDeathProtectOff(0, false));
         }

@@ -57,10 +57,10 @@ public class DeepCaveTileset : Tileset
 		
 		pat = new TilePattern(this, SpriteLevel.Wall);
 		// This wall rule keys on the neighbour below (eighth slot). The neighbour may be Passable,
-		// Flyable or Air, so walls facing floor and walls facing chasm both take tile 8.
+		// or Flyable, not Destructible, so walls facing floor and walls facing chasm both take tile 8.
 		pat.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All,
 		                    GridFlags.All, GridFlags.Destructible, GridFlags.All,
-		                    GridFlags.All, (GridFlags.Passable | GridFlags.Flyable | GridFlags.Air), GridFlags.All);
+		                    GridFlags.All, (GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible), GridFlags.All);
 		// Tile 8 is the wall face seen from below.
 		pat.AddTile(8);
 		tilePatterns.Add(pat);
@@ -68,7 +68,7 @@ public class DeepCaveTileset : Tileset
 		// This is the same edge test, but for the neighbour above (second slot), and it gives tile
 		// 9.
 		pat = new TilePattern(this, SpriteLevel.Wall);
-		pat.SetFlagPattern(GridFlags.All, (GridFlags.Passable | GridFlags.Flyable | GridFlags.Air), GridFlags.All,
+		pat.SetFlagPattern(GridFlags.All, (GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible), GridFlags.All,
 		                    GridFlags.All, GridFlags.Destructible, GridFlags.All,
 		                    GridFlags.All, GridFlags.All, GridFlags.All);
 		pat.AddTile(9);
@@ -77,7 +77,7 @@ public class DeepCaveTileset : Tileset
 		// This rule tests the left neighbour (fourth slot) and gives tile 10.
 		pat = new TilePattern(this, SpriteLevel.Wall);
 		pat.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All,
-		                    (GridFlags.Passable | GridFlags.Flyable | GridFlags.Air), GridFlags.Destructible, GridFlags.All,
+		                    (GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible), GridFlags.Destructible, GridFlags.All,
 		                    GridFlags.All, GridFlags.All, GridFlags.All);
 		pat.AddTile(10);
 		tilePatterns.Add(pat);
@@ -85,7 +85,7 @@ public class DeepCaveTileset : Tileset
 		// This rule tests the right neighbour (sixth slot) and gives tile 11.
 		pat = new TilePattern(this, SpriteLevel.Wall);
 		pat.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All,
-		                    GridFlags.All, GridFlags.Destructible, (GridFlags.Passable | GridFlags.Flyable | GridFlags.Air),
+		                    GridFlags.All, GridFlags.Destructible, (GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible),
 		                    GridFlags.All, GridFlags.All, GridFlags.All);
 		pat.AddTile(11);
 		tilePatterns.Add(pat);
@@ -93,8 +93,8 @@ public class DeepCaveTileset : Tileset
 		// This two sided rule needs open cells both above and to the right, giving the corner tile
 		// 16.
 		pat = new TilePattern(this, SpriteLevel.Wall);
-		pat.SetFlagPattern(GridFlags.All, (GridFlags.Passable | GridFlags.Flyable | GridFlags.Air), GridFlags.All,
-		                    GridFlags.All, GridFlags.Destructible, (GridFlags.Passable | GridFlags.Flyable | GridFlags.Air),
+		pat.SetFlagPattern(GridFlags.All, (GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible), GridFlags.All,
+		                    GridFlags.All, GridFlags.Destructible, (GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible),
 		                    GridFlags.All, GridFlags.All, GridFlags.All);
 		pat.AddTile(16);
 		tilePatterns.Add(pat);
@@ -102,23 +102,23 @@ public class DeepCaveTileset : Tileset
 		// This corner needs open cells to the right and below, giving tile 17.
 		pat = new TilePattern(this, SpriteLevel.Wall);
 		pat.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All,
-		                    GridFlags.All, GridFlags.Destructible, (GridFlags.Passable | GridFlags.Flyable | GridFlags.Air),
-		                    GridFlags.All, (GridFlags.Passable | GridFlags.Flyable | GridFlags.Air), GridFlags.All);
+		                    GridFlags.All, GridFlags.Destructible, (GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible),
+		                    GridFlags.All, (GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible), GridFlags.All);
 		pat.AddTile(17);
 		tilePatterns.Add(pat);
 		
 		// This corner needs open cells to the left and below, giving tile 18.
 		pat = new TilePattern(this, SpriteLevel.Wall);
 		pat.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All,
-		                    (GridFlags.Passable | GridFlags.Flyable | GridFlags.Air), GridFlags.Destructible, GridFlags.All,
-		                    GridFlags.All, (GridFlags.Passable | GridFlags.Flyable | GridFlags.Air), GridFlags.All);
+		                    (GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible), GridFlags.Destructible, GridFlags.All,
+		                    GridFlags.All, (GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible), GridFlags.All);
 		pat.AddTile(18);
 		tilePatterns.Add(pat);
 		
 		// This corner needs open cells above and to the left, giving tile 19.
 		pat = new TilePattern(this, SpriteLevel.Wall);
-		pat.SetFlagPattern(GridFlags.All, (GridFlags.Passable | GridFlags.Flyable | GridFlags.Air), GridFlags.All,
-		                    (GridFlags.Passable | GridFlags.Flyable | GridFlags.Air), GridFlags.Destructible, GridFlags.All,
+		pat.SetFlagPattern(GridFlags.All, (GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible), GridFlags.All,
+		                    (GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible), GridFlags.Destructible, GridFlags.All,
 		                    GridFlags.All, GridFlags.All, GridFlags.All);
 		pat.AddTile(19);
 		tilePatterns.Add(pat);
@@ -128,14 +128,14 @@ public class DeepCaveTileset : Tileset
 		pat = new TilePattern(this, SpriteLevel.Wall);
 		pat.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All,
 		                    GridFlags.Destructible, GridFlags.Destructible, GridFlags.All,
-		                    (GridFlags.Passable | GridFlags.Flyable | GridFlags.Air), GridFlags.Destructible, GridFlags.All);
+		                    (GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible), GridFlags.Destructible, GridFlags.All);
 		pat.AddTile(24);
 		tilePatterns.Add(pat);
 		
 		// This is the mirror of the previous rule for the upper left diagonal. Wall must be above
 		// and to the left, giving tile 25.
 		pat = new TilePattern(this, SpriteLevel.Wall);
-		pat.SetFlagPattern((GridFlags.Passable | GridFlags.Flyable | GridFlags.Air), GridFlags.Destructible, GridFlags.All,
+		pat.SetFlagPattern((GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible), GridFlags.Destructible, GridFlags.All,
 		                    GridFlags.Destructible, GridFlags.Destructible, GridFlags.All,
 		                    GridFlags.All, GridFlags.All, GridFlags.All);
 		pat.AddTile(25);
@@ -144,7 +144,7 @@ public class DeepCaveTileset : Tileset
 		// The inner corner for the upper right diagonal, with wall above and to the right, gives
 		// tile 26.
 		pat = new TilePattern(this, SpriteLevel.Wall);
-		pat.SetFlagPattern(GridFlags.All, GridFlags.Destructible, (GridFlags.Passable | GridFlags.Flyable | GridFlags.Air),
+		pat.SetFlagPattern(GridFlags.All, GridFlags.Destructible, (GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible),
 		                    GridFlags.All, GridFlags.Destructible, GridFlags.Destructible,
 		                    GridFlags.All, GridFlags.All, GridFlags.All);
 		pat.AddTile(26);
@@ -155,26 +155,26 @@ public class DeepCaveTileset : Tileset
 		pat = new TilePattern(this, SpriteLevel.Wall);
 		pat.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All,
 		                    GridFlags.All, GridFlags.Destructible, GridFlags.Destructible,
-		                    GridFlags.All, GridFlags.Destructible, (GridFlags.Passable | GridFlags.Flyable | GridFlags.Air));
+		                    GridFlags.All, GridFlags.Destructible, (GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible));
 		pat.AddTile(27);
 		tilePatterns.Add(pat);
 		
 		//--------------------------- passable floor
 		
 		pat = new TilePattern(this, SpriteLevel.Floor);
-		// From here the centre is an open chasm cell (Flyable or Air). These rules draw its rim
+		// From here the centre is an open chasm cell (Flyable, not Destructible). These rules draw its rim
 		// where it meets solid or walkable ground, and the neighbour test here is the cell below.
 		pat.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All,
-		                    GridFlags.All, (GridFlags.Flyable | GridFlags.Air), GridFlags.All,
-		                    GridFlags.All, (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), GridFlags.All);
+		                    GridFlags.All, (GridFlags.Flyable | GridFlags.NotDestructible), GridFlags.All,
+		                    GridFlags.All, (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), GridFlags.All);
 		// Tile 12 is the chasm edge with ground below.
 		pat.AddTile(12);
 		tilePatterns.Add(pat);
 		
 		// The chasm edge with ground above is tile 13.
 		pat = new TilePattern(this, SpriteLevel.Floor);
-		pat.SetFlagPattern(GridFlags.All, (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), GridFlags.All,
-		                    GridFlags.All, (GridFlags.Flyable | GridFlags.Air), GridFlags.All,
+		pat.SetFlagPattern(GridFlags.All, (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), GridFlags.All,
+		                    GridFlags.All, (GridFlags.Flyable | GridFlags.NotDestructible), GridFlags.All,
 		                    GridFlags.All, GridFlags.All, GridFlags.All);
 		pat.AddTile(13);
 		tilePatterns.Add(pat);
@@ -182,7 +182,7 @@ public class DeepCaveTileset : Tileset
 		// The chasm edge with ground to the left is tile 14.
 		pat = new TilePattern(this, SpriteLevel.Floor);
 		pat.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All,
-		                    (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), (GridFlags.Flyable | GridFlags.Air), GridFlags.All,
+		                    (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), (GridFlags.Flyable | GridFlags.NotDestructible), GridFlags.All,
 		                    GridFlags.All, GridFlags.All, GridFlags.All);
 		pat.AddTile(14);
 		tilePatterns.Add(pat);
@@ -190,15 +190,15 @@ public class DeepCaveTileset : Tileset
 		// The chasm edge with ground to the right is tile 15.
 		pat = new TilePattern(this, SpriteLevel.Floor);
 		pat.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All,
-		                    GridFlags.All, (GridFlags.Flyable | GridFlags.Air), (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable),
+		                    GridFlags.All, (GridFlags.Flyable | GridFlags.NotDestructible), (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable),
 		                    GridFlags.All, GridFlags.All, GridFlags.All);
 		pat.AddTile(15);
 		tilePatterns.Add(pat);
 		
 		// The chasm corner with ground both above and to the right is tile 20.
 		pat = new TilePattern(this, SpriteLevel.Floor);
-		pat.SetFlagPattern(GridFlags.All, (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), GridFlags.All,
-		                    GridFlags.All, (GridFlags.Flyable | GridFlags.Air), (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable),
+		pat.SetFlagPattern(GridFlags.All, (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), GridFlags.All,
+		                    GridFlags.All, (GridFlags.Flyable | GridFlags.NotDestructible), (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable),
 		                    GridFlags.All, GridFlags.All, GridFlags.All);
 		pat.AddTile(20);
 		tilePatterns.Add(pat);
@@ -206,23 +206,23 @@ public class DeepCaveTileset : Tileset
 		// The chasm corner with ground to the right and below is tile 21.
 		pat = new TilePattern(this, SpriteLevel.Floor);
 		pat.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All,
-		                    GridFlags.All, (GridFlags.Flyable | GridFlags.Air), (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable),
-		                    GridFlags.All, (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), GridFlags.All);
+		                    GridFlags.All, (GridFlags.Flyable | GridFlags.NotDestructible), (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable),
+		                    GridFlags.All, (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), GridFlags.All);
 		pat.AddTile(21);
 		tilePatterns.Add(pat);
 		
 		// The chasm corner with ground to the left and below is tile 22.
 		pat = new TilePattern(this, SpriteLevel.Floor);
 		pat.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All,
-		                    (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), (GridFlags.Flyable | GridFlags.Air), GridFlags.All,
-		                    GridFlags.All, (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), GridFlags.All);
+		                    (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), (GridFlags.Flyable | GridFlags.NotDestructible), GridFlags.All,
+		                    GridFlags.All, (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), GridFlags.All);
 		pat.AddTile(22);
 		tilePatterns.Add(pat);
 		
 		// The chasm corner with ground above and to the left is tile 23.
 		pat = new TilePattern(this, SpriteLevel.Floor);
-		pat.SetFlagPattern(GridFlags.All, (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), GridFlags.All,
-		                    (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), (GridFlags.Flyable | GridFlags.Air), GridFlags.All,
+		pat.SetFlagPattern(GridFlags.All, (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), GridFlags.All,
+		                    (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), (GridFlags.Flyable | GridFlags.NotDestructible), GridFlags.All,
 		                    GridFlags.All, GridFlags.All, GridFlags.All);
 		pat.AddTile(23);
 		tilePatterns.Add(pat);
@@ -231,23 +231,23 @@ public class DeepCaveTileset : Tileset
 		// lower left diagonal. It gives tile 28.
 		pat = new TilePattern(this, SpriteLevel.Floor);
 		pat.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All,
-		                    (GridFlags.Flyable | GridFlags.Air), (GridFlags.Flyable | GridFlags.Air), GridFlags.All,
-		                    (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), (GridFlags.Flyable | GridFlags.Air), GridFlags.All);
+		                    (GridFlags.Flyable | GridFlags.NotDestructible), (GridFlags.Flyable | GridFlags.NotDestructible), GridFlags.All,
+		                    (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), (GridFlags.Flyable | GridFlags.NotDestructible), GridFlags.All);
 		pat.AddTile(28);
 		tilePatterns.Add(pat);
 		
 		// The inner chasm corner for the upper left diagonal is tile 29.
 		pat = new TilePattern(this, SpriteLevel.Floor);
-		pat.SetFlagPattern((GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), (GridFlags.Flyable | GridFlags.Air), GridFlags.All,
-		                    (GridFlags.Flyable | GridFlags.Air), (GridFlags.Flyable | GridFlags.Air), GridFlags.All,
+		pat.SetFlagPattern((GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), (GridFlags.Flyable | GridFlags.NotDestructible), GridFlags.All,
+		                    (GridFlags.Flyable | GridFlags.NotDestructible), (GridFlags.Flyable | GridFlags.NotDestructible), GridFlags.All,
 		                    GridFlags.All, GridFlags.All, GridFlags.All);
 		pat.AddTile(29);
 		tilePatterns.Add(pat);
 		
 		// The inner chasm corner for the upper right diagonal is tile 30.
 		pat = new TilePattern(this, SpriteLevel.Floor);
-		pat.SetFlagPattern(GridFlags.All, (GridFlags.Flyable | GridFlags.Air), (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable),
-		                    GridFlags.All, (GridFlags.Flyable | GridFlags.Air), (GridFlags.Flyable | GridFlags.Air),
+		pat.SetFlagPattern(GridFlags.All, (GridFlags.Flyable | GridFlags.NotDestructible), (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable),
+		                    GridFlags.All, (GridFlags.Flyable | GridFlags.NotDestructible), (GridFlags.Flyable | GridFlags.NotDestructible),
 		                    GridFlags.All, GridFlags.All, GridFlags.All);
 		pat.AddTile(30);
 		tilePatterns.Add(pat);
@@ -255,8 +255,8 @@ public class DeepCaveTileset : Tileset
 		// The inner chasm corner for the lower right diagonal is tile 31.
 		pat = new TilePattern(this, SpriteLevel.Floor);
 		pat.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All,
-		                    GridFlags.All, (GridFlags.Flyable | GridFlags.Air), (GridFlags.Flyable | GridFlags.Air),
-		                    GridFlags.All, (GridFlags.Flyable | GridFlags.Air), (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable));
+		                    GridFlags.All, (GridFlags.Flyable | GridFlags.NotDestructible), (GridFlags.Flyable | GridFlags.NotDestructible),
+		                    GridFlags.All, (GridFlags.Flyable | GridFlags.NotDestructible), (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable));
 		pat.AddTile(31);
 		tilePatterns.Add(pat);
 		
@@ -287,15 +287,15 @@ public class DeepCaveTileset : Tileset
 		pat = new TilePattern(this, SpriteLevel.Wall);
 		// Every neighbour slot here allows floor, wall, chasm or air, so only the centre wall test
 		// narrows it. Tile 51 is the wall side break.
-		pat.SetFlagPattern((GridFlags.Passable | GridFlags.Destructible | GridFlags.Flyable | GridFlags.Air), (GridFlags.Passable | GridFlags.Destructible | GridFlags.Flyable | GridFlags.Air), (GridFlags.Passable | GridFlags.Destructible | GridFlags.Flyable | GridFlags.Air),
-		                    (GridFlags.Passable | GridFlags.Destructible | GridFlags.Flyable | GridFlags.Air), GridFlags.Destructible, (GridFlags.Passable | GridFlags.Destructible | GridFlags.Flyable | GridFlags.Air),
-		                    (GridFlags.Passable | GridFlags.Destructible | GridFlags.Flyable | GridFlags.Air), (GridFlags.Passable | GridFlags.Destructible | GridFlags.Flyable | GridFlags.Air), (GridFlags.Passable | GridFlags.Destructible | GridFlags.Flyable | GridFlags.Air));
+		pat.SetFlagPattern((GridFlags.Destructible | GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible), (GridFlags.Destructible | GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible), (GridFlags.Destructible | GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible),
+		                    (GridFlags.Destructible | GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible), GridFlags.Destructible, (GridFlags.Destructible | GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible),
+		                    (GridFlags.Destructible | GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible), (GridFlags.Destructible | GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible), (GridFlags.Destructible | GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible));
 		pat.AddTile(51);
 		tilePatterns.Add(pat);
 		
 		pat = new TilePattern(this, SpriteLevel.Wall);
 		// These four rules use Flyable alone in one side slot, which is narrower than the
-		// Passable, Flyable or Air mask used by the wall edges above. They pick out walls that
+		// Passable|Flyable|NotDestructible mask used by the wall edges above. They pick out walls that
 		// border chasm: 52 below, 53 above, 54 left, 55 right.
 		pat.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All,
 		                    GridFlags.All, GridFlags.Destructible, GridFlags.All,

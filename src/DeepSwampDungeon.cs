@@ -53,8 +53,8 @@ public class DeepSwampDungeon : DungeonBuilderBase
 		{
 			for( int j = 0; j < myGrid.yBlocks; ++j )
 			{
-				if( ((int)myGrid.GetGridFlags(new GridPos(i,j)) & (int)GridFlags.Extended) > 0 &&
-				   ((int)myGrid.GetGridFlags(new GridPos(i,j)) & (int)GridFlags.Anchor) > 0 )
+				if( ((int)myGrid.GetGridFlags(new GridPos(i,j)) & (int)GridFlags.Flyable) > 0 &&
+				   ((int)myGrid.GetGridFlags(new GridPos(i,j)) & (int)GridFlags.Passable) > 0 )
 				{
 					anchorX = i;
 					anchorY = j;
@@ -86,7 +86,7 @@ public class DeepSwampDungeon : DungeonBuilderBase
 
 				EventManager.AddEvent(new QuestInteractionSpawnEvent(myGrid, signpostPos,
 				                                                     typeof(DeepSwampEvent),
-				                                                     (int) LearningTxtNames.TxtName.tx_GuardSnakeBlurb,
+				                                                     3082,
 				                                                     msg,
 				                                                     readMsg) );
 				
@@ -101,7 +101,7 @@ public class DeepSwampDungeon : DungeonBuilderBase
 
 				EventManager.AddEvent(new QuestInteractionSpawnEvent(myGrid, signpostPos,
 				                                                     typeof(DeepSwampEvent),
-				                                                     (int) LearningTxtNames.TxtName.tx_GuardSnakeBlurb,
+				                                                     3082,
 				                                                     msg,
 				                                                     readMsg) );
 				
@@ -115,7 +115,7 @@ public class DeepSwampDungeon : DungeonBuilderBase
 
 				EventManager.AddEvent(new QuestInteractionSpawnEvent(myGrid, signpostPos,
 				                                                     typeof(DeepSwampEvent),
-				                                                     (int) LearningTxtNames.TxtName.tx_GuardSnakeBlurb,
+				                                                     3082,
 				                                                     msg,
 				                                                     readMsg) );
 				
@@ -129,7 +129,7 @@ public class DeepSwampDungeon : DungeonBuilderBase
 
 				EventManager.AddEvent(new QuestInteractionSpawnEvent(myGrid, signpostPos,
 				                                                     typeof(DeepSwampEvent),
-				                                                     (int) LearningTxtNames.TxtName.tx_GuardSnakeBlurb,
+				                                                     3082,
 				                                                     msg,
 				                                                     readMsg) );
 

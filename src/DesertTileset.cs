@@ -53,8 +53,8 @@ public class DesertTileset : Tileset
         //------------------------ passable wall
 
         pat = new TilePattern(this, SpriteLevel.Wall);
-        // Unlike the cave set, the open mask here is Passable or Flyable only. A neighbour flagged
-        // only Air does not count as open for these desert wall edges.
+        // Unlike the cave set, the open mask here is Passable or Flyable only;
+        // the cave set's NotDestructible is not part of it for these desert wall edges.
         pat.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All,
                             GridFlags.All, GridFlags.Destructible, GridFlags.All,
                             GridFlags.All, (GridFlags.Passable | GridFlags.Flyable), GridFlags.All);
@@ -158,17 +158,17 @@ public class DesertTileset : Tileset
         //--------------------------- passable floor
 
         pat = new TilePattern(this, SpriteLevel.Floor);
-        // This is the edge of a Flyable centre against walls, paths or interactables below, giving
-        // tile 38. Unlike the cave set, the centre must be Flyable; Air alone is not in the mask.
+        // This is the edge of a Flyable centre against walls or paths (not chasm) below, giving
+        // tile 38. Unlike the cave set, the centre is Flyable alone, without NotDestructible.
         pat.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All,
                             GridFlags.All, GridFlags.Flyable, GridFlags.All,
-                            GridFlags.All, (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), GridFlags.All);
+                            GridFlags.All, (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), GridFlags.All);
         pat.AddTile(38);
         tilePatterns.Add(pat);
 
         // The edge with ground above is tile 39.
         pat = new TilePattern(this, SpriteLevel.Floor);
-        pat.SetFlagPattern(GridFlags.All, (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), GridFlags.All,
+        pat.SetFlagPattern(GridFlags.All, (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), GridFlags.All,
                             GridFlags.All, GridFlags.Flyable, GridFlags.All,
                             GridFlags.All, GridFlags.All, GridFlags.All);
         pat.AddTile(39);
@@ -177,7 +177,7 @@ public class DesertTileset : Tileset
         // The edge with ground to the left is tile 40.
         pat = new TilePattern(this, SpriteLevel.Floor);
         pat.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All,
-                            (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), GridFlags.Flyable, GridFlags.All,
+                            (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), GridFlags.Flyable, GridFlags.All,
                             GridFlags.All, GridFlags.All, GridFlags.All);
         pat.AddTile(40);
         tilePatterns.Add(pat);
@@ -185,15 +185,15 @@ public class DesertTileset : Tileset
         // The edge with ground to the right is tile 41.
         pat = new TilePattern(this, SpriteLevel.Floor);
         pat.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All,
-                            GridFlags.All, GridFlags.Flyable, (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable),
+                            GridFlags.All, GridFlags.Flyable, (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable),
                             GridFlags.All, GridFlags.All, GridFlags.All);
         pat.AddTile(41);
         tilePatterns.Add(pat);
 
         // The corner with ground above and to the right is tile 55.
         pat = new TilePattern(this, SpriteLevel.Floor);
-        pat.SetFlagPattern(GridFlags.All, (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), GridFlags.All,
-                            GridFlags.All, GridFlags.Flyable, (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable),
+        pat.SetFlagPattern(GridFlags.All, (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), GridFlags.All,
+                            GridFlags.All, GridFlags.Flyable, (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable),
                             GridFlags.All, GridFlags.All, GridFlags.All);
         pat.AddTile(55);
         tilePatterns.Add(pat);
@@ -201,23 +201,23 @@ public class DesertTileset : Tileset
         // The corner with ground to the right and below is tile 56.
         pat = new TilePattern(this, SpriteLevel.Floor);
         pat.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All,
-                            GridFlags.All, GridFlags.Flyable, (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable),
-                            GridFlags.All, (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), GridFlags.All);
+                            GridFlags.All, GridFlags.Flyable, (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable),
+                            GridFlags.All, (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), GridFlags.All);
         pat.AddTile(56);
         tilePatterns.Add(pat);
 
         // The corner with ground to the left and below is tile 57.
         pat = new TilePattern(this, SpriteLevel.Floor);
         pat.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All,
-                            (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), GridFlags.Flyable, GridFlags.All,
-                            GridFlags.All, (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), GridFlags.All);
+                            (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), GridFlags.Flyable, GridFlags.All,
+                            GridFlags.All, (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), GridFlags.All);
         pat.AddTile(57);
         tilePatterns.Add(pat);
 
         // The corner with ground above and to the left is tile 58.
         pat = new TilePattern(this, SpriteLevel.Floor);
-        pat.SetFlagPattern(GridFlags.All, (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), GridFlags.All,
-                            (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), GridFlags.Flyable, GridFlags.All,
+        pat.SetFlagPattern(GridFlags.All, (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), GridFlags.All,
+                            (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), GridFlags.Flyable, GridFlags.All,
                             GridFlags.All, GridFlags.All, GridFlags.All);
         pat.AddTile(58);
         tilePatterns.Add(pat);
@@ -225,7 +225,7 @@ public class DesertTileset : Tileset
         // This inner corner is grounded only at the upper right diagonal, with Flyable above and
         // to the right. It gives tile 72.
         pat = new TilePattern(this, SpriteLevel.Floor);
-        pat.SetFlagPattern(GridFlags.All, GridFlags.Flyable, (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable),
+        pat.SetFlagPattern(GridFlags.All, GridFlags.Flyable, (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable),
                             GridFlags.All, GridFlags.Flyable, GridFlags.Flyable,
                             GridFlags.All, GridFlags.All, GridFlags.All);
         pat.AddTile(72);
@@ -235,7 +235,7 @@ public class DesertTileset : Tileset
         pat = new TilePattern(this, SpriteLevel.Floor);
         pat.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All,
                             GridFlags.All, GridFlags.Flyable, GridFlags.Flyable,
-                            GridFlags.All, GridFlags.Flyable, (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable));
+                            GridFlags.All, GridFlags.Flyable, (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable));
         pat.AddTile(73);
         tilePatterns.Add(pat);
 
@@ -243,13 +243,13 @@ public class DesertTileset : Tileset
         pat = new TilePattern(this, SpriteLevel.Floor);
         pat.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All,
                             GridFlags.Flyable, GridFlags.Flyable, GridFlags.All,
-                            (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), GridFlags.Flyable, GridFlags.All);
+                            (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), GridFlags.Flyable, GridFlags.All);
         pat.AddTile(74);
         tilePatterns.Add(pat);
 
         // The inner corner for the upper left diagonal is tile 75.
         pat = new TilePattern(this, SpriteLevel.Floor);
-        pat.SetFlagPattern((GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), GridFlags.Flyable, GridFlags.All,
+        pat.SetFlagPattern((GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), GridFlags.Flyable, GridFlags.All,
                             GridFlags.Flyable, GridFlags.Flyable, GridFlags.All,
                             GridFlags.All, GridFlags.All, GridFlags.All);
         pat.AddTile(75);
@@ -267,35 +267,35 @@ public class DesertTileset : Tileset
         //------------------------------ Pathway tiles
 
         pat = new TilePattern(this, SpriteLevel.Floor);
-        // The pathway rules have a centre of Passable or Interactable. Each one marks which of the
+        // The pathway rules have a centre that is Passable and not Flyable. Each one marks which of the
         // four side neighbours are Flyable (open sand) and which are ground. Here only the right
         // side is Flyable, giving tile 42.
-        pat.SetFlagPattern(GridFlags.All, (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), GridFlags.All,
-                            (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), (GridFlags.Passable | GridFlags.Interactable), GridFlags.Flyable,
-                            GridFlags.All, (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), GridFlags.All);
+        pat.SetFlagPattern(GridFlags.All, (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), GridFlags.All,
+                            (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), (GridFlags.Passable | GridFlags.NotFlyable), GridFlags.Flyable,
+                            GridFlags.All, (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), GridFlags.All);
         pat.AddTile(42);
         tilePatterns.Add(pat);
 
         // Open sand only on the left gives tile 44.
         pat = new TilePattern(this, SpriteLevel.Floor);
-        pat.SetFlagPattern(GridFlags.All, (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), GridFlags.All,
-                            GridFlags.Flyable, (GridFlags.Passable | GridFlags.Interactable), (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable),
-                            GridFlags.All, (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), GridFlags.All);
+        pat.SetFlagPattern(GridFlags.All, (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), GridFlags.All,
+                            GridFlags.Flyable, (GridFlags.Passable | GridFlags.NotFlyable), (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable),
+                            GridFlags.All, (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), GridFlags.All);
         pat.AddTile(44);
         tilePatterns.Add(pat);
 
         // Open sand only above gives tile 26.
         pat = new TilePattern(this, SpriteLevel.Floor);
         pat.SetFlagPattern(GridFlags.All, GridFlags.Flyable, GridFlags.All,
-                            (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), (GridFlags.Passable | GridFlags.Interactable), (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable),
-                            GridFlags.All, (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), GridFlags.All);
+                            (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), (GridFlags.Passable | GridFlags.NotFlyable), (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable),
+                            GridFlags.All, (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), GridFlags.All);
         pat.AddTile(26);
         tilePatterns.Add(pat);
 
         // Open sand only below gives tile 60.
         pat = new TilePattern(this, SpriteLevel.Floor);
-        pat.SetFlagPattern(GridFlags.All, (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), GridFlags.All,
-                            (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), (GridFlags.Passable | GridFlags.Interactable), (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable),
+        pat.SetFlagPattern(GridFlags.All, (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), GridFlags.All,
+                            (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), (GridFlags.Passable | GridFlags.NotFlyable), (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable),
                             GridFlags.All, GridFlags.Flyable, GridFlags.All);
         pat.AddTile(60);
         tilePatterns.Add(pat);
@@ -303,16 +303,16 @@ public class DesertTileset : Tileset
         // The remaining single diagonal rules test one diagonal with ground on its two adjoining
         // sides. The upper right diagonal, with ground above and to the right, gives tile 25.
         pat = new TilePattern(this, SpriteLevel.Floor);
-        pat.SetFlagPattern(GridFlags.All, (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), GridFlags.Flyable,
-                            GridFlags.All, (GridFlags.Passable | GridFlags.Interactable), (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable),
+        pat.SetFlagPattern(GridFlags.All, (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), GridFlags.Flyable,
+                            GridFlags.All, (GridFlags.Passable | GridFlags.NotFlyable), (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable),
                             GridFlags.All, GridFlags.All, GridFlags.All);
         pat.AddTile(25);
         tilePatterns.Add(pat);
 
         // Flyable at the upper left diagonal, with ground above and to the left, gives tile 27.
         pat = new TilePattern(this, SpriteLevel.Floor);
-        pat.SetFlagPattern(GridFlags.Flyable, (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), GridFlags.All,
-                            (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), (GridFlags.Passable | GridFlags.Interactable), GridFlags.All,
+        pat.SetFlagPattern(GridFlags.Flyable, (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), GridFlags.All,
+                            (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), (GridFlags.Passable | GridFlags.NotFlyable), GridFlags.All,
                             GridFlags.All, GridFlags.All, GridFlags.All);
         pat.AddTile(27);
         tilePatterns.Add(pat);
@@ -320,31 +320,31 @@ public class DesertTileset : Tileset
         // Flyable at the lower right diagonal, with ground to the right and below, gives tile 59.
         pat = new TilePattern(this, SpriteLevel.Floor);
         pat.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All,
-                            GridFlags.All, (GridFlags.Passable | GridFlags.Interactable), (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable),
-                            GridFlags.All, (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), GridFlags.Flyable);
+                            GridFlags.All, (GridFlags.Passable | GridFlags.NotFlyable), (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable),
+                            GridFlags.All, (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), GridFlags.Flyable);
         pat.AddTile(59);
         tilePatterns.Add(pat);
 
         // Flyable at the lower left diagonal, with ground to the left and below, gives tile 61.
         pat = new TilePattern(this, SpriteLevel.Floor);
         pat.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All,
-                            (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), (GridFlags.Passable | GridFlags.Interactable), GridFlags.All,
-                            GridFlags.Flyable, (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), GridFlags.All);
+                            (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), (GridFlags.Passable | GridFlags.NotFlyable), GridFlags.All,
+                            GridFlags.Flyable, (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), GridFlags.All);
         pat.AddTile(61);
         tilePatterns.Add(pat);
 
         // Open sand on both the left and right gives a path running up and down, tile 62.
         pat = new TilePattern(this, SpriteLevel.Floor);
-        pat.SetFlagPattern(GridFlags.All, (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), GridFlags.All,
-                            GridFlags.Flyable, (GridFlags.Passable | GridFlags.Interactable), GridFlags.Flyable,
-                            GridFlags.All, (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), GridFlags.All);
+        pat.SetFlagPattern(GridFlags.All, (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), GridFlags.All,
+                            GridFlags.Flyable, (GridFlags.Passable | GridFlags.NotFlyable), GridFlags.Flyable,
+                            GridFlags.All, (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), GridFlags.All);
         pat.AddTile(62);
         tilePatterns.Add(pat);
 
         // Open sand both above and below gives a path running left to right, tile 45.
         pat = new TilePattern(this, SpriteLevel.Floor);
         pat.SetFlagPattern(GridFlags.All, GridFlags.Flyable, GridFlags.All,
-                            (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), (GridFlags.Passable | GridFlags.Interactable), (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable),
+                            (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), (GridFlags.Passable | GridFlags.NotFlyable), (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable),
                             GridFlags.All, GridFlags.Flyable, GridFlags.All);
         pat.AddTile(45);
         tilePatterns.Add(pat);
@@ -352,7 +352,7 @@ public class DesertTileset : Tileset
         // A path cell with open sand on all four sides is tile 43.
         pat = new TilePattern(this, SpriteLevel.Floor);
         pat.SetFlagPattern(GridFlags.All, GridFlags.Flyable, GridFlags.All,
-                            GridFlags.Flyable, (GridFlags.Passable | GridFlags.Interactable), GridFlags.Flyable,
+                            GridFlags.Flyable, (GridFlags.Passable | GridFlags.NotFlyable), GridFlags.Flyable,
                             GridFlags.All, GridFlags.Flyable, GridFlags.All);
         pat.AddTile(43);
         tilePatterns.Add(pat);
@@ -361,7 +361,7 @@ public class DesertTileset : Tileset
         // are left as All.
         pat = new TilePattern(this, SpriteLevel.Floor);
         pat.SetFlagPattern(GridFlags.All, GridFlags.Flyable, GridFlags.All,
-                            GridFlags.All, (GridFlags.Passable | GridFlags.Interactable), GridFlags.Flyable,
+                            GridFlags.All, (GridFlags.Passable | GridFlags.NotFlyable), GridFlags.Flyable,
                             GridFlags.All, GridFlags.All, GridFlags.All);
         pat.AddTile(77);
         tilePatterns.Add(pat);
@@ -369,7 +369,7 @@ public class DesertTileset : Tileset
         // Open sand above and to the left gives tile 76.
         pat = new TilePattern(this, SpriteLevel.Floor);
         pat.SetFlagPattern(GridFlags.All, GridFlags.Flyable, GridFlags.All,
-                            GridFlags.Flyable, (GridFlags.Passable | GridFlags.Interactable), GridFlags.All,
+                            GridFlags.Flyable, (GridFlags.Passable | GridFlags.NotFlyable), GridFlags.All,
                             GridFlags.All, GridFlags.All, GridFlags.All);
         pat.AddTile(76);
         tilePatterns.Add(pat);
@@ -377,7 +377,7 @@ public class DesertTileset : Tileset
         // Open sand to the right and below gives tile 78.
         pat = new TilePattern(this, SpriteLevel.Floor);
         pat.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All,
-                            GridFlags.All, (GridFlags.Passable | GridFlags.Interactable), GridFlags.Flyable,
+                            GridFlags.All, (GridFlags.Passable | GridFlags.NotFlyable), GridFlags.Flyable,
                             GridFlags.All, GridFlags.Flyable, GridFlags.All);
         pat.AddTile(78);
         tilePatterns.Add(pat);
@@ -385,7 +385,7 @@ public class DesertTileset : Tileset
         // Open sand to the left and below gives tile 79.
         pat = new TilePattern(this, SpriteLevel.Floor);
         pat.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All,
-                            GridFlags.Flyable, (GridFlags.Passable | GridFlags.Interactable), GridFlags.All,
+                            GridFlags.Flyable, (GridFlags.Passable | GridFlags.NotFlyable), GridFlags.All,
                             GridFlags.All, GridFlags.Flyable, GridFlags.All);
         pat.AddTile(79);
         tilePatterns.Add(pat);
@@ -393,8 +393,8 @@ public class DesertTileset : Tileset
         // A path end with open sand above, left and right, and ground only below, gives tile 28.
         pat = new TilePattern(this, SpriteLevel.Floor);
         pat.SetFlagPattern(GridFlags.All, GridFlags.Flyable, GridFlags.All,
-                            GridFlags.Flyable, (GridFlags.Passable | GridFlags.Interactable), GridFlags.Flyable,
-                            GridFlags.All, (GridFlags.Wall | GridFlags.Passable | GridFlags.Interactable), GridFlags.All);
+                            GridFlags.Flyable, (GridFlags.Passable | GridFlags.NotFlyable), GridFlags.Flyable,
+                            GridFlags.All, (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable), GridFlags.All);
         pat.AddTile(28);
         tilePatterns.Add(pat);
 

@@ -28,7 +28,7 @@ public class DragonIsleHandler : GameEventHandler
 		typeList.Add(typeof(EnemySpawnEvent));
 	}
 
-	public override void ProcessGameEvent(EnemyDeathEvent _event)
+	public virtual void ProcessGameEvent(EnemyDeathEvent _event)
 	{
 		if (_event.enemy.GetType() == typeof(DragonSpawnGuard))
 		{
@@ -108,7 +108,7 @@ public class DragonIsleHandler : GameEventHandler
 		}
 	}
 
-	public override void ProcessGameEvent(EnemyQuietRemoveEvent _event)
+	public virtual void ProcessGameEvent(EnemyQuietRemoveEvent _event)
 	{
 		if (_event.enemy.GetType() == typeof(DragonSpawnGuard))
 		{
@@ -119,7 +119,7 @@ public class DragonIsleHandler : GameEventHandler
 			}
 		}
 	}
-	public override void ProcessGameEvent(EnemySpawnEvent _event)
+	public virtual void ProcessGameEvent(EnemySpawnEvent _event)
 	{
 		if (_event.enemyType == typeof(DragonIsleBoss))
 		{
@@ -136,7 +136,7 @@ public class DragonIsleHandler : GameEventHandler
 			}
 		}
 	}
-	public override void ProcessGameEvent(DungeonStairsEvent _event)
+	public virtual void ProcessGameEvent(DungeonStairsEvent _event)
 	{
 		if (_event.stairs.destination == bossGrid && !stairsAllowed)
 		{

@@ -46,7 +46,7 @@ public class DruidDungeonHandler : GameEventHandler
 	}
 
 
-	public override void ProcessGameEvent(EnemyBlinkEvent _event)
+	public virtual void ProcessGameEvent(EnemyBlinkEvent _event)
 	{
 		if (_event.enemy.GetType() == typeof(DruidBoss))
 		{

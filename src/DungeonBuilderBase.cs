@@ -706,8 +706,13 @@ public class DungeonBuilderBase {
 	}
 	
 	//Just a shortcut version
-	public void AddItemEvent(System.Type _event, object[] _args) {
+	public void AddItemEvent(System.Type _event, params object[] _args) {
 		AddItemEvent(_event, _args, new GridPos());
+	}
+
+	//One argument and a location
+	public void AddItemEvent(System.Type _event, object _arg, GridPos _gridPos) {
+		AddItemEvent(_event, new object[]{_arg}, _gridPos);
 	}
 	
 	//Method added so Quest Pickup placement must have a location to spawn at
@@ -755,7 +760,7 @@ public class DungeonBuilderBase {
 		}
 	}
 	
-	public void AddMultipleItemEvents(int _count, System.Type _event, object[] _args)
+	public void AddMultipleItemEvents(int _count, System.Type _event, params object[] _args)
 	{
 		if (_count <= 0) {return;}
 		for (int i = 0; i < _count; i ++) {

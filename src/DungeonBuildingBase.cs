@@ -125,13 +125,13 @@ public class DungeonBuildingBase
 	protected virtual void SetupButtons()
 	{
 		//Set The graphics for the base button
-		int buttonTex = (int) TextureFarmEnum.DungeonImageButtonBase;
-		int buttonOver = (int) TextureFarmEnum.DungeonImageButtonBaseOver;
-		int buttonClick = (int) TextureFarmEnum.DungeonImageButtonBaseSelected;
+		int buttonTex = 21504;
+		int buttonOver = 21505;
+		int buttonClick = 21506;
 		
 		// Random-draw dungeons use a different base texture for the button.
 		if(dungeon.RandomDraw)
-			buttonTex = (int) TextureFarmEnum.DungeonImageButtonBaseRandom;
+			buttonTex = 21507;
 		
 		//create vertices
 		Vector3 vertZero = new Vector3(0.6110016f, 0.07898192f, 0f);

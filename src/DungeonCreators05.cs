@@ -700,7 +700,7 @@ public class VampireCryptDungeon : DungeonBuilderBase
 
         bossTypeList.Add(typeof(VampireBoss));
 
-        difficultyRating = DungeonBuilderBase.Difficulty.Hard;
+        difficultyRating = Difficulty.Hard;
     }
 
     public override void Build(GridManager _gridManager, bool _isRoot)
@@ -744,7 +744,7 @@ public class ViciousSteelHallDungeon : DungeonBuilderBase
         bossTypeList.Add(typeof(ViciousAniArmourBoss));
         bossTypeList.Add(typeof(ViciousVampireBoss));
 
-        difficultyRating = DungeonBuilderBase.Difficulty.Vicious;
+        difficultyRating = Difficulty.Vicious;
     }
 
     public override void Build(GridManager _gridManager, bool _isRoot)
@@ -850,7 +850,7 @@ public class ViciousTowerDungeon01 : DungeonBuilderBase
 
         bossTypeList.Add(typeof(ViciousGoatTowerBoss));
 
-        difficultyRating = DungeonBuilderBase.Difficulty.Vicious;
+        difficultyRating = Difficulty.Vicious;
     }
 
     public override void Build(GridManager _gridManager, bool _isRoot)

@@ -57,14 +57,14 @@ public class DungeonDampTileset : Tileset
 		// the same way. Keep that slot mapping when adding new edge cases.
 		wallSprite2.SetFlagPattern (GridFlags.All, GridFlags.All,
 		                            GridFlags.All, GridFlags.All, GridFlags.Destructible,
-		                            GridFlags.All, GridFlags.All, GridFlags.East,
+		                            GridFlags.All, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible,
 		                            GridFlags.All);
 		wallSprite2.AddTile (8);
 		tilePatterns.Add (wallSprite2);
 
 		//destructible with wall left
 		TilePattern wallSprite3 = new TilePattern (this, SpriteLevel.Wall, -1, -1);
-		wallSprite3.SetFlagPattern (GridFlags.All, GridFlags.East, GridFlags.All,
+		wallSprite3.SetFlagPattern (GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.All,
 		                            GridFlags.All, GridFlags.Destructible, GridFlags.All,
 		                            GridFlags.All, GridFlags.All, GridFlags.All);
 		wallSprite3.AddTile (9);
@@ -73,7 +73,7 @@ public class DungeonDampTileset : Tileset
 		//destructible with wall right
 		TilePattern wallSprite4 = new TilePattern (this, SpriteLevel.Wall, -1, -1);
 		wallSprite4.SetFlagPattern (GridFlags.All, GridFlags.All, GridFlags.All,
-		                            GridFlags.East, GridFlags.Destructible, GridFlags.All,
+		                            GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible, GridFlags.All,
 		                            GridFlags.All, GridFlags.All, GridFlags.All);
 		wallSprite4.AddTile (10);
 		tilePatterns.Add (wallSprite4);
@@ -81,15 +81,15 @@ public class DungeonDampTileset : Tileset
 		//destructible with wall below
 		TilePattern wallSprite5 = new TilePattern (this, SpriteLevel.Wall, -1, -1);
 		wallSprite5.SetFlagPattern (GridFlags.All, GridFlags.All, GridFlags.All,
-		                            GridFlags.All, GridFlags.Destructible, GridFlags.East,
+		                            GridFlags.All, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible,
 		                            GridFlags.All, GridFlags.All, GridFlags.All);
 		wallSprite5.AddTile (11);
 		tilePatterns.Add (wallSprite5);
 
 		//destructble with walls above and left
 		TilePattern wallSprite6 = new TilePattern (this, SpriteLevel.Wall, -1, -1);
-		wallSprite6.SetFlagPattern (GridFlags.All, GridFlags.East, GridFlags.All,
-		                            GridFlags.All, GridFlags.Destructible, GridFlags.East,
+		wallSprite6.SetFlagPattern (GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.All,
+		                            GridFlags.All, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible,
 		                            GridFlags.All, GridFlags.All, GridFlags.All);
 		wallSprite6.AddTile (16);
 		tilePatterns.Add (wallSprite6);
@@ -97,23 +97,23 @@ public class DungeonDampTileset : Tileset
 		//destructble with walls above and right
 		TilePattern wallSprite7 = new TilePattern (this, SpriteLevel.Wall, -1, -1);
 		wallSprite7.SetFlagPattern (GridFlags.All, GridFlags.All, GridFlags.All,
-		                            GridFlags.All, GridFlags.Destructible, GridFlags.East,
-		                            GridFlags.All, GridFlags.East, GridFlags.All);
+		                            GridFlags.All, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible,
+		                            GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.All);
 		wallSprite7.AddTile (17);
 		tilePatterns.Add (wallSprite7);
 
 		//destructble with walls left and right
 		TilePattern wallSprite8 = new TilePattern (this, SpriteLevel.Wall, -1, -1);
 		wallSprite8.SetFlagPattern (GridFlags.All, GridFlags.All, GridFlags.All,
-		                            GridFlags.East, GridFlags.Destructible, GridFlags.All,
-		                            GridFlags.All, GridFlags.East, GridFlags.All);
+		                            GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible, GridFlags.All,
+		                            GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.All);
 		wallSprite8.AddTile (18);
 		tilePatterns.Add (wallSprite8);
 
 		//destructble with walls left and below
 		TilePattern wallSprite9 = new TilePattern (this, SpriteLevel.Wall, -1, -1);
-		wallSprite9.SetFlagPattern (GridFlags.All, GridFlags.East, GridFlags.All,
-		                            GridFlags.East, GridFlags.Destructible, GridFlags.All,
+		wallSprite9.SetFlagPattern (GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.All,
+		                            GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible, GridFlags.All,
 		                            GridFlags.All, GridFlags.All, GridFlags.All);
 		wallSprite9.AddTile (19);
 		tilePatterns.Add (wallSprite9);
@@ -121,18 +121,18 @@ public class DungeonDampTileset : Tileset
 		//destructble with walls above, left and below
 		TilePattern wallSprite10 = new TilePattern (this, SpriteLevel.Wall, -1, -1);
 		// The three-sided wall patterns fix some neighbours to Destructible and one diagonal to
-		// East, instead of using East on the straight sides as the two-sided patterns do. The slot
+		// an open cell, instead of open cells on the straight sides as the two-sided patterns do. The slot
 		// each comment names does not always match the slots set here, so check the flags rather
 		// than the comment before reusing one.
 		wallSprite10.SetFlagPattern (GridFlags.All, GridFlags.All, GridFlags.All,
 		                             GridFlags.Destructible, GridFlags.Destructible, GridFlags.All,
-		                             GridFlags.East, GridFlags.Destructible, GridFlags.All);
+		                             GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible, GridFlags.All);
 		wallSprite10.AddTile (24);
 		tilePatterns.Add (wallSprite10);
 
 		//destructible with walls above, left and right
 		TilePattern wallSprite11 = new TilePattern (this, SpriteLevel.Wall, -1, -1);
-		wallSprite11.SetFlagPattern (GridFlags.East, GridFlags.Destructible, GridFlags.All,
+		wallSprite11.SetFlagPattern (GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible, GridFlags.All,
 		                             GridFlags.Destructible, GridFlags.Destructible, GridFlags.All,
 		                             GridFlags.All, GridFlags.All, GridFlags.All);
 		wallSprite11.AddTile (25);
@@ -140,7 +140,7 @@ public class DungeonDampTileset : Tileset
 
 		//destructable with walls above, right and below
 		TilePattern wallSprite12 = new TilePattern (this, SpriteLevel.Wall, -1, -1);
-		wallSprite12.SetFlagPattern (GridFlags.All, GridFlags.Destructible, GridFlags.East,
+		wallSprite12.SetFlagPattern (GridFlags.All, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible,
 		                             GridFlags.All, GridFlags.Destructible, GridFlags.Destructible,
 		                             GridFlags.All, GridFlags.All, GridFlags.All);
 		wallSprite12.AddTile (26);
@@ -150,16 +150,16 @@ public class DungeonDampTileset : Tileset
 		TilePattern wallSprite13 = new TilePattern (this, SpriteLevel.Wall, -1, -1);
 		wallSprite13.SetFlagPattern (GridFlags.All, GridFlags.All, GridFlags.All,
 		                             GridFlags.All, GridFlags.Destructible, GridFlags.Destructible,
-		                             GridFlags.All, GridFlags.Destructible, GridFlags.East);
+		                             GridFlags.All, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible);
 		wallSprite13.AddTile (27);
 		tilePatterns.Add (wallSprite13);
 
 		//effect pattern west of destructible
 		TilePattern effectSprite1 = new TilePattern (this, SpriteLevel.Effects, -1, -1);
 		// This is the only pattern in the class on the Effects level. It applies to an
-		// Indestuctible cell whose second-slot neighbour is Destructible.
+		// Passable or Flyable cell whose second-slot neighbour is Destructible.
 		effectSprite1.SetFlagPattern (GridFlags.All, GridFlags.Destructible,
-		                              GridFlags.All, GridFlags.All, GridFlags.Indestuctible,
+		                              GridFlags.All, GridFlags.All, GridFlags.Passable | GridFlags.Flyable,
 		                              GridFlags.All, GridFlags.All, GridFlags.All,
 		                              GridFlags.All);
 		effectSprite1.AddTile (12);
@@ -169,19 +169,19 @@ public class DungeonDampTileset : Tileset
 		//top right offset
 		TilePattern floorSprite3 = new TilePattern (this, SpriteLevel.Floor, -1, -1);
 		// The diagonal edge patterns all need the cell to be Flyable. They differ only in which
-		// neighbour slots must be OffsetBoth, or in the three-sided ones, Flyable. The
+		// neighbour slots must be solid ground (not Flyable), or in the three-sided ones, Flyable. The
 		// single-offset patterns are looser than the two-offset ones, so a cell can fit more than
 		// one of them.
 		floorSprite3.SetFlagPattern (GridFlags.All, GridFlags.All,
 		                             GridFlags.All, GridFlags.All, GridFlags.Flyable,
-		                             GridFlags.All, GridFlags.All, GridFlags.OffsetBoth,
+		                             GridFlags.All, GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable,
 		                             GridFlags.All);
 		floorSprite3.AddTile (36);
 		tilePatterns.Add (floorSprite3);
 
 		//top left offset
 		TilePattern floorSprite4 = new TilePattern (this, SpriteLevel.Floor, -1, -1);
-		floorSprite4.SetFlagPattern (GridFlags.All, GridFlags.OffsetBoth,
+		floorSprite4.SetFlagPattern (GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable,
 		                             GridFlags.All, GridFlags.All, GridFlags.Flyable,
 		                             GridFlags.All, GridFlags.All, GridFlags.All,
 		                             GridFlags.All);
@@ -191,7 +191,7 @@ public class DungeonDampTileset : Tileset
 		//bottom right offset
 		TilePattern floorSprite5 = new TilePattern (this, SpriteLevel.Floor, -1, -1);
 		floorSprite5.SetFlagPattern (GridFlags.All, GridFlags.All,
-		                             GridFlags.All, GridFlags.OffsetBoth, GridFlags.Flyable,
+		                             GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.Flyable,
 		                             GridFlags.All, GridFlags.All, GridFlags.All,
 		                             GridFlags.All);
 		floorSprite5.AddTile (38);
@@ -201,16 +201,16 @@ public class DungeonDampTileset : Tileset
 		TilePattern floorSprite6 = new TilePattern (this, SpriteLevel.Floor, -1, -1);
 		floorSprite6.SetFlagPattern (GridFlags.All, GridFlags.All,
 		                             GridFlags.All, GridFlags.All, GridFlags.Flyable,
-		                             GridFlags.OffsetBoth, GridFlags.All, GridFlags.All,
+		                             GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.All, GridFlags.All,
 		                             GridFlags.All);
 		floorSprite6.AddTile (39);
 		tilePatterns.Add (floorSprite6);
 
 		//both top offsets
 		TilePattern floorSprite7 = new TilePattern (this, SpriteLevel.Floor, -1, -1);
-		floorSprite7.SetFlagPattern (GridFlags.All, GridFlags.OffsetBoth,
+		floorSprite7.SetFlagPattern (GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable,
 		                             GridFlags.All, GridFlags.All, GridFlags.Flyable,
-		                             GridFlags.OffsetBoth, GridFlags.All, GridFlags.All,
+		                             GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.All, GridFlags.All,
 		                             GridFlags.All);
 		floorSprite7.AddTile (44);
 		tilePatterns.Add (floorSprite7);
@@ -219,7 +219,7 @@ public class DungeonDampTileset : Tileset
 		TilePattern floorSprite8 = new TilePattern (this, SpriteLevel.Floor, -1, -1);
 		floorSprite8.SetFlagPattern (GridFlags.All, GridFlags.All,
 		                             GridFlags.All, GridFlags.All, GridFlags.Flyable,
-		                             GridFlags.OffsetBoth, GridFlags.All, GridFlags.OffsetBoth,
+		                             GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable,
 		                             GridFlags.All);
 		floorSprite8.AddTile (45);
 		tilePatterns.Add (floorSprite8);
@@ -227,15 +227,15 @@ public class DungeonDampTileset : Tileset
 		//both left offsets
 		TilePattern floorSprite9 = new TilePattern (this, SpriteLevel.Floor, -1, -1);
 		floorSprite9.SetFlagPattern (GridFlags.All, GridFlags.All, GridFlags.All,
-		                             GridFlags.OffsetBoth, GridFlags.Flyable, GridFlags.All,
-		                             GridFlags.All, GridFlags.OffsetBoth, GridFlags.All);
+		                             GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.Flyable, GridFlags.All,
+		                             GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.All);
 		floorSprite9.AddTile (46);
 		tilePatterns.Add (floorSprite9);
 
 		//both bottom offsets
 		TilePattern floorSprite10 = new TilePattern (this, SpriteLevel.Floor, -1, -1);
-		floorSprite10.SetFlagPattern (GridFlags.All, GridFlags.OffsetBoth, GridFlags.All,
-		                              GridFlags.OffsetBoth, GridFlags.Flyable, GridFlags.All,
+		floorSprite10.SetFlagPattern (GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.All,
+		                              GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.Flyable, GridFlags.All,
 		                              GridFlags.All, GridFlags.All, GridFlags.All);
 		floorSprite10.AddTile (47);
 		tilePatterns.Add (floorSprite10);
@@ -244,13 +244,13 @@ public class DungeonDampTileset : Tileset
 		TilePattern floorSprite11 = new TilePattern (this, SpriteLevel.Floor, -1, -1);
 		floorSprite11.SetFlagPattern (GridFlags.All, GridFlags.All, GridFlags.All,
 		                              GridFlags.Flyable, GridFlags.Flyable, GridFlags.All,
-		                              GridFlags.OffsetBoth, GridFlags.Flyable, GridFlags.All);
+		                              GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.Flyable, GridFlags.All);
 		floorSprite11.AddTile (52);
 		tilePatterns.Add (floorSprite11);
 
 		//all offsets below and left
 		TilePattern floorSprite12 = new TilePattern (this, SpriteLevel.Floor, -1, -1);
-		floorSprite12.SetFlagPattern (GridFlags.OffsetBoth, GridFlags.Flyable,
+		floorSprite12.SetFlagPattern (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.Flyable,
 		                              GridFlags.All, GridFlags.Flyable, GridFlags.Flyable,
 		                              GridFlags.All, GridFlags.All, GridFlags.All,
 		                              GridFlags.All);
@@ -259,7 +259,7 @@ public class DungeonDampTileset : Tileset
 
 		//all offsets above and right
 		TilePattern floorSprite13 = new TilePattern (this, SpriteLevel.Floor, -1, -1);
-		floorSprite13.SetFlagPattern (GridFlags.All, GridFlags.Flyable, GridFlags.OffsetBoth,
+		floorSprite13.SetFlagPattern (GridFlags.All, GridFlags.Flyable, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable,
 		                              GridFlags.All, GridFlags.Flyable, GridFlags.Flyable,
 		                              GridFlags.All, GridFlags.All, GridFlags.All);
 		floorSprite13.AddTile (54);
@@ -269,15 +269,15 @@ public class DungeonDampTileset : Tileset
 		TilePattern floorSprite14 = new TilePattern (this, SpriteLevel.Floor, -1, -1);
 		floorSprite14.SetFlagPattern (GridFlags.All, GridFlags.All, GridFlags.All,
 		                              GridFlags.All, GridFlags.Flyable, GridFlags.Flyable,
-		                              GridFlags.All, GridFlags.Flyable, GridFlags.OffsetBoth);
+		                              GridFlags.All, GridFlags.Flyable, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable);
 		floorSprite14.AddTile (55);
 		tilePatterns.Add (floorSprite14);
 
 		//basic floor tiles with coffin
 		TilePattern floorSprite15 = new TilePattern (this, SpriteLevel.Floor, -1, -1);
-		// Coffin cells get their own three floor variants, separate from the Passable floor.
+		// Cells that are exactly Passable|Flyable get their own three floor variants, separate from the Passable floor.
 		floorSprite15.SetFlagPattern (GridFlags.All, GridFlags.All,
-		                              GridFlags.All, GridFlags.All, GridFlags.Coffin,
+		                              GridFlags.All, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.Exact,
 		                              GridFlags.All, GridFlags.All, GridFlags.All,
 		                              GridFlags.All);
 		floorSprite15.AddTile (29);
@@ -291,7 +291,7 @@ public class DungeonDampTileset : Tileset
 		// their two numeric arguments tell them apart, even though the comments describe different
 		// passable directions.
 		InvisOptional1Sprite.SetFlagPattern (GridFlags.All, GridFlags.All,
-		                                     GridFlags.All, GridFlags.All, GridFlags.EnergyPath,
+		                                     GridFlags.All, GridFlags.All, GridFlags.Passable | GridFlags.NotFlyable,
 		                                     GridFlags.All, GridFlags.All, GridFlags.All,
 		                                     GridFlags.All);
 		InvisOptional1Sprite.AddTile (5);
@@ -305,7 +305,7 @@ public class DungeonDampTileset : Tileset
 		//InvisOptional2: North and South passable, Energy path
 		TilePattern InvisOptional2Sprite = new TilePattern (this, SpriteLevel.Floor, 42, 46);
 		InvisOptional2Sprite.SetFlagPattern (GridFlags.All, GridFlags.All,
-		                                     GridFlags.All, GridFlags.All, GridFlags.EnergyPath,
+		                                     GridFlags.All, GridFlags.All, GridFlags.Passable | GridFlags.NotFlyable,
 		                                     GridFlags.All, GridFlags.All, GridFlags.All,
 		                                     GridFlags.All);
 		InvisOptional2Sprite.AddTile (13);
@@ -317,7 +317,7 @@ public class DungeonDampTileset : Tileset
 		//InvisOptional3: Floor with wall effect under
 		TilePattern InvisOptional3Sprite = new TilePattern (this, SpriteLevel.Floor, 150, 150);
 		InvisOptional3Sprite.SetFlagPattern (GridFlags.All, GridFlags.All,
-		                                     GridFlags.All, GridFlags.All, GridFlags.Path,
+		                                     GridFlags.All, GridFlags.All, GridFlags.Passable,
 		                                     GridFlags.All, GridFlags.All, GridFlags.All,
 		                                     GridFlags.All);
 		InvisOptional3Sprite.AddTile (40);

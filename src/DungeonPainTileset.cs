@@ -50,14 +50,14 @@ public class DungeonPainTileset : Tileset
 		// above".
 		wallSprite2.SetFlagPattern (GridFlags.All, GridFlags.All,
 		                            GridFlags.All, GridFlags.All, GridFlags.Destructible,
-		                            GridFlags.All, GridFlags.All, GridFlags.East,
+		                            GridFlags.All, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible,
 		                            GridFlags.All);
 		wallSprite2.AddTile (8);
 		tilePatterns.Add (wallSprite2);
 		
 		//destructible with wall left
 		TilePattern wallSprite3 = new TilePattern (this, SpriteLevel.Wall, -1, -1);
-		wallSprite3.SetFlagPattern (GridFlags.All, GridFlags.East, GridFlags.All,
+		wallSprite3.SetFlagPattern (GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.All,
 		                            GridFlags.All, GridFlags.Destructible, GridFlags.All,
 		                            GridFlags.All, GridFlags.All, GridFlags.All);
 		wallSprite3.AddTile (9);
@@ -66,7 +66,7 @@ public class DungeonPainTileset : Tileset
 		//destructible with wall right
 		TilePattern wallSprite4 = new TilePattern (this, SpriteLevel.Wall, -1, -1);
 		wallSprite4.SetFlagPattern (GridFlags.All, GridFlags.All, GridFlags.All,
-		                            GridFlags.East, GridFlags.Destructible, GridFlags.All,
+		                            GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible, GridFlags.All,
 		                            GridFlags.All, GridFlags.All, GridFlags.All);
 		wallSprite4.AddTile (10);
 		tilePatterns.Add (wallSprite4);
@@ -74,15 +74,15 @@ public class DungeonPainTileset : Tileset
 		//destructible with wall below
 		TilePattern wallSprite5 = new TilePattern (this, SpriteLevel.Wall, -1, -1);
 		wallSprite5.SetFlagPattern (GridFlags.All, GridFlags.All, GridFlags.All,
-		                            GridFlags.All, GridFlags.Destructible, GridFlags.East,
+		                            GridFlags.All, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible,
 		                            GridFlags.All, GridFlags.All, GridFlags.All);
 		wallSprite5.AddTile (11);
 		tilePatterns.Add (wallSprite5);
 		
 		//destructble with walls above and left
 		TilePattern wallSprite6 = new TilePattern (this, SpriteLevel.Wall, -1, -1);
-		wallSprite6.SetFlagPattern (GridFlags.All, GridFlags.East, GridFlags.All,
-		                            GridFlags.All, GridFlags.Destructible, GridFlags.East,
+		wallSprite6.SetFlagPattern (GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.All,
+		                            GridFlags.All, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible,
 		                            GridFlags.All, GridFlags.All, GridFlags.All);
 		wallSprite6.AddTile (16);
 		tilePatterns.Add (wallSprite6);
@@ -90,40 +90,40 @@ public class DungeonPainTileset : Tileset
 		//destructble with walls above and right
 		TilePattern wallSprite7 = new TilePattern (this, SpriteLevel.Wall, -1, -1);
 		wallSprite7.SetFlagPattern (GridFlags.All, GridFlags.All, GridFlags.All,
-		                            GridFlags.All, GridFlags.Destructible, GridFlags.East,
-		                            GridFlags.All, GridFlags.East, GridFlags.All);
+		                            GridFlags.All, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible,
+		                            GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.All);
 		wallSprite7.AddTile (17);
 		tilePatterns.Add (wallSprite7);
 		
 		//destructble with walls left and right
 		TilePattern wallSprite8 = new TilePattern (this, SpriteLevel.Wall, -1, -1);
 		wallSprite8.SetFlagPattern (GridFlags.All, GridFlags.All, GridFlags.All,
-		                            GridFlags.East, GridFlags.Destructible, GridFlags.All,
-		                            GridFlags.All, GridFlags.East, GridFlags.All);
+		                            GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible, GridFlags.All,
+		                            GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.All);
 		wallSprite8.AddTile (18);
 		tilePatterns.Add (wallSprite8);
 		
 		//destructble with walls left and below
 		TilePattern wallSprite9 = new TilePattern (this, SpriteLevel.Wall, -1, -1);
-		wallSprite9.SetFlagPattern (GridFlags.All, GridFlags.East, GridFlags.All,
-		                            GridFlags.East, GridFlags.Destructible, GridFlags.All,
+		wallSprite9.SetFlagPattern (GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.All,
+		                            GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible, GridFlags.All,
 		                            GridFlags.All, GridFlags.All, GridFlags.All);
 		wallSprite9.AddTile (19);
 		tilePatterns.Add (wallSprite9);
 		
 		//destructble with walls above, left and below
 		TilePattern wallSprite10 = new TilePattern (this, SpriteLevel.Wall, -1, -1);
-		// Some neighbours are fixed to Destructible and one diagonal to East, unlike the two-sided
+		// Some neighbours are fixed to Destructible and one diagonal to an open cell, unlike the two-sided
 		// patterns. Go by the flags rather than the comment when reusing this pattern.
 		wallSprite10.SetFlagPattern (GridFlags.All, GridFlags.All, GridFlags.All,
 		                             GridFlags.Destructible, GridFlags.Destructible, GridFlags.All,
-		                             GridFlags.East, GridFlags.Destructible, GridFlags.All);
+		                             GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible, GridFlags.All);
 		wallSprite10.AddTile (24);
 		tilePatterns.Add (wallSprite10);
 		
 		//destructible with walls above, left and right
 		TilePattern wallSprite11 = new TilePattern (this, SpriteLevel.Wall, -1, -1);
-		wallSprite11.SetFlagPattern (GridFlags.East, GridFlags.Destructible, GridFlags.All,
+		wallSprite11.SetFlagPattern (GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible, GridFlags.All,
 		                             GridFlags.Destructible, GridFlags.Destructible, GridFlags.All,
 		                             GridFlags.All, GridFlags.All, GridFlags.All);
 		wallSprite11.AddTile (25);
@@ -131,7 +131,7 @@ public class DungeonPainTileset : Tileset
 		
 		//destructable with walls above, right and below
 		TilePattern wallSprite12 = new TilePattern (this, SpriteLevel.Wall, -1, -1);
-		wallSprite12.SetFlagPattern (GridFlags.All, GridFlags.Destructible, GridFlags.East,
+		wallSprite12.SetFlagPattern (GridFlags.All, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible,
 		                             GridFlags.All, GridFlags.Destructible, GridFlags.Destructible,
 		                             GridFlags.All, GridFlags.All, GridFlags.All);
 		wallSprite12.AddTile (26);
@@ -141,16 +141,16 @@ public class DungeonPainTileset : Tileset
 		TilePattern wallSprite13 = new TilePattern (this, SpriteLevel.Wall, -1, -1);
 		wallSprite13.SetFlagPattern (GridFlags.All, GridFlags.All, GridFlags.All,
 		                             GridFlags.All, GridFlags.Destructible, GridFlags.Destructible,
-		                             GridFlags.All, GridFlags.Destructible, GridFlags.East);
+		                             GridFlags.All, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible);
 		wallSprite13.AddTile (27);
 		tilePatterns.Add (wallSprite13);
 		
 		//effect pattern west of destructible
 		TilePattern effectSprite1 = new TilePattern (this, SpriteLevel.Effects, -1, -1);
-		// This is the only Effects-level pattern. It needs an Indestuctible cell with a
+		// This is the only Effects-level pattern. It needs a Passable or Flyable cell with a
 		// Destructible neighbour in the second slot.
 		effectSprite1.SetFlagPattern (GridFlags.All, GridFlags.Destructible,
-		                              GridFlags.All, GridFlags.All, GridFlags.Indestuctible,
+		                              GridFlags.All, GridFlags.All, GridFlags.Passable | GridFlags.Flyable,
 		                              GridFlags.All, GridFlags.All, GridFlags.All,
 		                              GridFlags.All);
 		effectSprite1.AddTile (12);
@@ -163,14 +163,14 @@ public class DungeonPainTileset : Tileset
 		// one slot, so they can overlap with the two-offset ones.
 		floorSprite3.SetFlagPattern (GridFlags.All, GridFlags.All,
 		                             GridFlags.All, GridFlags.All, GridFlags.Flyable,
-		                             GridFlags.All, GridFlags.All, GridFlags.OffsetBoth,
+		                             GridFlags.All, GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable,
 		                             GridFlags.All);
 		floorSprite3.AddTile (36);
 		tilePatterns.Add (floorSprite3);
 		
 		//top left offset
 		TilePattern floorSprite4 = new TilePattern (this, SpriteLevel.Floor, -1, -1);
-		floorSprite4.SetFlagPattern (GridFlags.All, GridFlags.OffsetBoth,
+		floorSprite4.SetFlagPattern (GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable,
 		                             GridFlags.All, GridFlags.All, GridFlags.Flyable,
 		                             GridFlags.All, GridFlags.All, GridFlags.All,
 		                             GridFlags.All);
@@ -180,7 +180,7 @@ public class DungeonPainTileset : Tileset
 		//bottom right offset
 		TilePattern floorSprite5 = new TilePattern (this, SpriteLevel.Floor, -1, -1);
 		floorSprite5.SetFlagPattern (GridFlags.All, GridFlags.All,
-		                             GridFlags.All, GridFlags.OffsetBoth, GridFlags.Flyable,
+		                             GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.Flyable,
 		                             GridFlags.All, GridFlags.All, GridFlags.All,
 		                             GridFlags.All);
 		floorSprite5.AddTile (38);
@@ -190,16 +190,16 @@ public class DungeonPainTileset : Tileset
 		TilePattern floorSprite6 = new TilePattern (this, SpriteLevel.Floor, -1, -1);
 		floorSprite6.SetFlagPattern (GridFlags.All, GridFlags.All,
 		                             GridFlags.All, GridFlags.All, GridFlags.Flyable,
-		                             GridFlags.OffsetBoth, GridFlags.All, GridFlags.All,
+		                             GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.All, GridFlags.All,
 		                             GridFlags.All);
 		floorSprite6.AddTile (39);
 		tilePatterns.Add (floorSprite6);
 		
 		//both top offsets
 		TilePattern floorSprite7 = new TilePattern (this, SpriteLevel.Floor, -1, -1);
-		floorSprite7.SetFlagPattern (GridFlags.All, GridFlags.OffsetBoth,
+		floorSprite7.SetFlagPattern (GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable,
 		                             GridFlags.All, GridFlags.All, GridFlags.Flyable,
-		                             GridFlags.OffsetBoth, GridFlags.All, GridFlags.All,
+		                             GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.All, GridFlags.All,
 		                             GridFlags.All);
 		floorSprite7.AddTile (44);
 		tilePatterns.Add (floorSprite7);
@@ -208,7 +208,7 @@ public class DungeonPainTileset : Tileset
 		TilePattern floorSprite8 = new TilePattern (this, SpriteLevel.Floor, -1, -1);
 		floorSprite8.SetFlagPattern (GridFlags.All, GridFlags.All,
 		                             GridFlags.All, GridFlags.All, GridFlags.Flyable,
-		                             GridFlags.OffsetBoth, GridFlags.All, GridFlags.OffsetBoth,
+		                             GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable,
 		                             GridFlags.All);
 		floorSprite8.AddTile (45);
 		tilePatterns.Add (floorSprite8);
@@ -216,15 +216,15 @@ public class DungeonPainTileset : Tileset
 		//both left offsets
 		TilePattern floorSprite9 = new TilePattern (this, SpriteLevel.Floor, -1, -1);
 		floorSprite9.SetFlagPattern (GridFlags.All, GridFlags.All, GridFlags.All,
-		                             GridFlags.OffsetBoth, GridFlags.Flyable, GridFlags.All,
-		                             GridFlags.All, GridFlags.OffsetBoth, GridFlags.All);
+		                             GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.Flyable, GridFlags.All,
+		                             GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.All);
 		floorSprite9.AddTile (46);
 		tilePatterns.Add (floorSprite9);
 		
 		//both bottom offsets
 		TilePattern floorSprite10 = new TilePattern (this, SpriteLevel.Floor, -1, -1);
-		floorSprite10.SetFlagPattern (GridFlags.All, GridFlags.OffsetBoth, GridFlags.All,
-		                              GridFlags.OffsetBoth, GridFlags.Flyable, GridFlags.All,
+		floorSprite10.SetFlagPattern (GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.All,
+		                              GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.Flyable, GridFlags.All,
 		                              GridFlags.All, GridFlags.All, GridFlags.All);
 		floorSprite10.AddTile (47);
 		tilePatterns.Add (floorSprite10);
@@ -233,13 +233,13 @@ public class DungeonPainTileset : Tileset
 		TilePattern floorSprite11 = new TilePattern (this, SpriteLevel.Floor, -1, -1);
 		floorSprite11.SetFlagPattern (GridFlags.All, GridFlags.All, GridFlags.All,
 		                              GridFlags.Flyable, GridFlags.Flyable, GridFlags.All,
-		                              GridFlags.OffsetBoth, GridFlags.Flyable, GridFlags.All);
+		                              GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.Flyable, GridFlags.All);
 		floorSprite11.AddTile (52);
 		tilePatterns.Add (floorSprite11);
 		
 		//all offsets below and left
 		TilePattern floorSprite12 = new TilePattern (this, SpriteLevel.Floor, -1, -1);
-		floorSprite12.SetFlagPattern (GridFlags.OffsetBoth, GridFlags.Flyable,
+		floorSprite12.SetFlagPattern (GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.Flyable,
 		                              GridFlags.All, GridFlags.Flyable, GridFlags.Flyable,
 		                              GridFlags.All, GridFlags.All, GridFlags.All,
 		                              GridFlags.All);
@@ -248,7 +248,7 @@ public class DungeonPainTileset : Tileset
 		
 		//all offsets above and right
 		TilePattern floorSprite13 = new TilePattern (this, SpriteLevel.Floor, -1, -1);
-		floorSprite13.SetFlagPattern (GridFlags.All, GridFlags.Flyable, GridFlags.OffsetBoth,
+		floorSprite13.SetFlagPattern (GridFlags.All, GridFlags.Flyable, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable,
 		                              GridFlags.All, GridFlags.Flyable, GridFlags.Flyable,
 		                              GridFlags.All, GridFlags.All, GridFlags.All);
 		floorSprite13.AddTile (54);
@@ -258,14 +258,14 @@ public class DungeonPainTileset : Tileset
 		TilePattern floorSprite14 = new TilePattern (this, SpriteLevel.Floor, -1, -1);
 		floorSprite14.SetFlagPattern (GridFlags.All, GridFlags.All, GridFlags.All,
 		                              GridFlags.All, GridFlags.Flyable, GridFlags.Flyable,
-		                              GridFlags.All, GridFlags.Flyable, GridFlags.OffsetBoth);
+		                              GridFlags.All, GridFlags.Flyable, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable);
 		floorSprite14.AddTile (55);
 		tilePatterns.Add (floorSprite14);
 		
 		//basic floor tiles with coffin
 		TilePattern floorSprite15 = new TilePattern (this, SpriteLevel.Floor, -1, -1);
 		floorSprite15.SetFlagPattern (GridFlags.All, GridFlags.All,
-		                              GridFlags.All, GridFlags.All, GridFlags.Coffin,
+		                              GridFlags.All, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.Exact,
 		                              GridFlags.All, GridFlags.All, GridFlags.All,
 		                              GridFlags.All);
 		floorSprite15.AddTile (29);
@@ -276,7 +276,7 @@ public class DungeonPainTileset : Tileset
 		//InvisOptional1: West and East passable, Energy path
 		TilePattern InvisOptional1Sprite = new TilePattern (this, SpriteLevel.Floor, 65, 80);
 		InvisOptional1Sprite.SetFlagPattern (GridFlags.All, GridFlags.All,
-		                                     GridFlags.All, GridFlags.All, GridFlags.EnergyPath,
+		                                     GridFlags.All, GridFlags.All, GridFlags.Passable | GridFlags.NotFlyable,
 		                                     GridFlags.All, GridFlags.All, GridFlags.All,
 		                                     GridFlags.All);
 		InvisOptional1Sprite.AddTile (5);
@@ -288,7 +288,7 @@ public class DungeonPainTileset : Tileset
 		//InvisOptional2: North and South passable, Energy path
 		TilePattern InvisOptional2Sprite = new TilePattern (this, SpriteLevel.Floor, 60, 75);
 		InvisOptional2Sprite.SetFlagPattern (GridFlags.All, GridFlags.All,
-		                                     GridFlags.All, GridFlags.All, GridFlags.EnergyPath,
+		                                     GridFlags.All, GridFlags.All, GridFlags.Passable | GridFlags.NotFlyable,
 		                                     GridFlags.All, GridFlags.All, GridFlags.All,
 		                                     GridFlags.All);
 		InvisOptional2Sprite.AddTile (13);
@@ -300,10 +300,10 @@ public class DungeonPainTileset : Tileset
 		//InvisOptional3: Floor with coffin effect under
 		TilePattern InvisOptional3Sprite = new TilePattern (this, SpriteLevel.Floor, 30, 40);
 		// Unlike the other tileset's InvisOptional3, this one needs a Destructible neighbour in
-		// the second slot as well as a Path cell.
+		// the second slot as well as a Passable cell.
 		InvisOptional3Sprite.SetFlagPattern (GridFlags.All, GridFlags.Destructible,
 		                                     GridFlags.All, GridFlags.All,
-		                                     GridFlags.Path, GridFlags.All, 
+		                                     GridFlags.Passable, GridFlags.All, 
 		                                     GridFlags.All, GridFlags.All,
 		                                     GridFlags.All);
 		// The variants are added in descending order.
@@ -315,11 +315,11 @@ public class DungeonPainTileset : Tileset
 
 		//InvisOptional4:Wall with coffin effect above
 		TilePattern InvisOptional4Sprite = new TilePattern (this, SpriteLevel.Wall, 30, 40);
-		// This is a Wall-level optional pattern: a Destructible cell with an Indestuctible
+		// This is a Wall-level optional pattern: a Destructible cell with a Passable or Flyable
 		// neighbour in the sixth slot.
 		InvisOptional4Sprite.SetFlagPattern (GridFlags.All, GridFlags.All,
 		                                     GridFlags.All, GridFlags.All,
-		                                     GridFlags.Destructible, GridFlags.Indestuctible,
+		                                     GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable,
 		                                     GridFlags.All, GridFlags.All,
 		                                     GridFlags.All);
 		InvisOptional4Sprite.AddTile (40);
@@ -333,7 +333,7 @@ public class DungeonPainTileset : Tileset
 		// instead of the second.
 		InvisOptional5Sprite.SetFlagPattern (GridFlags.All, GridFlags.All,
 		                                     GridFlags.All, GridFlags.Destructible,
-		                                     GridFlags.Path, GridFlags.All, 
+		                                     GridFlags.Passable, GridFlags.All, 
 		                                     GridFlags.All, GridFlags.All,
 		                                     GridFlags.All);
 		InvisOptional5Sprite.AddTile (50);
@@ -344,10 +344,10 @@ public class DungeonPainTileset : Tileset
 
 		//InvisOptional6:Wall with coffin effect below
 		TilePattern InvisOptional6Sprite = new TilePattern (this, SpriteLevel.Wall, 30, 40);
-		// This is a Wall-level pattern that needs a Path neighbour in the fourth slot. Its sprites
+		// This is a Wall-level pattern that needs a Passable neighbour in the fourth slot. Its sprites
 		// 57 and 58 are the highest indices either tileset uses.
 		InvisOptional6Sprite.SetFlagPattern (GridFlags.All, GridFlags.All,
-		                                     GridFlags.All, GridFlags.Path,
+		                                     GridFlags.All, GridFlags.Passable,
 		                                     GridFlags.Destructible, GridFlags.All,
 		                                     GridFlags.All, GridFlags.All,
 		                                     GridFlags.All);

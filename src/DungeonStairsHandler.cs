@@ -3,7 +3,7 @@ using UnityEngine;
 public class DungeonStairsHandler : GameEventHandler {
 
     public DungeonStairsHandler()
-        : base((int)GameEventHandler.Priority.Color) {
+        : base((int)GameEventPriority.Color) {
         typeList.Add(typeof(DungeonStairsSpawnEvent));
         typeList.Add(typeof(DungeonStairsEvent));
     }

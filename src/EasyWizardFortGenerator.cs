@@ -258,7 +258,7 @@ public class EasyWizardFortGenerator : GeneratorBase
         gridLevel.SetGridFlags(new GridPos(0, 10), GridFlags.Flyable);
         // This is the only TutorialStart cell in the layout. It sits directly below the Passable
         // gap at (1, 9) in the row 9 wall.
-        gridLevel.SetGridFlags(new GridPos(1, 10), GridFlags.TutorialStart);
+        gridLevel.SetGridFlags(new GridPos(1, 10), GridFlags.Passable);
         gridLevel.SetGridFlags(new GridPos(2, 10), GridFlags.Flyable);
         gridLevel.SetGridFlags(new GridPos(3, 10), GridFlags.Flyable);
         gridLevel.SetGridFlags(new GridPos(4, 10), GridFlags.Flyable);

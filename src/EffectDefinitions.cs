@@ -156,11 +156,11 @@ public class ManaBurnEffect : AppliedEffect
 	public override void Apply()
 	{
 		base.Apply();
-		if ((effectManager.AffectedEntity & EffectManager.NodeType.Friendly) > EffectManager.NodeType.None)
+		if ((effectManager.AffectedEntity & Affects.Player) > Affects.None)
 		{
 			EventManager.AddEvent(new AudioManaburnEvent(0f, _isOnPlayer: true));
 		}
-		if ((effectManager.AffectedEntity & EffectManager.NodeType.Enemy) > EffectManager.NodeType.None)
+		if ((effectManager.AffectedEntity & Affects.Enemy) > Affects.None)
 		{
 			EventManager.AddEvent(new AudioManaburnEvent(0f, _isOnPlayer: false));
 		}
@@ -544,7 +544,7 @@ public class PoisonEnemyEffect : AppliedEffect
 	public override void Apply()
 	{
 		base.Apply();
-		if ((effectManager.AffectedEntity & EffectManager.NodeType.Enemy) > EffectManager.NodeType.None)
+		if ((effectManager.AffectedEntity & Affects.Enemy) > Affects.None)
 		{
 			EventManager.AddEvent(new AudioPoisonEvent(0f, _isOnPlayer: false));
 		}
@@ -568,7 +568,7 @@ public class PoisonPlayerEffect : AppliedEffect
 	public override void Apply()
 	{
 		base.Apply();
-		if ((effectManager.AffectedEntity & EffectManager.NodeType.Friendly) > EffectManager.NodeType.None)
+		if ((effectManager.AffectedEntity & Affects.Player) > Affects.None)
 		{
 			EventManager.AddEvent(new AudioPoisonEvent(0f, _isOnPlayer: true));
 		}

@@ -40,7 +40,7 @@ public class EgyptDeepTileset : Tileset
         {
             TilePattern pattern = new TilePattern(this, SpriteLevel.Wall, -1, -1);
             // Wall edges here test only Passable and Flyable on the neighbour, where the plain
-            // dungeon set requires Opaque and Visible as well. The same sides map to tiles 8 to
+            // dungeon set also requires NotDestructible. The same sides map to tiles 8 to
             // 11.
             pattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Destructible, GridFlags.All, GridFlags.All, GridFlags.Passable | GridFlags.Flyable, GridFlags.All);
             pattern.AddTile(8);
@@ -109,60 +109,60 @@ public class EgyptDeepTileset : Tileset
 
         {
             TilePattern pattern = new TilePattern(this, SpriteLevel.Wall, -1, -1);
-            // Corner diagonals here use Passable, Flyable and Visible without Opaque. That differs
-            // from both this file's edge mask and the plain dungeon set's corner mask.
-            pattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Destructible, GridFlags.Destructible, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.Visible, GridFlags.Destructible, GridFlags.All);
+            // Corner diagonals here use Passable, Flyable and NotDestructible. That differs
+            // from this file's edge mask but matches the plain dungeon set's corner mask.
+            pattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Destructible, GridFlags.Destructible, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible, GridFlags.All);
             pattern.AddTile(24);
             this.tilePatterns.Add(pattern);
         }
 
         {
             TilePattern pattern = new TilePattern(this, SpriteLevel.Wall, -1, -1);
-            pattern.SetFlagPattern(GridFlags.Passable | GridFlags.Flyable | GridFlags.Visible, GridFlags.Destructible, GridFlags.All, GridFlags.Destructible, GridFlags.Destructible, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
+            pattern.SetFlagPattern(GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible, GridFlags.All, GridFlags.Destructible, GridFlags.Destructible, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
             pattern.AddTile(25);
             this.tilePatterns.Add(pattern);
         }
 
         {
             TilePattern pattern = new TilePattern(this, SpriteLevel.Wall, -1, -1);
-            pattern.SetFlagPattern(GridFlags.All, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.Visible, GridFlags.All, GridFlags.Destructible, GridFlags.Destructible, GridFlags.All, GridFlags.All, GridFlags.All);
+            pattern.SetFlagPattern(GridFlags.All, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.All, GridFlags.Destructible, GridFlags.Destructible, GridFlags.All, GridFlags.All, GridFlags.All);
             pattern.AddTile(26);
             this.tilePatterns.Add(pattern);
         }
 
         {
             TilePattern pattern = new TilePattern(this, SpriteLevel.Wall, -1, -1);
-            pattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Destructible, GridFlags.Destructible, GridFlags.All, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.Visible);
+            pattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Destructible, GridFlags.Destructible, GridFlags.All, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible);
             pattern.AddTile(27);
             this.tilePatterns.Add(pattern);
         }
 
         {
             TilePattern pattern = new TilePattern(this, SpriteLevel.Floor, -1, -1);
-            // Pit-rim neighbours here drop Opaque from the mask the plain dungeon set uses. Single
+            // Pit-rim neighbours here use the plain dungeon set's mask. Single
             // sides are tiles 12 to 15.
-            pattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Flyable, GridFlags.All, GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.Buildable, GridFlags.All);
+            pattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Flyable, GridFlags.All, GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.All);
             pattern.AddTile(12);
             this.tilePatterns.Add(pattern);
         }
 
         {
             TilePattern pattern = new TilePattern(this, SpriteLevel.Floor, -1, -1);
-            pattern.SetFlagPattern(GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.Buildable, GridFlags.All, GridFlags.All, GridFlags.Flyable, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
+            pattern.SetFlagPattern(GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.All, GridFlags.All, GridFlags.Flyable, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
             pattern.AddTile(13);
             this.tilePatterns.Add(pattern);
         }
 
         {
             TilePattern pattern = new TilePattern(this, SpriteLevel.Floor, -1, -1);
-            pattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.Buildable, GridFlags.Flyable, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
+            pattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.Flyable, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
             pattern.AddTile(14);
             this.tilePatterns.Add(pattern);
         }
 
         {
             TilePattern pattern = new TilePattern(this, SpriteLevel.Floor, -1, -1);
-            pattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Flyable, GridFlags.Destructible | GridFlags.Passable | GridFlags.Buildable, GridFlags.All, GridFlags.All, GridFlags.All);
+            pattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Flyable, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.All, GridFlags.All, GridFlags.All);
             pattern.AddTile(15);
             this.tilePatterns.Add(pattern);
         }
@@ -170,28 +170,28 @@ public class EgyptDeepTileset : Tileset
         {
             TilePattern pattern = new TilePattern(this, SpriteLevel.Floor, -1, -1);
             // Two-sided pit rims are tiles 20 to 23.
-            pattern.SetFlagPattern(GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.Buildable, GridFlags.All, GridFlags.All, GridFlags.Flyable, GridFlags.Destructible | GridFlags.Passable | GridFlags.Buildable, GridFlags.All, GridFlags.All, GridFlags.All);
+            pattern.SetFlagPattern(GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.All, GridFlags.All, GridFlags.Flyable, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.All, GridFlags.All, GridFlags.All);
             pattern.AddTile(20);
             this.tilePatterns.Add(pattern);
         }
 
         {
             TilePattern pattern = new TilePattern(this, SpriteLevel.Floor, -1, -1);
-            pattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Flyable, GridFlags.Destructible | GridFlags.Passable | GridFlags.Buildable, GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.Buildable, GridFlags.All);
+            pattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Flyable, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.All);
             pattern.AddTile(21);
             this.tilePatterns.Add(pattern);
         }
 
         {
             TilePattern pattern = new TilePattern(this, SpriteLevel.Floor, -1, -1);
-            pattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.Buildable, GridFlags.Flyable, GridFlags.All, GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.Buildable, GridFlags.All);
+            pattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.Flyable, GridFlags.All, GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.All);
             pattern.AddTile(22);
             this.tilePatterns.Add(pattern);
         }
 
         {
             TilePattern pattern = new TilePattern(this, SpriteLevel.Floor, -1, -1);
-            pattern.SetFlagPattern(GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.Buildable, GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.Buildable, GridFlags.Flyable, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
+            pattern.SetFlagPattern(GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.Flyable, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
             pattern.AddTile(23);
             this.tilePatterns.Add(pattern);
         }
@@ -200,36 +200,36 @@ public class EgyptDeepTileset : Tileset
             TilePattern pattern = new TilePattern(this, SpriteLevel.Floor, -1, -1);
             // Inner pit corners are tiles 28 to 31, the same slot layout as the wall corners 24 to
             // 27.
-            pattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Flyable, GridFlags.Flyable, GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.Buildable, GridFlags.Flyable, GridFlags.All);
+            pattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Flyable, GridFlags.Flyable, GridFlags.All, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.Flyable, GridFlags.All);
             pattern.AddTile(28);
             this.tilePatterns.Add(pattern);
         }
 
         {
             TilePattern pattern = new TilePattern(this, SpriteLevel.Floor, -1, -1);
-            pattern.SetFlagPattern(GridFlags.Destructible | GridFlags.Passable | GridFlags.Buildable, GridFlags.Flyable, GridFlags.All, GridFlags.Flyable, GridFlags.Flyable, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
+            pattern.SetFlagPattern(GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.Flyable, GridFlags.All, GridFlags.Flyable, GridFlags.Flyable, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
             pattern.AddTile(29);
             this.tilePatterns.Add(pattern);
         }
 
         {
             TilePattern pattern = new TilePattern(this, SpriteLevel.Floor, -1, -1);
-            pattern.SetFlagPattern(GridFlags.All, GridFlags.Flyable, GridFlags.Destructible | GridFlags.Passable | GridFlags.Buildable, GridFlags.All, GridFlags.Flyable, GridFlags.Flyable, GridFlags.All, GridFlags.All, GridFlags.All);
+            pattern.SetFlagPattern(GridFlags.All, GridFlags.Flyable, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable, GridFlags.All, GridFlags.Flyable, GridFlags.Flyable, GridFlags.All, GridFlags.All, GridFlags.All);
             pattern.AddTile(30);
             this.tilePatterns.Add(pattern);
         }
 
         {
             TilePattern pattern = new TilePattern(this, SpriteLevel.Floor, -1, -1);
-            pattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Flyable, GridFlags.Flyable, GridFlags.All, GridFlags.Flyable, GridFlags.Destructible | GridFlags.Passable | GridFlags.Buildable);
+            pattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Flyable, GridFlags.Flyable, GridFlags.All, GridFlags.Flyable, GridFlags.Destructible | GridFlags.Passable | GridFlags.NotFlyable);
             pattern.AddTile(31);
             this.tilePatterns.Add(pattern);
         }
 
         {
             TilePattern pattern = new TilePattern(this, SpriteLevel.Floor, -1, -1);
-            // PassableWalk floor here uses tiles 45 to 47.
-            pattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Passable | GridFlags.PassableWalk | GridFlags.Flyable, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
+            // Exactly Passable|Flyable floor here uses tiles 45 to 47.
+            pattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.Exact, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
             pattern.AddTile(45);
             pattern.AddTile(46);
             pattern.AddTile(47);
@@ -238,9 +238,9 @@ public class EgyptDeepTileset : Tileset
 
         {
             TilePattern pattern = new TilePattern(this, SpriteLevel.Floor, 50, 100);
-            // This decoration needs Passable and PassableWalk on the cell, unlike the plain
-            // dungeon set, whose decorations need Buildable.
-            pattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Passable | GridFlags.PassableWalk, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
+            // This decoration needs an exactly Passable cell, unlike the plain
+            // dungeon set, whose decorations need Passable, not Flyable.
+            pattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Passable | GridFlags.Exact, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
             pattern.AddTile(39);
             pattern.AddTile(38);
             pattern.AddTile(36);

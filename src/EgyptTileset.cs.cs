@@ -218,7 +218,7 @@ public class EgyptTileset : Tileset {
 		// Plain floor tile
 		newTileSet = new TilePattern(this, SpriteLevel.Floor, -1, -1);
 		newTileSet.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All,
-			GridFlags.Passable | GridFlags.Springy, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
+			GridFlags.Passable | GridFlags.Exact, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
 		newTileSet.AddTile(53);
 		newTileSet.AddTile(54);
 		newTileSet.AddTile(55);
@@ -306,7 +306,7 @@ public class EgyptTileset : Tileset {
 		// Down stairs
 		newTileSet = new TilePattern(this, SpriteLevel.Floor, 56, 79);
 		newTileSet.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, 
-			GridFlags.Passable | GridFlags.Enemiable, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
+			GridFlags.Passable | GridFlags.Exact, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
 		// The tile list has seven entries with repeats: 59, 57 and 49 appear twice and 58 once.
 		// Adding or removing a repeat changes how many entries the pattern holds.
 		newTileSet.AddTile(59);
@@ -322,7 +322,7 @@ public class EgyptTileset : Tileset {
 		// Planter
 		newTileSet = new TilePattern(this, SpriteLevel.Floor, 36, 52);
 		newTileSet.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, 
-			GridFlags.Passable | GridFlags.Searchable, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
+			GridFlags.Passable | GridFlags.Exact, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
 		// There are six entries: 46 and 39 appear twice, 38 and 47 once.
 		newTileSet.AddTile(38);
 		newTileSet.AddTile(39);

@@ -410,17 +410,21 @@ public class EnemySpawnEvent : GameEvent
     public InventoryItem dropItem;
     public GridLevel parentLevel;
 
-    public EnemySpawnEvent(Type _type, int _level, GridLevel _parentLevel, GridPos _gridPos, InventoryItem _dropItem)
+    public EnemySpawnEvent(Type _type, int spawnTime, GridLevel grid, GridPos pos, InventoryItem _dropItem = null)
         : base()
     {
         enemyType = _type;
-        level = _level;
+        level = spawnTime;
         // The position is copied into plain integers.
-        gridX = _gridPos.x;
-        gridY = _gridPos.y;
+        gridX = pos.x;
+        gridY = pos.y;
         dropItem = _dropItem;
-        parentLevel = _parentLevel;
+        parentLevel = grid;
     }
+
+    // A revive trigger: EnemyBase fills in the position and grid when it fires.
+    public EnemySpawnEvent(Type _type)
+        : this(_type, 1, null, new GridPos()) { }
 
     public override string ToString()
     {

@@ -859,7 +859,7 @@ public class EnemyBase
 		// Show runs first, so an enemy placed on a scouted tile is then concealed again.
 		Show();
 		
-		if ( _parentLevel.terrain[_gridX, _gridY].RevealLevel == TileRevealEnum.Scouted )
+		if ( _parentLevel.terrain[_gridX, _gridY].RevealLevel == 1 )
 		{
 			Conceal();
 		}
@@ -869,7 +869,7 @@ public class EnemyBase
 	{
 		// The old cell's enemy reference and ENEMY flag are cleared before the position changes.
 		parentLevel.terrain[gridPosX, gridPosY].Enemy = null;
-		parentLevel.terrain[gridPosX, gridPosY].Flags = parentLevel.terrain[gridPosX, gridPosY].Flags & ~GridFlags.ENEMY;
+		parentLevel.terrain[gridPosX, gridPosY].Flags = parentLevel.terrain[gridPosX, gridPosY].Flags & ~GridFlags.Occupied;
 		
 		//recalc path
 		GameManager.interfaceManager.pathManager.GeneratePath(gridPosX, gridPosY);
@@ -884,7 +884,7 @@ public class EnemyBase
 		
 		Show();
 		
-		if ( parentLevel.terrain[gridPosX, gridPosY].RevealLevel == TileRevealEnum.Scouted )
+		if ( parentLevel.terrain[gridPosX, gridPosY].RevealLevel == 1 )
 		{
 			Conceal();
 		}
@@ -919,7 +919,7 @@ public class EnemyBase
     /// A custom damage of -1 means the enemy's own Damage is used. A cursed player skips armor and
     /// resistance.
     /// </summary>
-    public int CalcDamage(PlayerObject _player, int _customDamage)
+    public int CalcDamage(PlayerObject _player, int _customDamage = -1)
     {
 
         if (Effects.CheckEffect(typeof(MagicDamageEffect))) //calc magic attack

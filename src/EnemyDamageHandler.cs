@@ -459,7 +459,7 @@ public class EnemyDamageHandler : GameEventHandler
         }
         // Being knocked into a wall breaks the wall, moves the enemy into it and deals full knock
         // damage.
-        if (((int)g.GetGridFlags (new GridPos (targetX, targetY)) & (int)GridFlags.WALL) > 0)
+        if (((int)g.GetGridFlags (new GridPos (targetX, targetY)) & (int)GridFlags.Destructible) > 0)
         {
             EventManager.AddEvent(new WallRemoveEvent(g, new GridPos(targetX, targetY)));
             EventManager.AddEvent(new AnimRetreatEvent(new GridPos(_event.enemy.GridPosX, _event.enemy.GridPosY), 
@@ -484,7 +484,7 @@ public class EnemyDamageHandler : GameEventHandler
             EventManager.AddEvent (new MouseOverGridEvent (new GridPos (_event.enemy.GridPosX, _event.enemy.GridPosY)));
             return;
         }
-        else if (((int)g.GetGridFlags (new GridPos (targetX, targetY)) & (int)GridFlags.EXIT) > 0)
+        else if (((int)g.GetGridFlags (new GridPos (targetX, targetY)) & (int)GridFlags.Passable) > 0)
         {
             EventManager.AddEvent(new AnimRetreatEvent(new GridPos(_event.enemy.GridPosX, _event.enemy.GridPosY), 
                 new GridPos(targetX, targetY), 0.35f));

@@ -260,7 +260,7 @@ public class EventManager : MonoBehaviour
     {
         handlerList.Add(_handler);
 
-        Type[] eventTypes = _handler.GetEventTypes();
+        List<Type> eventTypes = _handler.GetEventTypes();
 
         foreach (Type eventType in eventTypes)
         {
@@ -472,7 +472,7 @@ public class EventManager : MonoBehaviour
     {
         if (handlerList.Remove(_handler))
         {
-            Type[] eventTypes = _handler.GetEventTypes();
+            List<Type> eventTypes = _handler.GetEventTypes();
 
             foreach (Type eventType in eventTypes)
             {

@@ -93,7 +93,7 @@ public class ExplorerGuild : BuildingBase
 		this.questIcon.Visible = false;
 		// The marker is shown only on the main building view, and only while new puzzles are
 		// flagged.
-		if (kingdomStates == KingdomState.BuildingMain && InfoCarrier.GetInfoCarrier().NewPuzzles)
+		if (kingdomStates == KingdomState.Building && InfoCarrier.GetInfoCarrier().NewPuzzles)
 		{
 			this.questIcon.Visible = true;
 		}

@@ -16,9 +16,9 @@ public class FakeFullRejuvePotionItem : InventoryItem
     {
       // Neither hook calls base here, so any shared bookkeeping in the base class is skipped for
       // this item.
-      EventManager.AddEvent((EventBase) new FindGlowingGuardianPotionEvent());
+      EventManager.AddEvent((GameEvent) new FindGlowingGuardianPotionEvent());
       // The removal is queued after the quest event, so the event is already waiting when the item
       // leaves.
-      EventManager.AddEvent((EventBase) new InventoryRemoveItemEvent(GameManager.player, (InventoryItem) this));
+      EventManager.AddEvent((GameEvent) new InventoryRemoveItemEvent(GameManager.player, (InventoryItem) this));
     }
   }

@@ -69,7 +69,7 @@ public class FakeIllusionOrbItem : InventoryItem
             // A spot must be in bounds, hold no enemy and be walkable.
             if (GameManager.gridManager.CurrentGrid.InBounds(spawnPos) &&
                 !GameManager.gridManager.CurrentGrid.IsEnemy(spawnPos.x, spawnPos.y) &&
-                (GameManager.gridManager.CurrentGrid.GetGridFlags(spawnPos) & GridFlags.Walkable) > 0)
+                (GameManager.gridManager.CurrentGrid.GetGridFlags(spawnPos) & GridFlags.Passable) > 0)
             {
                 goodSpot = true;
             }

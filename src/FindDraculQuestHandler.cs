@@ -32,7 +32,7 @@ public class FindDraculQuestHandler : QuestHandlerBase
       return;
     this.trialBegins = true;
     // The guardian is spawned at the player's level at fixed tile (5,5) of the current grid.
-    EventManager.AddEvent((GameEvent) new EnemySpawnEvent(typeof (DraculGuardian), GameManager.player.Level, GameManager.gridManager.CurrentGrid, new GridPos(5, 5), (Type) null));
+    EventManager.AddEvent((GameEvent) new EnemySpawnEvent(typeof (DraculGuardian), GameManager.player.Level, GameManager.gridManager.CurrentGrid, new GridPos(5, 5), (InventoryItem) null));
     SpeechBubblePanel.CreateNew(TextManager.getTextManager().GetText("Quest_FindDracul_Trapped01"), (SpriteBase) null, ImageAlign.left, new Vector2((float) _event.item.gridX + 0.5f + GameManager.gridManager.CurrentGrid.transform.position.x, (float) _event.item.gridY + 0.5f + GameManager.gridManager.CurrentGrid.transform.position.y), SpeechBubbleAlign.none, SpeechBubbleType.speech);
     using (List<PickupBase>.Enumerator enumerator = GameManager.gridManager.CurrentGrid.GetPickupList(_event.item.gridX, _event.item.gridY).GetEnumerator())
     {

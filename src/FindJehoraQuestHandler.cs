@@ -93,7 +93,7 @@ public class FindJehoraQuestHandler : QuestHandlerBase {
 				// Cells that refuse items or hold the player are left in the list for a later
 				// event.
 				if((L.AllowsItems(walls[i].x,walls[i].y)) && (!L.IsPlayer(walls[i].x,walls[i].y))) {
-					L.SetGridFlags(walls[i],L.terrain[walls[i].x,walls[i].y].Flags & ~GridFlags.PassableSmall);
+					L.SetGridFlags(walls[i],L.terrain[walls[i].x,walls[i].y].Flags & ~GridFlags.Passable);
 					L.SetGridFlags(walls[i], L.terrain[walls[i].x,walls[i].y].Flags | GridFlags.Destructible);
 					
 					for(int x = walls[i].x - 1; x < walls[i].x + 2; x++) {

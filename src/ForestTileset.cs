@@ -166,21 +166,20 @@ public class ForestTileset : Tileset {
 			pattern.AddTile(71);
 			tilePatterns.Add(pattern);
 			
-			// FlyOnly edge pieces. Each one is placed by which orthogonal neighbours are
-			// Destructable, and this pattern uses the Destructable spelling while the wall
-			// patterns use Destructible.
+			// Fly-only (Flyable, not Passable) edge pieces. Each one is placed by which
+			// orthogonal neighbours are Destructible.
 			pattern = new TilePattern(this, SpriteLevel.Floor, -1, -1);
 			pattern.SetFlagPattern(
 				GridFlags.All, GridFlags.All, GridFlags.All,
-				GridFlags.All, GridFlags.FlyOnly, GridFlags.All,
-				GridFlags.All, GridFlags.Destructable, GridFlags.All);
+				GridFlags.All, GridFlags.Flyable | GridFlags.NotPassable, GridFlags.All,
+				GridFlags.All, GridFlags.Destructible, GridFlags.All);
 			pattern.AddTile(85);
 			tilePatterns.Add(pattern);
 			
 			pattern = new TilePattern(this, SpriteLevel.Floor, -1, -1);
 			pattern.SetFlagPattern(
-				GridFlags.All, GridFlags.Destructable, GridFlags.All,
-				GridFlags.All, GridFlags.FlyOnly, GridFlags.All,
+				GridFlags.All, GridFlags.Destructible, GridFlags.All,
+				GridFlags.All, GridFlags.Flyable | GridFlags.NotPassable, GridFlags.All,
 				GridFlags.All, GridFlags.All, GridFlags.All);
 			pattern.AddTile(86);
 			tilePatterns.Add(pattern);
@@ -188,7 +187,7 @@ public class ForestTileset : Tileset {
 			pattern = new TilePattern(this, SpriteLevel.Floor, -1, -1);
 			pattern.SetFlagPattern(
 				GridFlags.All, GridFlags.All, GridFlags.All,
-				GridFlags.Destructable, GridFlags.FlyOnly, GridFlags.All,
+				GridFlags.Destructible, GridFlags.Flyable | GridFlags.NotPassable, GridFlags.All,
 				GridFlags.All, GridFlags.All, GridFlags.All);
 			pattern.AddTile(87);
 			tilePatterns.Add(pattern);
@@ -196,17 +195,17 @@ public class ForestTileset : Tileset {
 			pattern = new TilePattern(this, SpriteLevel.Floor, -1, -1);
 			pattern.SetFlagPattern(
 				GridFlags.All, GridFlags.All, GridFlags.All,
-				GridFlags.All, GridFlags.FlyOnly, GridFlags.Destructable,
+				GridFlags.All, GridFlags.Flyable | GridFlags.NotPassable, GridFlags.Destructible,
 				GridFlags.All, GridFlags.All, GridFlags.All);
 			pattern.AddTile(88);
 			tilePatterns.Add(pattern);
 			
-			// Two-sided FlyOnly corners, tiles 102-105. Each requires two orthogonal Destructable
+			// Two-sided fly-only corners, tiles 102-105. Each requires two orthogonal Destructible
 			// neighbours.
 			pattern = new TilePattern(this, SpriteLevel.Floor, -1, -1);
 			pattern.SetFlagPattern(
-				GridFlags.All, GridFlags.Destructable, GridFlags.All,
-				GridFlags.All, GridFlags.FlyOnly, GridFlags.Destructable,
+				GridFlags.All, GridFlags.Destructible, GridFlags.All,
+				GridFlags.All, GridFlags.Flyable | GridFlags.NotPassable, GridFlags.Destructible,
 				GridFlags.All, GridFlags.All, GridFlags.All);
 			pattern.AddTile(102);
 			tilePatterns.Add(pattern);
@@ -214,33 +213,33 @@ public class ForestTileset : Tileset {
 			pattern = new TilePattern(this, SpriteLevel.Floor, -1, -1);
 			pattern.SetFlagPattern(
 				GridFlags.All, GridFlags.All, GridFlags.All,
-				GridFlags.All, GridFlags.FlyOnly, GridFlags.Destructable,
-				GridFlags.All, GridFlags.Destructable, GridFlags.All);
+				GridFlags.All, GridFlags.Flyable | GridFlags.NotPassable, GridFlags.Destructible,
+				GridFlags.All, GridFlags.Destructible, GridFlags.All);
 			pattern.AddTile(103);
 			tilePatterns.Add(pattern);
 			
 			pattern = new TilePattern(this, SpriteLevel.Floor, -1, -1);
 			pattern.SetFlagPattern(
 				GridFlags.All, GridFlags.All, GridFlags.All,
-				GridFlags.Destructable, GridFlags.FlyOnly, GridFlags.All,
-				GridFlags.All, GridFlags.Destructable, GridFlags.All);
+				GridFlags.Destructible, GridFlags.Flyable | GridFlags.NotPassable, GridFlags.All,
+				GridFlags.All, GridFlags.Destructible, GridFlags.All);
 			pattern.AddTile(104);
 			tilePatterns.Add(pattern);
 			
 			pattern = new TilePattern(this, SpriteLevel.Floor, -1, -1);
 			pattern.SetFlagPattern(
-				GridFlags.All, GridFlags.Destructable, GridFlags.All,
-				GridFlags.Destructable, GridFlags.FlyOnly, GridFlags.All,
+				GridFlags.All, GridFlags.Destructible, GridFlags.All,
+				GridFlags.Destructible, GridFlags.Flyable | GridFlags.NotPassable, GridFlags.All,
 				GridFlags.All, GridFlags.All, GridFlags.All);
 			pattern.AddTile(105);
 			tilePatterns.Add(pattern);
 			
-			// These are inner corners. The two orthogonal neighbours must be FlyOnly and the
-			// diagonal between them must be Destructable.
+			// These are inner corners. The two orthogonal neighbours must be fly-only and the
+			// diagonal between them must be Destructible.
 			pattern = new TilePattern(this, SpriteLevel.Floor, -1, -1);
 			pattern.SetFlagPattern(
-				GridFlags.All, GridFlags.FlyOnly, GridFlags.Destructable,
-				GridFlags.All, GridFlags.FlyOnly, GridFlags.FlyOnly,
+				GridFlags.All, GridFlags.Flyable | GridFlags.NotPassable, GridFlags.Destructible,
+				GridFlags.All, GridFlags.Flyable | GridFlags.NotPassable, GridFlags.Flyable | GridFlags.NotPassable,
 				GridFlags.All, GridFlags.All, GridFlags.All);
 			pattern.AddTile(119);
 			tilePatterns.Add(pattern);
@@ -248,34 +247,34 @@ public class ForestTileset : Tileset {
 			pattern = new TilePattern(this, SpriteLevel.Floor, -1, -1);
 			pattern.SetFlagPattern(
 				GridFlags.All, GridFlags.All, GridFlags.All,
-				GridFlags.All, GridFlags.FlyOnly, GridFlags.FlyOnly,
-				GridFlags.All, GridFlags.FlyOnly, GridFlags.Destructable);
+				GridFlags.All, GridFlags.Flyable | GridFlags.NotPassable, GridFlags.Flyable | GridFlags.NotPassable,
+				GridFlags.All, GridFlags.Flyable | GridFlags.NotPassable, GridFlags.Destructible);
 			pattern.AddTile(120);
 			tilePatterns.Add(pattern);
 			
 			pattern = new TilePattern(this, SpriteLevel.Floor, -1, -1);
 			pattern.SetFlagPattern(
 				GridFlags.All, GridFlags.All, GridFlags.All,
-				GridFlags.FlyOnly, GridFlags.FlyOnly, GridFlags.All,
-				GridFlags.Destructable, GridFlags.FlyOnly, GridFlags.All);
+				GridFlags.Flyable | GridFlags.NotPassable, GridFlags.Flyable | GridFlags.NotPassable, GridFlags.All,
+				GridFlags.Destructible, GridFlags.Flyable | GridFlags.NotPassable, GridFlags.All);
 			pattern.AddTile(121);
 			tilePatterns.Add(pattern);
 			
-			// Unlike its three siblings, this corner tests Flyable rather than FlyOnly in the
+			// Unlike its three siblings, this corner tests Flyable rather than fly-only in the
 			// centre and on both sides.
 			pattern = new TilePattern(this, SpriteLevel.Floor, -1, -1);
 			pattern.SetFlagPattern(
-				GridFlags.Destructable, GridFlags.Flyable, GridFlags.All,
+				GridFlags.Destructible, GridFlags.Flyable, GridFlags.All,
 				GridFlags.Flyable, GridFlags.Flyable, GridFlags.All,
 				GridFlags.All, GridFlags.All, GridFlags.All);
 			pattern.AddTile(122);
 			tilePatterns.Add(pattern);
 			
-			// P_Fly_J cells choose between three tiles, 136-138.
+			// Cells that are exactly Destructible|Flyable choose between three tiles, 136-138.
 			pattern = new TilePattern(this, SpriteLevel.Floor, -1, -1);
 			pattern.SetFlagPattern(
 				GridFlags.All, GridFlags.All, GridFlags.All,
-				GridFlags.All, GridFlags.P_Fly_J, GridFlags.All,
+				GridFlags.All, GridFlags.Destructible | GridFlags.Flyable | GridFlags.Exact, GridFlags.All,
 				GridFlags.All, GridFlags.All, GridFlags.All);
 			pattern.AddTile(136);
 			pattern.AddTile(137);
@@ -309,12 +308,12 @@ public class ForestTileset : Tileset {
 			pattern.AddTile(90);
 			tilePatterns.Add(pattern);
 			
-			// This overlay is the only one that tests P_Fire_J neighbours: the top and right
-			// neighbours are P_Fire_J, and the top-right neighbour is Destructible.
+			// This overlay is the only one that tests Destructible|Flyable neighbours: the top and right
+			// neighbours are Destructible|Flyable, and the top-right neighbour is Destructible.
 			pattern = new TilePattern(this, SpriteLevel.Effects, -1, -1);
 			pattern.SetFlagPattern(
-				GridFlags.All, GridFlags.P_Fire_J, GridFlags.Destructible,
-				GridFlags.All, GridFlags.NotPassable, GridFlags.P_Fire_J,
+				GridFlags.All, GridFlags.Destructible | GridFlags.Flyable, GridFlags.Destructible,
+				GridFlags.All, GridFlags.NotPassable, GridFlags.Destructible | GridFlags.Flyable,
 				GridFlags.All, GridFlags.All, GridFlags.All);
 			pattern.AddTile(89);
 			tilePatterns.Add(pattern);
@@ -399,11 +398,11 @@ public class ForestTileset : Tileset {
 			pattern.AddTile(109);
 			tilePatterns.Add(pattern);
 			
-			// The centre here is P_Fire_J, with all four orthogonal neighbours Destructible.
+			// The centre here is Destructible|Flyable, with all four orthogonal neighbours Destructible.
 			pattern = new TilePattern(this, SpriteLevel.Effects, -1, -1);
 			pattern.SetFlagPattern(
 				GridFlags.All, GridFlags.Destructible, GridFlags.All,
-				GridFlags.Destructible, GridFlags.P_Fire_J, GridFlags.Destructible,
+				GridFlags.Destructible, GridFlags.Destructible | GridFlags.Flyable, GridFlags.Destructible,
 				GridFlags.All, GridFlags.Destructible, GridFlags.All);
 			pattern.AddTile(107);
 			tilePatterns.Add(pattern);
@@ -418,12 +417,12 @@ public class ForestTileset : Tileset {
 			pattern.AddTile(107);
 			tilePatterns.Add(pattern);
 			
-			// These P_Fire_J centre overlays differ from the one above by a single orthogonal
+			// These Destructible|Flyable centre overlays differ from the one above by a single orthogonal
 			// neighbour that is NotPassable instead of Destructible.
 			pattern = new TilePattern(this, SpriteLevel.Effects, -1, -1);
 			pattern.SetFlagPattern(
 				GridFlags.All, GridFlags.Destructible, GridFlags.All,
-				GridFlags.Destructible, GridFlags.P_Fire_J, GridFlags.Destructible,
+				GridFlags.Destructible, GridFlags.Destructible | GridFlags.Flyable, GridFlags.Destructible,
 				GridFlags.All, GridFlags.NotPassable, GridFlags.All);
 			pattern.AddTile(92);
 			tilePatterns.Add(pattern);
@@ -431,7 +430,7 @@ public class ForestTileset : Tileset {
 			pattern = new TilePattern(this, SpriteLevel.Effects, -1, -1);
 			pattern.SetFlagPattern(
 				GridFlags.All, GridFlags.Destructible, GridFlags.All,
-				GridFlags.Destructible, GridFlags.P_Fire_J, GridFlags.NotPassable,
+				GridFlags.Destructible, GridFlags.Destructible | GridFlags.Flyable, GridFlags.NotPassable,
 				GridFlags.All, GridFlags.Destructible, GridFlags.All);
 			pattern.AddTile(110);
 			tilePatterns.Add(pattern);
@@ -447,7 +446,7 @@ public class ForestTileset : Tileset {
 			pattern = new TilePattern(this, SpriteLevel.Effects, -1, -1);
 			pattern.SetFlagPattern(
 				GridFlags.All, GridFlags.NotPassable, GridFlags.All,
-				GridFlags.Destructible, GridFlags.P_Fire_J, GridFlags.Destructible,
+				GridFlags.Destructible, GridFlags.Destructible | GridFlags.Flyable, GridFlags.Destructible,
 				GridFlags.All, GridFlags.Destructible, GridFlags.All);
 			pattern.AddTile(127);
 			tilePatterns.Add(pattern);
@@ -458,7 +457,7 @@ public class ForestTileset : Tileset {
 			pattern = new TilePattern(this, SpriteLevel.Floor, 5, 8); // Tilemap coordinate
 			pattern.SetFlagPattern(
 				GridFlags.All, GridFlags.All, GridFlags.All,
-				GridFlags.All, GridFlags.P_Loot_J, GridFlags.All,
+				GridFlags.All, GridFlags.Destructible | GridFlags.Exact, GridFlags.All,
 				GridFlags.All, GridFlags.All, GridFlags.All);
 			pattern.AddTile(155);
 			// SetEffectFlag is set on every optional pattern.
@@ -469,7 +468,7 @@ public class ForestTileset : Tileset {
 			pattern = new TilePattern(this, SpriteLevel.Floor, 77, 139); // Tilemap coordinate
 			pattern.SetFlagPattern(
 				GridFlags.All, GridFlags.All, GridFlags.All,
-				GridFlags.All, GridFlags.P_Loot_J, GridFlags.All,
+				GridFlags.All, GridFlags.Destructible | GridFlags.Exact, GridFlags.All,
 				GridFlags.All, GridFlags.All, GridFlags.All);
 			pattern.AddTile(172);
 			pattern.AddTile(171);
@@ -480,7 +479,7 @@ public class ForestTileset : Tileset {
 			pattern = new TilePattern(this, SpriteLevel.Floor, 37, 101); // Tilemap coordinate
 			pattern.SetFlagPattern(
 				GridFlags.All, GridFlags.All, GridFlags.All,
-				GridFlags.All, GridFlags.P_Loot_J, GridFlags.All,
+				GridFlags.All, GridFlags.Destructible | GridFlags.Exact, GridFlags.All,
 				GridFlags.All, GridFlags.All, GridFlags.All);
 			pattern.AddTile(139);
 			pattern.AddTile(156);
@@ -488,12 +487,12 @@ public class ForestTileset : Tileset {
 			pattern.SetEffectFlag = true;
 			optionalTilePatterns.Add(pattern);
 			
-			// The next three loot spots also need a P_Loot_Side neighbour. It is on the right here
+			// The next three loot spots also need an exactly Destructible neighbour. It is on the right here
 			// and at the third spot, and on the left at the second.
 			pattern = new TilePattern(this, SpriteLevel.Floor, 23, 39); // Tilemap coordinate
 			pattern.SetFlagPattern(
 				GridFlags.All, GridFlags.All, GridFlags.All,
-				GridFlags.All, GridFlags.P_Loot_J, GridFlags.P_Loot_Side,
+				GridFlags.All, GridFlags.Destructible | GridFlags.Exact, GridFlags.Destructible | GridFlags.Exact,
 				GridFlags.All, GridFlags.All, GridFlags.All);
 			pattern.AddTile(188);
 			pattern.SetEffectFlag = true;
@@ -502,7 +501,7 @@ public class ForestTileset : Tileset {
 			pattern = new TilePattern(this, SpriteLevel.Floor, 13, 43); // Tilemap coordinate
 			pattern.SetFlagPattern(
 				GridFlags.All, GridFlags.All, GridFlags.All,
-				GridFlags.P_Loot_Side, GridFlags.P_Loot_J, GridFlags.All,
+				GridFlags.Destructible | GridFlags.Exact, GridFlags.Destructible | GridFlags.Exact, GridFlags.All,
 				GridFlags.All, GridFlags.All, GridFlags.All);
 			pattern.AddTile(153);
 			pattern.SetEffectFlag = true;
@@ -511,7 +510,7 @@ public class ForestTileset : Tileset {
 			pattern = new TilePattern(this, SpriteLevel.Floor, 24, 33); // Tilemap coordinate
 			pattern.SetFlagPattern(
 				GridFlags.All, GridFlags.All, GridFlags.All,
-				GridFlags.All, GridFlags.P_Loot_J, GridFlags.P_Loot_Side,
+				GridFlags.All, GridFlags.Destructible | GridFlags.Exact, GridFlags.Destructible | GridFlags.Exact,
 				GridFlags.All, GridFlags.All, GridFlags.All);
 			pattern.AddTile(170);
 			pattern.SetEffectFlag = true;

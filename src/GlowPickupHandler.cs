@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class GlowPickupHandler : GameEventHandler {
-	public GlowPickupHandler() :base((int)GameEventHandler.Priority.Level2_Pickup){
+	public GlowPickupHandler() :base((int)GameEventPriority.Level2_Pickup){
 		typeList.Add(typeof(GlowSpawnEvent));
 		typeList.Add(typeof(GlowPickupEvent));
 	}

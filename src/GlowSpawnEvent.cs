@@ -6,7 +6,7 @@ using UnityEngine;
 public class GlowSpawnEvent : SpawnPickupEventBase 
 {
 	public bool aboveFog;
-    public GlowSpawnEvent(GridLevel _parentLevel, GridPos _gridPos, bool _aboveFog) : base(_parentLevel, _gridPos) 
+    public GlowSpawnEvent(GridLevel _parentLevel, GridPos _gridPos, bool _aboveFog = false) : base(_parentLevel, _gridPos) 
 	{
 		aboveFog = _aboveFog;
     }

@@ -166,7 +166,7 @@ public class GoatTowerHandler : GameEventHandler
 			x = residentAltar.gridX;
 			y = residentAltar.gridY;
 			// Clearing AllowItems on the old tile stops items landing where the altar stood.
-			grid.SetGridFlags(new GridPos(x, y), grid.GetGridFlags(new GridPos(x, y)) & ~GridFlags.AllowItems);
+			grid.SetGridFlags(new GridPos(x, y), grid.GetGridFlags(new GridPos(x, y)) & ~GridFlags.Occupied);
 			foreach (PickupBase p in grid.GetPickupList(x, y))
 			{
 				if(p.GetType() == typeof(AltarInteraction))
@@ -225,7 +225,7 @@ public class GoatTowerHandler : GameEventHandler
 		watchAltar = true;
 	}
 
-	public override void ProcessGameEvent(AltarSpawnEvent _event)
+	public virtual void ProcessGameEvent(AltarSpawnEvent _event)
 	{
 		if (watchAltar)
 		{
@@ -241,17 +241,17 @@ public class GoatTowerHandler : GameEventHandler
 		}
 	}
 
-	public override void ProcessGameEvent(WorshipGodEvent _event)
+	public virtual void ProcessGameEvent(WorshipGodEvent _event)
 	{
 		SetAltar(_event.god);
 	}
 
-	public override void ProcessGameEvent(ConvertGodEvent _event)
+	public virtual void ProcessGameEvent(ConvertGodEvent _event)
 	{
 		SetAltar(_event.god);
 	}
 
-	public override void ProcessGameEvent(DungeonStairsSpawnEvent _event)
+	public virtual void ProcessGameEvent(DungeonStairsSpawnEvent _event)
 	{
 		if(_event.parentLevel.IsMainDungeon)
 		{
@@ -277,7 +277,7 @@ public class GoatTowerHandler : GameEventHandler
 		}
 	}
 
-	public override void ProcessGameEvent(EnemyDeathEvent _event)
+	public virtual void ProcessGameEvent(EnemyDeathEvent _event)
 	{
 		if (guardians.Contains(_event.enemy))
 		{	
@@ -344,7 +344,7 @@ public class GoatTowerHandler : GameEventHandler
 		}
 	}
 
-	public override void ProcessGameEvent(EnemySpawnEvent _event)
+	public virtual void ProcessGameEvent(EnemySpawnEvent _event)
 	{
 		if (_event.enemyType == typeof(GoatTowerBoss) || _event.enemyType == typeof(ViciousGoatTowerBoss) )
 		{
@@ -385,7 +385,7 @@ public class GoatTowerHandler : GameEventHandler
 		}
 	}
 
-	public override void ProcessGameEvent(DungeonStairsEvent _event)
+	public virtual void ProcessGameEvent(DungeonStairsEvent _event)
 	{
 		if (nextEffectGrid != null && nextEffectGrid == _event.stairs.destination)
 		{

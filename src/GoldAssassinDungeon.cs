@@ -81,7 +81,7 @@ public class GoldAssassinDungeon : BerserkerCampDungeon
         {
             for (int y = 0; y < myGrid.yBlocks; y++)
             {
-                if ((myGrid.GetGridFlags(new GridPos(x,y)) & GridFlags.Corner) > 0 && (myGrid.GetGridFlags(new GridPos(x, y)) & GridFlags.Door) > 0)
+                if ((myGrid.GetGridFlags(new GridPos(x,y)) & GridFlags.Flyable) > 0 && (myGrid.GetGridFlags(new GridPos(x, y)) & GridFlags.Passable) > 0)
                 {
                     xbound = x;
                     ybound = y;

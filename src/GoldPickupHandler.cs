@@ -1,5 +1,5 @@
 public class GoldPickupHandler : GameEventHandler {
-	public GoldPickupHandler() :base((int)GameEventHandler.Priority.Level2_Pickup){
+	public GoldPickupHandler() :base((int)GameEventPriority.Level2_Pickup){
 		typeList.Add(typeof(GoldSpawnEvent));
 		typeList.Add(typeof(GoldPickupEvent));
 		typeList.Add(typeof(ChestSpawnEvent));

@@ -60,7 +60,7 @@ public class GoldStatPanel : InfoPanelBase
 		{
 			foreach (InventoryItem item in lootData.loot)
 			{
-				if ((item.ItemType & ItemTypeEnum.MonsterHead) > 0)
+				if ((item.ItemType & InventoryItemType.Trophy) > 0)
 				{
 					MonsterHeadItem trophy = (MonsterHeadItem)item;
 

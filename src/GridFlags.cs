@@ -19,6 +19,18 @@ public enum GridFlags{					//powers of 2 , "easily" testable by Bit Mask
 	NotFlyable 		= 1 << 11,
 	NotOccupied 	= 1 << 12,
 	
+	// Cell markers set by set pieces and read by handlers. They sit at 16..23 so that their
+	// Not* bits (24..31) stay free, as do 13..15 for Exact, Dirty and Petrified.
+	Indestructible	= 1 << 16,		// a blocking cell that is not a wall, so nothing removes it
+	Trap			= 1 << 17,
+	NeverChange		= 1 << 18,
+	DestructOnEnter	= 1 << 19,
+	OneWayBlock		= 1 << 20,
+	Alterable		= 1 << 21,
+	Mergeable		= 1 << 22,
+	Player			= 1 << 23,		// only tested by the tileset's debug lines
+	TrapFlags		= Passable | Trap,	// a trap cell: walkable and marked Trap
+	
 	/// <summary>
 	/// Each flag moves to its negative this way, e.g. Occupied 16 &lt;&lt; 8 = 4096 = NotOccupied.
 	/// </summary>

@@ -365,7 +365,7 @@ public class GridLevel : DDGameObject
     public void RevealGrid(int _gridX, int _gridY)
     {
         terrain[_gridX, _gridY].Reveal();
-        if (((int)GetGridFlags(new GridPos(_gridX, _gridY)) & (int)GridFlags.Blocking) > 0 && (GetGridFlags(new GridPos(_gridX, _gridY)) & GridFlags.Passable) == 0)
+        if (((int)GetGridFlags(new GridPos(_gridX, _gridY)) & (int)GridFlags.Destructible) > 0 && (GetGridFlags(new GridPos(_gridX, _gridY)) & GridFlags.Passable) == 0)
         {
             for (int i = (_gridX - 1); i < (_gridX + 2); i++)
             {

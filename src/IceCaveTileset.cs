@@ -151,9 +151,9 @@ public class IceCaveTileset : Tileset
         
         // -- Chasm -- //
         newPattern = new TilePattern(this, SpriteLevel.Floor);
-        // Chasm cells carry Passable, Flyable and Chasm on the centre, and any of tiles 37, 38 or
+        // Chasm crossing cells are exactly Passable|Flyable on the centre, and any of tiles 37, 38 or
         // 45 is used.
-        newPattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.Chasm, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
+        newPattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.Exact, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
         newPattern.AddTile(37);
         newPattern.AddTile(38);
         newPattern.AddTile(45);
@@ -181,23 +181,23 @@ public class IceCaveTileset : Tileset
         
         // -- The edges of other patterns -- //
         newPattern = new TilePattern(this, SpriteLevel.Effects);
-        // Effects patterns need a centre with Passable, Flyable and Hazard and a Destructible or
-        // hazard mix across the first three slots. The other slots are unconstrained.
-        newPattern.SetFlagPattern(GridFlags.Destructible, GridFlags.Destructible, GridFlags.Destructible, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.Hazard, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
+        // Effects patterns need a centre that is Passable or Flyable, not Destructible, and a Destructible or
+        // open mix across the first three slots. The other slots are unconstrained.
+        newPattern.SetFlagPattern(GridFlags.Destructible, GridFlags.Destructible, GridFlags.Destructible, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
         newPattern.AddTile(39);
         tilePatterns.Add(newPattern);
         newPattern = new TilePattern(this, SpriteLevel.Effects);
         // Tile 47 wants a Destructible middle in the first row and hazard cells on both sides of
         // it. Tiles 54 and 55 each swap one of those sides for Destructible.
-        newPattern.SetFlagPattern(GridFlags.Passable | GridFlags.Flyable | GridFlags.Hazard, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.Hazard, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.Hazard, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
+        newPattern.SetFlagPattern(GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
         newPattern.AddTile(47);
         tilePatterns.Add(newPattern);
         newPattern = new TilePattern(this, SpriteLevel.Effects);
-        newPattern.SetFlagPattern(GridFlags.Destructible, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.Hazard, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.Hazard, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
+        newPattern.SetFlagPattern(GridFlags.Destructible, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
         newPattern.AddTile(54);
         tilePatterns.Add(newPattern);
         newPattern = new TilePattern(this, SpriteLevel.Effects);
-        newPattern.SetFlagPattern(GridFlags.Passable | GridFlags.Flyable | GridFlags.Hazard, GridFlags.Destructible, GridFlags.Destructible, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.Hazard, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
+        newPattern.SetFlagPattern(GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible, GridFlags.Destructible, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
         newPattern.AddTile(55);
         tilePatterns.Add(newPattern);
         

@@ -75,7 +75,7 @@ public class InventoryHandler : GameEventHandler
         // head has somewhere to go, and the dungeon exit is queued.
         if (_event.item.GetType().IsSubclassOf(typeof(MonsterHeadItem)))
         {
-            _event.player.Inventory.AddSlot(new InventorySlot(_event.player.Inventory, InventoryItemType.quest));
+            _event.player.Inventory.AddSlot(new InventorySlot(_event.player.Inventory, InventoryItemType.Quest));
             EventManager.AddEvent(new DungeonExitEvent());
         }
 

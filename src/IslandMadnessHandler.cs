@@ -7,7 +7,7 @@ public class IslandMadnessHandler : GameEventHandler
 		typeList.Add(typeof(EnemyDeathEvent));
     }
 
-	public override void ProcessGameEvent(EnemyDeathEvent _event)
+	public virtual void ProcessGameEvent(EnemyDeathEvent _event)
 	{
 		//remove gorgon boss resists when a gorgon dies
 		if (_event.enemy.GetType() == typeof(IslandGorgon))

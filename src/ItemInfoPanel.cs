@@ -1,13 +1,5 @@
 using UnityEngine;
 
-public enum ItemInfoDisplayType
-{
-	full,
-	inventory,
-	shop_full,
-	shop_top
-}
-
 /// <summary>
 /// Lays out an item panel top-down. descTopper carries the next anchor point from section to
 /// section, and which sections appear depends on displayType.

@@ -175,7 +175,7 @@ public class KingdomStateHandler : GameEventHandler
 
         // Panels are refreshed only in the standard state. The other states keep the new number
         // until their next refresh.
-        if (KingdomManager.kingdom.CurrentState == KingdomStateEnum.standard)
+        if (KingdomManager.kingdom.CurrentState == KingdomState.Building)
         {
             KingdomManager.interfaceManager.RefreshPanels();
         }

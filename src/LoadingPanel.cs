@@ -13,7 +13,7 @@ public class LoadingPanel : InfoPanelBase
 	// never go away
 	protected override void SetupDDGameObject(){
 		base.SetupDDGameObject();
-		this.RemoveOn = InfoPanelBase.RemoveOnEnum.Never;
+		this.RemoveOn = RemoveOnEnum.Never;
 	}
 
 	public static LoadingPanel CreateNew()

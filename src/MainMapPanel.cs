@@ -71,8 +71,8 @@ public class MainMapPanel : InfoPanelBase
 		loadButton.ToolTip = "Select a new !#a#!profile!#w#! to load, or start a new !#a#!profile!#w#! from the beginning";
 		loadButton.AddEvent(MouseEventType.mouseClick, typeof(UILoadProfilePanelEvent));
 		
-		SpriteBase normalSprite = SpriteLoader.GetSpriteLoader().GetSpriteFromNumber((int)UIButtons.EnterKingdom, 2.0666666f, 2.9333334f);
-		SpriteBase highlightedSprite = SpriteLoader.GetSpriteLoader().GetSpriteFromNumber((int)UIButtons.EnterKingdomHighlighted, 2.0666666f, 2.9333334f);
+		SpriteBase normalSprite = SpriteLoader.GetSpriteLoader().GetSpriteFromNumber(20480, 2.0666666f, 2.9333334f);
+		SpriteBase highlightedSprite = SpriteLoader.GetSpriteLoader().GetSpriteFromNumber(20481, 2.0666666f, 2.9333334f);
 		goToKingdomButton = ButtonBase.CreateNew(2.0666666f, 2.9333334f, normalSprite, highlightedSprite, highlightedSprite);
 		goToKingdomButton.ToolTip = textManager.GetText("Kingdom_map_tile");
 		AddChild(goToKingdomButton);
@@ -81,8 +81,8 @@ public class MainMapPanel : InfoPanelBase
 		goToKingdomButton.AddEvent(MouseEventType.mouseClick, typeof(ClearSetupEvent));
 		goToKingdomButton.AddEvent(MouseEventType.mouseClick, typeof(SetStateEvent), KingdomState.Building);
 		
-		SpriteBase greyWindows = SpriteLoader.GetSpriteLoader().GetSpriteFromNumber((int)UIButtons.RandomRunNormal, 1.1333333f, 1.1333333f);
-		SpriteBase yellowWindows = SpriteLoader.GetSpriteLoader().GetSpriteFromNumber((int)UIButtons.RandomRunHighlighted, 1.1333333f, 1.1333333f);	
+		SpriteBase greyWindows = SpriteLoader.GetSpriteLoader().GetSpriteFromNumber(21510, 1.1333333f, 1.1333333f);
+		SpriteBase yellowWindows = SpriteLoader.GetSpriteLoader().GetSpriteFromNumber(21511, 1.1333333f, 1.1333333f);	
 		
 		List<Vector3> points = new List<Vector3>();
 		points.Add(new Vector3(0.6110016f, 0.07898192f, 0));

@@ -9,7 +9,7 @@ public class ManaPotionItem : PotionBaseItem
 		this.RemovedEffects.AddEffect(typeof(ManaBurnEffect));
 		this.Charges = 1;
 		this.ConvertPerCharge = true;
-		this.valuePerCharge = PotionBaseItem.val;
+		this.valuePerCharge = this.val;
 	}
 
 	public override void UseItem()

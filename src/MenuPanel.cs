@@ -21,7 +21,7 @@ public class MenuPanel : InfoPanelBase
 	// never go away
 	protected override void SetupDDGameObject(){
 		base.SetupDDGameObject();
-		this.RemoveOn = InfoPanelBase.RemoveOnEnum.Never;
+		this.RemoveOn = RemoveOnEnum.Never;
 	}
 
 	public static MenuPanel CreateNew(bool _inGame)

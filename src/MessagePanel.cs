@@ -19,7 +19,7 @@ public class MessagePanel : InfoPanelBase
 	// never go away
 	protected override void SetupDDGameObject(){
 		base.SetupDDGameObject();
-		this.RemoveOn = InfoPanelBase.RemoveOnEnum.Never;
+		this.RemoveOn = RemoveOnEnum.Never;
 	}
 
 	public static MessagePanel CreateNew(string _message)

@@ -10,7 +10,7 @@ public class MineDungeonHandler : GameEventHandler
 		typeList.Add(typeof(EnemyDeathEvent));
 	}
 
-	public override void ProcessGameEvent(EnemyDeathEvent _event)
+	public virtual void ProcessGameEvent(EnemyDeathEvent _event)
 	{
 		// Counts only main-dungeon non-boss kills that give experience; the first such kill drops
 		// an item, then every third.

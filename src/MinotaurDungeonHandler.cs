@@ -13,7 +13,7 @@ public class MinotaurDungeonHandler : GameEventHandler
 		typeList.Add(typeof(MinotaurMoveEvent));
 	}
 
-	public override void ProcessGameEvent(MinotaurMoveEvent _event)
+	public virtual void ProcessGameEvent(MinotaurMoveEvent _event)
 	{
 		EnemyBoss minos = _event.minos;
 		EventManager.AddEvent( new AnimRetreatEvent(new GridPos(minos.GridPosX, minos.GridPosY), _event.pos, 0.35f));
@@ -26,7 +26,7 @@ public class MinotaurDungeonHandler : GameEventHandler
 		}
 	}
 
-	public override void ProcessGameEvent(EnemyDeathEvent _event)
+	public virtual void ProcessGameEvent(EnemyDeathEvent _event)
 	{
 		if (_event.enemy.GetType() == typeof(MinotaurBoss))
 		{

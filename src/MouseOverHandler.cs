@@ -35,7 +35,7 @@
                 float panelX = 0;
                 // Each dock setting locks that axis and sets its coordinate. An axis with no
                 // matching dock stays unlocked at 0 and is left to the panel to place.
-                if (_event.button.ToolTipVerticalDock == ToolTipVDock.TopOut)
+                if (_event.button.ToolTipVerticalDock == ToolTipVDock.Top)
                 {
                     mouseOverPanel.LockVertical = true;
                     // TopOut puts the tooltip just above the button; Bottom hangs it below. For a

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Tile set for the necropolis. It uses the same nine-slot neighbourhood order as the ice cave, but
-/// its open sides also accept Hazard, and it has one extra floor group and one blockade effect.
+/// its open sides also require NotDestructible, and it has one extra floor group and one blockade effect.
 /// </summary>
 public class NecroTileset : Tileset 
 {
@@ -52,21 +52,21 @@ public class NecroTileset : Tileset
         
         //Edge
         newPattern = new TilePattern(this, SpriteLevel.Wall);
-        // Edges pin one side slot to Passable | Flyable | Hazard, so walls also get an edge next
-        // to hazard cells. Tiles 8 to 11 match the same slots as in the ice cave.
-        newPattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Destructible, GridFlags.All, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.Hazard, GridFlags.All);
+        // Edges pin one side slot to Passable | Flyable | NotDestructible, an open cell that is
+        // not a wall. Tiles 8 to 11 match the same slots as in the ice cave.
+        newPattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Destructible, GridFlags.All, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.All);
         newPattern.AddTile(8);
         tilePatterns.Add(newPattern);
         newPattern = new TilePattern(this, SpriteLevel.Wall);
-        newPattern.SetFlagPattern(GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.Hazard, GridFlags.All, GridFlags.All, GridFlags.Destructible, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
+        newPattern.SetFlagPattern(GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.All, GridFlags.All, GridFlags.Destructible, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
         newPattern.AddTile(9);
         tilePatterns.Add(newPattern);
         newPattern = new TilePattern(this, SpriteLevel.Wall);
-        newPattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.Hazard, GridFlags.Destructible, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
+        newPattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
         newPattern.AddTile(10);
         tilePatterns.Add(newPattern);
         newPattern = new TilePattern(this, SpriteLevel.Wall);
-        newPattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.Hazard, GridFlags.All, GridFlags.All, GridFlags.All);
+        newPattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.All, GridFlags.All, GridFlags.All);
         newPattern.AddTile(11);
         tilePatterns.Add(newPattern);
         
@@ -74,19 +74,19 @@ public class NecroTileset : Tileset
         newPattern = new TilePattern(this, SpriteLevel.Wall);
         // Terraces pin two side slots to the open-or-hazard mix. Tiles 16 to 19 cover the four
         // pairs.
-        newPattern.SetFlagPattern(GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.Hazard, GridFlags.All, GridFlags.All, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.Hazard, GridFlags.All, GridFlags.All, GridFlags.All);
+        newPattern.SetFlagPattern(GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.All, GridFlags.All, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.All, GridFlags.All, GridFlags.All);
         newPattern.AddTile(16);
         tilePatterns.Add(newPattern);
         newPattern = new TilePattern(this, SpriteLevel.Wall);
-        newPattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.Hazard, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.Hazard, GridFlags.All);
+        newPattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.All);
         newPattern.AddTile(17);
         tilePatterns.Add(newPattern);
         newPattern = new TilePattern(this, SpriteLevel.Wall);
-        newPattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.Hazard, GridFlags.Destructible, GridFlags.All, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.Hazard, GridFlags.All);
+        newPattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible, GridFlags.All, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.All);
         newPattern.AddTile(18);
         tilePatterns.Add(newPattern);
         newPattern = new TilePattern(this, SpriteLevel.Wall);
-        newPattern.SetFlagPattern(GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.Hazard, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.Hazard, GridFlags.Destructible, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
+        newPattern.SetFlagPattern(GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
         newPattern.AddTile(19);
         tilePatterns.Add(newPattern);
         
@@ -94,19 +94,19 @@ public class NecroTileset : Tileset
         newPattern = new TilePattern(this, SpriteLevel.Wall);
         // Corners need two Destructible sides and an open or hazard diagonal between them,
         // matching tiles 24 to 27.
-        newPattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Destructible, GridFlags.Destructible, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.Hazard, GridFlags.Destructible, GridFlags.All);
+        newPattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Destructible, GridFlags.Destructible, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible, GridFlags.All);
         newPattern.AddTile(24);
         tilePatterns.Add(newPattern);
         newPattern = new TilePattern(this, SpriteLevel.Wall);
-        newPattern.SetFlagPattern(GridFlags.Passable | GridFlags.Flyable | GridFlags.Hazard, GridFlags.Destructible, GridFlags.All, GridFlags.Destructible, GridFlags.Destructible, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
+        newPattern.SetFlagPattern(GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible, GridFlags.All, GridFlags.Destructible, GridFlags.Destructible, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
         newPattern.AddTile(25);
         tilePatterns.Add(newPattern);
         newPattern = new TilePattern(this, SpriteLevel.Wall);
-        newPattern.SetFlagPattern(GridFlags.All, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.Hazard, GridFlags.All, GridFlags.Destructible, GridFlags.Destructible, GridFlags.All, GridFlags.All, GridFlags.All);
+        newPattern.SetFlagPattern(GridFlags.All, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.All, GridFlags.Destructible, GridFlags.Destructible, GridFlags.All, GridFlags.All, GridFlags.All);
         newPattern.AddTile(26);
         tilePatterns.Add(newPattern);
         newPattern = new TilePattern(this, SpriteLevel.Wall);
-        newPattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Destructible, GridFlags.Destructible, GridFlags.All, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.Hazard);
+        newPattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Destructible, GridFlags.Destructible, GridFlags.All, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible);
         newPattern.AddTile(27);
         tilePatterns.Add(newPattern);
         
@@ -130,9 +130,9 @@ public class NecroTileset : Tileset
         newPattern.AddTile(15);
         tilePatterns.Add(newPattern);
         newPattern = new TilePattern(this, SpriteLevel.Floor);
-        // Chasm is listed among the dividers here. It uses tiles 38, 37 and 36 and the same centre
-        // flags as the ice cave chasm.
-        newPattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.Chasm, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
+        // The chasm crossing (exactly Passable|Flyable) is listed among the dividers here. It uses
+        // tiles 38, 37 and 36 and the same centre flags as the ice cave chasm.
+        newPattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.Exact, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
         newPattern.AddTile(38);
         newPattern.AddTile(37);
         newPattern.AddTile(36);

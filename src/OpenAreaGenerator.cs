@@ -13,7 +13,7 @@ public class OpenAreaGenerator : GeneratorBase {
 	private bool roomOverlap;
 
 	//Constructor.
-	public OpenAreaGenerator(int _roomNumber, int _xBlocks, int _yBlocks, int _minRoomSize, int _maxRoomSize, bool _roomOverlap) {
+	public OpenAreaGenerator(int _roomNumber, int _xBlocks, int _yBlocks, int _minRoomSize, int _maxRoomSize, bool _roomOverlap = false) {
 		roomNumber = _roomNumber;
 		maxRoomSize = _maxRoomSize;
 		minRoomSize = _minRoomSize;

@@ -39,7 +39,7 @@ public class PactmakerGenerator : GeneratorBase
             for(int j = 8; j < 11; j++)
             {
                 GridPos pos = new GridPos(i, j);
-                gridLevel.SetGridFlags(pos, GridFlags.EffectTile);
+                gridLevel.SetGridFlags(pos, GridFlags.Passable | GridFlags.Effect);
             }
         }
 

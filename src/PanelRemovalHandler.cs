@@ -22,7 +22,7 @@ public class PanelRemovalHandler : GameEventHandler
         if ( myPanel != null )
         {
             // RemoveOn is a bit set, so a panel can close on several of these triggers.
-            if ( ( myPanel.RemoveOn & InfoPanelBase.ERemoveType.ON_CLICK ) > 0 )
+            if ( ( myPanel.RemoveOn & RemoveOnEnum.ClickEvent ) > 0 )
             {
                 // The handler is unregistered only when the panel is destroyed. Events that do not
                 // match the flags keep both the panel and the handler alive.
@@ -40,7 +40,7 @@ public class PanelRemovalHandler : GameEventHandler
     {
         if ( myPanel != null )
         {
-            if ( ( myPanel.RemoveOn & InfoPanelBase.ERemoveType.ON_MOVE ) > 0 )
+            if ( ( myPanel.RemoveOn & RemoveOnEnum.MoveEvent ) > 0 )
             {
                 myPanel.Destroy();
                 EventManager.RemoveHandler( this );
@@ -56,7 +56,7 @@ public class PanelRemovalHandler : GameEventHandler
     {
         if ( myPanel != null )
         {
-            if ( ( myPanel.RemoveOn & InfoPanelBase.ERemoveType.MOUSE_OVER ) > 0 )
+            if ( ( myPanel.RemoveOn & RemoveOnEnum.MouseGridEvent ) > 0 )
             {
                 myPanel.Destroy();
                 EventManager.RemoveHandler( this );

@@ -8,7 +8,7 @@ public class PlayerCursedEvent : GameEvent
 	public PlayerObject player;
 	public EnemyBase enemy;
 	
-	public PlayerCursedEvent(PlayerObject _player, EnemyBase _enemy)
+	public PlayerCursedEvent(PlayerObject _player, EnemyBase _enemy = null)
 	{
 		player = _player;
 		enemy = _enemy;

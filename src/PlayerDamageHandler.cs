@@ -37,7 +37,7 @@ public class PlayerDamageHandler : GameEventHandler
             return;
 
         //if hit a wall
-        if ((level.GetGridFlags(new GridPos(destX, destY)) & GridFlag.Occupied) > 0)
+        if ((level.GetGridFlags(new GridPos(destX, destY)) & GridFlags.Occupied) > 0)
         {
             //break the wall and move the player into its place
             EventManager.AddEvent(new WallRemoveEvent(GameManager.gridManager.CurrentGrid, new GridPos(destX, destY)));
@@ -70,7 +70,7 @@ public class PlayerDamageHandler : GameEventHandler
         }
 
         //and if they can move, this is the easiest situation to deal with-
-        else if ((level.GetGridFlags(new GridPos(destX, destY)) & GridFlag.Walkable) > 0)
+        else if ((level.GetGridFlags(new GridPos(destX, destY)) & GridFlags.Passable) > 0)
         {
             //move them back, just move them back to where they're trying to get to - no damage
             EventManager.AddEvent(new AnimRetreatEvent(new GridPos(_event.player.GridPosX, _event.player.GridPosY), new GridPos(destX, destY), .35f));

@@ -90,9 +90,9 @@ public class PrepToggleButton : TextToggleButton
 		oButton.AddChild(oButton.textMesh);
 		oButton.Text = _text;
 
-		// The width goes into q, the same field the text layout reads. It must be set before
+		// The width goes straight into the field the text layout reads. It must be set before
 		// PositionText runs.
-		oButton.q = _width;
+		oButton.width = _width;
 		oButton.height = _height;
 
 		oButton.PositionText();

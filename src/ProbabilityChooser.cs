@@ -10,10 +10,10 @@ public class Chooser {
 	protected Boolean choiceRepeats;
 	protected int chooseRange;
 
-	public Chooser(object[] _choices, Boolean _choiceRepeats) {
+	public Chooser(object[] _choices, Boolean _debug) {
 		
 		// set attributes for addition and choice making
-		choiceRepeats = _choiceRepeats;
+		choiceRepeats = _debug;
 		choices = new List<object>(_choices);
 		chooseRange = choices.Count;
 		arrayType = typeof(object);

@@ -29,6 +29,6 @@ public class PuzzleRestartItem : InventoryItem
       LoadingPanel.CreateNew();
       // Queued at the end of the queue so events already waiting are handled before the scene
       // changes.
-      EventManager.AddEventAtEndOfQueue((EventBase) new SwitchSceneEvent("GameplayScene"));
+      EventManager.AddEventAtEndOfQueue((GameEvent) new SwitchSceneEvent("GameplayScene"));
     }
   }

@@ -125,7 +125,7 @@ public class QuestBase {
 	/// <summary>
 	/// Types and arguments go in two parallel lists; one Add to each keeps the same index paired.
 	/// </summary>
-	public void AddCompletionEvent(Type _eventType, object[] _args) {
+	public void AddCompletionEvent(Type _eventType, params object[] _args) {
 		completionEventTypes.Add(_eventType);
 		completionEventArgs.Add(_args);
 	}

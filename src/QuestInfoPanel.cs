@@ -76,39 +76,39 @@ public class QuestInfoPanel : InfoPanelBase
         // Shared margin of 0.2 units, used for gaps between rows and, doubled, as the left indent.
         float num = 0.2f;
         this.menuButton = (ButtonBase) TextButton.CreateNew(6.666667f, 1f, "Menu");
-        this.AddChild((DisplayObject) this.menuButton);
+        this.AddChild((DDGameObject) this.menuButton);
         // Menu button sits on the panel's top edge, at y equal to the panel height.
         this.menuButton.transform.localPosition = new Vector3(0.0f, this.Height, -1f);
         this.menuButton.AddEvent(MouseEventType.mouseClick, typeof (UIShowMenuEvent));
         this.questName = TextMeshBase.CreateNew("fonts/Arial 32");
-        this.AddChild((DisplayObject) this.questName);
+        this.AddChild((DDGameObject) this.questName);
         this.questName.Text = "Quest Name";
         this.questName.Width = 5.5f;
         this.questName.transform.localPosition = new Vector3((float) ((double) this.Width / 2.0 - (double) this.questName.Width / 2.0), this.Height - num, -0.1f);
         this.questDesc = TextMeshBase.CreateNew("fonts/Arial 24");
-        this.AddChild((DisplayObject) this.questDesc);
+        this.AddChild((DDGameObject) this.questDesc);
         this.questDesc.Text = "Dungeon Description";
         this.questDesc.Width = 5.5f;
         this.questDesc.transform.localPosition = new Vector3((float) ((double) this.Width / 2.0 - (double) this.questDesc.Width / 2.0), this.questName.transform.localPosition.y - this.questName.Height - num, -0.1f);
         this.instructionText = TextMeshBase.CreateNew("fonts/Arial 32");
-        this.AddChild((DisplayObject) this.instructionText);
+        this.AddChild((DDGameObject) this.instructionText);
         this.instructionText.Text = "Details";
         this.instructionText.Width = 5.5f;
         this.instructionText.transform.localPosition = new Vector3(num + num, this.questDesc.transform.localPosition.y - this.questDesc.Height - num, -0.1f);
         this.detailClassText = TextMeshBase.CreateNew("fonts/Arial 24");
-        this.AddChild((DisplayObject) this.detailClassText);
+        this.AddChild((DDGameObject) this.detailClassText);
         this.detailClassText.Text = "Using";
         this.detailClassText.Width = 5.5f;
         this.detailClassText.transform.localPosition = new Vector3(num + num, this.instructionText.transform.localPosition.y - this.instructionText.Height - num, -0.1f);
         this.classButtons = new List<ButtonBase>();
         this.detailDungeonText = TextMeshBase.CreateNew("fonts/Arial 24");
-        this.AddChild((DisplayObject) this.detailDungeonText);
+        this.AddChild((DDGameObject) this.detailDungeonText);
         this.detailDungeonText.Text = "Defeat";
         this.detailDungeonText.Width = 5.5f;
         this.detailDungeonText.transform.localPosition = new Vector3(num + num, this.detailClassText.transform.localPosition.y - this.detailClassText.Height - num, -0.1f);
         this.dungeonButtons = new List<ButtonBase>();
         this.detailRaceText = TextMeshBase.CreateNew("fonts/Arial 24");
-        this.AddChild((DisplayObject) this.detailRaceText);
+        this.AddChild((DDGameObject) this.detailRaceText);
         this.detailRaceText.Text = "and";
         this.detailRaceText.Width = 5.5f;
         // Race, item, badge and custom headers all start at the same spot under the instruction
@@ -116,38 +116,38 @@ public class QuestInfoPanel : InfoPanelBase
         this.detailRaceText.transform.localPosition = new Vector3(num + num, this.instructionText.transform.localPosition.y - this.instructionText.Height - num, -0.1f);
         this.raceButtons = new List<ButtonBase>();
         this.detailItemText = TextMeshBase.CreateNew("fonts/Arial 24");
-        this.AddChild((DisplayObject) this.detailItemText);
+        this.AddChild((DDGameObject) this.detailItemText);
         this.detailItemText.Text = "Retrieve";
         this.detailItemText.Width = 5.5f;
         this.detailItemText.transform.localPosition = new Vector3(num + num, this.instructionText.transform.localPosition.y - this.instructionText.Height - num, -0.1f);
         this.itemButton = ButtonBase.CreateNew(1f, 1f, SpriteLoader.GetSpriteLoader().CreateBlankSprite(1f, 1f, false));
-        this.AddChild((DisplayObject) this.itemButton);
+        this.AddChild((DDGameObject) this.itemButton);
         // Buttons are placed by their lower edge, so the row's height is subtracted after the
         // header height and margin.
         this.itemButton.transform.localPosition = new Vector3(num + num, this.detailItemText.transform.localPosition.y - this.detailItemText.Height - num - this.itemButton.Height, -0.1f);
         this.detailBadgeText = TextMeshBase.CreateNew("fonts/Arial 24");
-        this.AddChild((DisplayObject) this.detailBadgeText);
+        this.AddChild((DDGameObject) this.detailBadgeText);
         this.detailBadgeText.Text = "Achieve";
         this.detailBadgeText.Width = 5.5f;
         this.detailBadgeText.transform.localPosition = new Vector3(num + num, this.instructionText.transform.localPosition.y - this.instructionText.Height - num, -0.1f);
         this.accoladeButton = ButtonBase.CreateNew(1f, 1f, SpriteLoader.GetSpriteLoader().CreateBlankSprite(1f, 1f, false));
-        this.AddChild((DisplayObject) this.accoladeButton);
+        this.AddChild((DDGameObject) this.accoladeButton);
         this.accoladeButton.transform.localPosition = new Vector3(num + num, this.detailBadgeText.transform.localPosition.y - this.detailBadgeText.Height - num - this.accoladeButton.Height, -0.1f);
         this.detailCustomText = TextMeshBase.CreateNew("fonts/Arial 24");
-        this.AddChild((DisplayObject) this.detailCustomText);
+        this.AddChild((DDGameObject) this.detailCustomText);
         this.detailCustomText.Text = "Do";
         this.detailCustomText.Width = 5.5f;
         this.detailCustomText.transform.localPosition = new Vector3(num + num, this.instructionText.transform.localPosition.y - this.instructionText.Height - num, -0.1f);
         this.customButton = ButtonBase.CreateNew(1f, 1f, SpriteLoader.GetSpriteLoader().CreateBlankSprite(1f, 1f, false));
-        this.AddChild((DisplayObject) this.customButton);
+        this.AddChild((DDGameObject) this.customButton);
         this.customButton.transform.localPosition = new Vector3(num + num, this.detailCustomText.transform.localPosition.y - this.detailCustomText.Height - num - this.customButton.Height, -0.1f);
         this.rewardText = TextMeshBase.CreateNew("fonts/Arial 24");
-        this.AddChild((DisplayObject) this.rewardText);
+        this.AddChild((DDGameObject) this.rewardText);
         this.rewardText.Text = "Rewards";
         this.rewardText.transform.localPosition = new Vector3((float) ((double) this.Width / 2.0 - (double) this.rewardText.Width / 2.0), 5f, -0.1f);
         SpriteBase _sprite1 = SpriteLoader.GetSpriteLoader().GetSpriteFromNumber(3073, 1f, 1f);
         this.rewardGold = ButtonBase.CreateNew(1f, 1f, _sprite1);
-        this.AddChild((DisplayObject) this.rewardGold);
+        this.AddChild((DDGameObject) this.rewardGold);
         // Reward icons sit at 1/5 to 4/5 of the inner width, minus half an icon so each is centred
         // on its mark. With the background width w, the gold icon's x is (w - 0.4) / 5 - 0.5 +
         // 0.2.
@@ -155,21 +155,21 @@ public class QuestInfoPanel : InfoPanelBase
         this.rewardGold.ToolTip = "Gold";
         SpriteBase _sprite2 = SpriteLoader.GetSpriteLoader().GetSpriteFromNumber(3086, 1f, 1f);
         this.rewardItem = ButtonBase.CreateNew(1f, 1f, _sprite2);
-        this.AddChild((DisplayObject) this.rewardItem);
+        this.AddChild((DDGameObject) this.rewardItem);
         this.rewardItem.transform.localPosition = new Vector3((float) (((double) this.Width - (double) num - (double) num) / 5.0 * 2.0 - 0.5) + num, this.rewardText.transform.localPosition.y - 1f - this.rewardText.Height - num, -0.1f);
         this.rewardItem.ToolTip = "Item";
         SpriteBase _sprite3 = SpriteLoader.GetSpriteLoader().GetSpriteFromNumber(22528, 1f, 1f);
         this.rewardClass = ButtonBase.CreateNew(1f, 1f, _sprite3);
-        this.AddChild((DisplayObject) this.rewardClass);
+        this.AddChild((DDGameObject) this.rewardClass);
         this.rewardClass.transform.localPosition = new Vector3((float) (((double) this.Width - (double) num - (double) num) / 5.0 * 3.0 - 0.5) + num, this.rewardText.transform.localPosition.y - 1f - this.rewardText.Height - num, -0.1f);
         this.rewardClass.ToolTip = "Class";
         SpriteBase _sprite4 = SpriteLoader.GetSpriteLoader().GetSpriteFromNumber(21504, 1f, 1f);
         this.rewardDungeon = ButtonBase.CreateNew(1f, 1f, _sprite4);
-        this.AddChild((DisplayObject) this.rewardDungeon);
+        this.AddChild((DDGameObject) this.rewardDungeon);
         this.rewardDungeon.transform.localPosition = new Vector3((float) (((double) this.Width - (double) num - (double) num) / 5.0 * 4.0 - 0.5) + num, this.rewardText.transform.localPosition.y - 1f - this.rewardText.Height - num, -0.1f);
         this.rewardDungeon.ToolTip = "Dungeon";
         this.selectButton = TextButton.CreateNew(5f, 1f, TextManager.getTextManager().GetText("Kingdom_quest_selectDungeon"));
-        this.AddChild((DisplayObject) this.selectButton);
+        this.AddChild((DDGameObject) this.selectButton);
         // Select button is 5 wide, so subtracting 2.5 centres it horizontally.
         this.selectButton.transform.localPosition = new Vector3(this.Width / 2f - 2.5f, 0.2f, -0.2f);
     }
@@ -268,10 +268,10 @@ public class QuestInfoPanel : InfoPanelBase
                     {
                         SpriteBase _sprite = SpriteLoader.GetSpriteLoader().GetSpriteFromNumber(21504, 1f, 1f);
                         this.dungeonButtons.Add(ButtonBase.CreateNew(1f, 1f, _sprite));
-                        this.AddChild((DisplayObject) this.dungeonButtons[index]);
+                        this.AddChild((DDGameObject) this.dungeonButtons[index]);
                     }
                     this.dungeonButtons[index].ToolTip = string.Empty;
-                    if ((UnityEngine.Object) dungeonBuildingBase != (UnityEngine.Object) null)
+                    if (dungeonBuildingBase != null)
                     {
                         // Easy is the fallback for any rating not listed in the switch.
                         string text = TextManager.getTextManager().GetText("Dungeon_DifficultyEasy");
@@ -327,7 +327,7 @@ public class QuestInfoPanel : InfoPanelBase
                         if (index >= this.raceButtons.Count)
                         {
                             this.raceButtons.Add(ButtonBase.CreateNew(1f, 1f, _sprite));
-                            this.AddChild((DisplayObject) this.raceButtons[index]);
+                            this.AddChild((DDGameObject) this.raceButtons[index]);
                             flag3 = true;
                         }
                         if (!flag3)
@@ -362,7 +362,7 @@ public class QuestInfoPanel : InfoPanelBase
                     if (index >= this.classButtons.Count)
                     {
                         this.classButtons.Add(ButtonBase.CreateNew(1f, 1f, _sprite));
-                        this.AddChild((DisplayObject) this.classButtons[index]);
+                        this.AddChild((DDGameObject) this.classButtons[index]);
                         flag = true;
                     }
                     if (!flag)
@@ -398,7 +398,7 @@ public class QuestInfoPanel : InfoPanelBase
                             break;
                         }
                     }
-                    if ((UnityEngine.Object) dungeonBuildingBase != (UnityEngine.Object) null)
+                    if (dungeonBuildingBase != null)
                     {
                         foreach (DungeonRunSaveData dungeonRun in dungeonBuildingBase.DungeonRuns)
                         {
@@ -432,7 +432,7 @@ public class QuestInfoPanel : InfoPanelBase
                     if (index >= this.classButtons.Count)
                     {
                         this.classButtons.Add(ButtonBase.CreateNew(1f, 1f, _sprite));
-                        this.AddChild((DisplayObject) this.classButtons[index]);
+                        this.AddChild((DDGameObject) this.classButtons[index]);
                     }
                     else
                         this.classButtons[index].SetSprites(_sprite);
@@ -457,7 +457,7 @@ public class QuestInfoPanel : InfoPanelBase
                 if ((UnityEngine.Object) this.accoladeButton == (UnityEngine.Object) null)
                 {
                     this.accoladeButton = ButtonBase.CreateNew(1f, 1f, _sprite);
-                    this.AddChild((DisplayObject) this.accoladeButton);
+                    this.AddChild((DDGameObject) this.accoladeButton);
                 }
                 else
                     this.accoladeButton.SetSprites(_sprite);
@@ -478,7 +478,7 @@ public class QuestInfoPanel : InfoPanelBase
                 if ((UnityEngine.Object) this.itemButton == (UnityEngine.Object) null)
                 {
                     this.itemButton = ButtonBase.CreateNew(1f, 1f, _sprite);
-                    this.AddChild((DisplayObject) this.itemButton);
+                    this.AddChild((DDGameObject) this.itemButton);
                 }
                 else
                     this.itemButton.SetSprites(_sprite);
@@ -500,7 +500,7 @@ public class QuestInfoPanel : InfoPanelBase
                 if ((UnityEngine.Object) this.customButton == (UnityEngine.Object) null)
                 {
                     this.customButton = ButtonBase.CreateNew(1f, 1f, _sprite);
-                    this.AddChild((DisplayObject) this.customButton);
+                    this.AddChild((DDGameObject) this.customButton);
                 }
                 else
                     this.customButton.SetSprites(_sprite);

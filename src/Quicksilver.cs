@@ -389,7 +389,7 @@ public class GlowingGuardianHandler : BaseGodHandler
 		}
 		// Potions other than the basic health and mana potions earn only 2 piety; every other
 		// converted item earns 5. Both cases log the _05 codex entry.
-		if ((_event.item.ItemType & ItemTypeFlags.ItemPotion) > ItemTypeFlags.ItemNone && _event.item.GetType() != typeof(HealthPotionItem) && _event.item.GetType() != typeof(ManaPotionItem))
+		if ((_event.item.ItemType & InventoryItemType.Quaffable) > InventoryItemType.None && _event.item.GetType() != typeof(HealthPotionItem) && _event.item.GetType() != typeof(ManaPotionItem))
 		{
 			this.god.AddPietyMessage(TextManager.getTextManager().GetText("GodHappy_GlowingGuardian_05_1"), 2);
 			EventManager.AddEvent(new PlayerPietyEvent(_event.player, 2));

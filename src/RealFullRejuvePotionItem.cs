@@ -24,9 +24,9 @@ public class RealFullRejuvePotionItem : InventoryItem
       GameManager.player.AddHealth(GameManager.player.HealthMax - GameManager.player.Health, false);
       // Poison and mana burn cures are queued between the fills, and the item's removal is queued
       // last.
-      EventManager.AddEvent((EventBase) new PlayerPoisonCureEvent(this.owner));
+      EventManager.AddEvent((GameEvent) new PlayerPoisonCureEvent(this.owner));
       GameManager.player.AddMana(GameManager.player.ManaMax - GameManager.player.Mana);
-      EventManager.AddEvent((EventBase) new PlayerManaBurnCureEvent(this.owner));
-      EventManager.AddEvent((EventBase) new InventoryRemoveItemEvent(this.owner, (InventoryItem) this));
+      EventManager.AddEvent((GameEvent) new PlayerManaBurnCureEvent(this.owner));
+      EventManager.AddEvent((GameEvent) new InventoryRemoveItemEvent(this.owner, (InventoryItem) this));
     }
   }

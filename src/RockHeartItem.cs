@@ -21,13 +21,13 @@ public class RockHeartItem : InventoryItem
 
     public override void AddedToInventory(PlayerObject _player)
     {
-      EventManager.AddHandler((EventHandlerBase) this.myHandler);
+      EventManager.AddHandler((GameEventHandler) this.myHandler);
       base.AddedToInventory(_player);
     }
 
     public override void RemovedFromInventory(PlayerObject _player)
     {
-      EventManager.RemoveHandler((EventHandlerBase) this.myHandler);
+      EventManager.RemoveHandler((GameEventHandler) this.myHandler);
       base.RemovedFromInventory(_player);
     }
   }

@@ -17,9 +17,9 @@ public class RogueScrollItem : InventoryItem
       if (GameManager.player.Gold < 80)
         return;
       // The gold is spent, the scroll removed and a Midas plate added, all queued in that order.
-      EventManager.AddEvent((EventBase) new SpendGoldEvent(GameManager.player, 80));
-      EventManager.AddEvent((EventBase) new InventoryRemoveItemEvent(this.owner, (InventoryItem) this));
-      EventManager.AddEvent((EventBase) new InventoryAddItemEvent(this.owner, (InventoryItem) new MidasPlateItem()));
+      EventManager.AddEvent((GameEvent) new SpendGoldEvent(GameManager.player, 80));
+      EventManager.AddEvent((GameEvent) new InventoryRemoveItemEvent(this.owner, (InventoryItem) this));
+      EventManager.AddEvent((GameEvent) new InventoryAddItemEvent(this.owner, (InventoryItem) new MidasPlateItem()));
     }
 
     public override void AddedToInventory(PlayerObject _player)

@@ -12,7 +12,7 @@ public class SalesHandler : GameEventHandler {
     private PrepOverlayButton draggedButton;
     
     public SalesHandler()
-        : base((int)GameEventHandler.Priority.Back) {
+        : base((int)GameEventPriority.Back) {
         typeList.Add(typeof(SellAllEvent));
         typeList.Add(typeof(RealeaseOnLockerEvent));
         typeList.Add(typeof(RealeaseOnVetoSlotEvent));
@@ -44,7 +44,7 @@ public class SalesHandler : GameEventHandler {
 				foreach (InventoryItem item in InfoCarrier.GetInfoCarrier ().LootData.loot) {
 					// Only loot flagged MonsterTrophy feeds the price table; other loot adds
 					// nothing here.
-					if( (item.ItemType & InventoryItemType.MonsterTrophy) > 0)
+					if( (item.ItemType & InventoryItemType.Trophy) > 0)
 						EventManager.AddEvent( new MonsterTrophySalesEvent(item.GetType(), item.Value));
 				}
 			}

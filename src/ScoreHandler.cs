@@ -4,7 +4,7 @@ using UnityEngine;
 
 public class ScoreHandler : GameEventHandler
 {
-	public ScoreHandler () : base( GameEventTypeID.scoreHandler )
+	public ScoreHandler () : base()
 	{
 		scoreData.victory = false;
 		scoreData.insurance = false;
@@ -248,7 +248,7 @@ public class ScoreHandler : GameEventHandler
 		// Unstoppable is lost if any main dungeon enemy of level 8 to 10 was petrified or is still
 		// on the root grid. It is re-evaluated after every death and quiet removal, so it can be
 		// removed and later re-added, but never duplicated.
-		GameEvent[] pEvents = EventManager.GetProcessessedEventsByType( typeof( EnemyPetrifyEvent ) );
+		List<GameEvent> pEvents = EventManager.GetProcessessedEventsByType( typeof( EnemyPetrifyEvent ) );
 		
 		foreach( GameEvent petEvent in pEvents )
 		{
@@ -332,7 +332,7 @@ public class ScoreHandler : GameEventHandler
 		
 		// Same unstoppable check as on enemy death, so that enemies removed without dying also
 		// re-evaluate it.
-		GameEvent[] pEvents = EventManager.GetProcessessedEventsByType( typeof( EnemyPetrifyEvent ) );
+		List<GameEvent> pEvents = EventManager.GetProcessessedEventsByType( typeof( EnemyPetrifyEvent ) );
 		
 		foreach( GameEvent petEvent in pEvents )
 		{

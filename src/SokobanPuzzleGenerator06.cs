@@ -29,7 +29,7 @@ public class SokobanPuzzleGenerator06 : GeneratorBase {
 		gridLevel.SetGridFlags(new GridPos(0, 0), GridFlags.Destructible);
 		gridLevel.SetGridFlags(new GridPos(1, 0), GridFlags.Destructible);
 		gridLevel.SetGridFlags(new GridPos(2, 0), GridFlags.Destructible);
-		gridLevel.SetGridFlags(new GridPos(3, 0), GridFlags.Breakable);
+		gridLevel.SetGridFlags(new GridPos(3, 0), GridFlags.TrapFlags);
 		gridLevel.SetGridFlags(new GridPos(4, 0), GridFlags.Destructible);
 		gridLevel.SetGridFlags(new GridPos(5, 0), GridFlags.Destructible);
 		gridLevel.SetGridFlags(new GridPos(6, 0), GridFlags.Destructible);
@@ -47,13 +47,13 @@ public class SokobanPuzzleGenerator06 : GeneratorBase {
 		gridLevel.SetGridFlags(new GridPos(4, 2), GridFlags.Destructible);
 		gridLevel.SetGridFlags(new GridPos(5, 2), GridFlags.Destructible);
 		gridLevel.SetGridFlags(new GridPos(6, 2), GridFlags.Destructible);
-		gridLevel.SetGridFlags(new GridPos(0, 3), GridFlags.Breakable);
+		gridLevel.SetGridFlags(new GridPos(0, 3), GridFlags.TrapFlags);
 		gridLevel.SetGridFlags(new GridPos(1, 3), GridFlags.Passable);
 		gridLevel.SetGridFlags(new GridPos(2, 3), GridFlags.Passable);
 		gridLevel.SetGridFlags(new GridPos(3, 3), GridFlags.Passable);
 		gridLevel.SetGridFlags(new GridPos(4, 3), GridFlags.Passable);
 		gridLevel.SetGridFlags(new GridPos(5, 3), GridFlags.Passable);
-		gridLevel.SetGridFlags(new GridPos(6, 3), GridFlags.Breakable);
+		gridLevel.SetGridFlags(new GridPos(6, 3), GridFlags.TrapFlags);
 		gridLevel.SetGridFlags(new GridPos(0, 4), GridFlags.Destructible);
 		gridLevel.SetGridFlags(new GridPos(1, 4), GridFlags.Destructible);
 		gridLevel.SetGridFlags(new GridPos(2, 4), GridFlags.Destructible);
@@ -71,7 +71,7 @@ public class SokobanPuzzleGenerator06 : GeneratorBase {
 		gridLevel.SetGridFlags(new GridPos(0, 6), GridFlags.Destructible);
 		gridLevel.SetGridFlags(new GridPos(1, 6), GridFlags.Destructible);
 		gridLevel.SetGridFlags(new GridPos(2, 6), GridFlags.Destructible);
-		gridLevel.SetGridFlags(new GridPos(3, 6), GridFlags.Breakable);
+		gridLevel.SetGridFlags(new GridPos(3, 6), GridFlags.TrapFlags);
 		gridLevel.SetGridFlags(new GridPos(4, 6), GridFlags.Destructible);
 		gridLevel.SetGridFlags(new GridPos(5, 6), GridFlags.Destructible);
 		gridLevel.SetGridFlags(new GridPos(6, 6), GridFlags.Destructible);

@@ -33,11 +33,11 @@ public class SokobanPuzzleGenerator07 : GeneratorBase {
 		gridLevel.SetGridFlags(new GridPos(4, 1), GridFlags.Destructible);
 		// Only the centre of this row is Destructible. Reaching the upper pocket at (2, 0) to (3,
 		// 1) means getting past one of the four Breakable cells.
-		gridLevel.SetGridFlags(new GridPos(0, 2), GridFlags.Breakable);
-		gridLevel.SetGridFlags(new GridPos(1, 2), GridFlags.Breakable);
+		gridLevel.SetGridFlags(new GridPos(0, 2), GridFlags.TrapFlags);
+		gridLevel.SetGridFlags(new GridPos(1, 2), GridFlags.TrapFlags);
 		gridLevel.SetGridFlags(new GridPos(2, 2), GridFlags.Destructible);
-		gridLevel.SetGridFlags(new GridPos(3, 2), GridFlags.Breakable);
-		gridLevel.SetGridFlags(new GridPos(4, 2), GridFlags.Breakable);
+		gridLevel.SetGridFlags(new GridPos(3, 2), GridFlags.TrapFlags);
+		gridLevel.SetGridFlags(new GridPos(4, 2), GridFlags.TrapFlags);
 		gridLevel.SetGridFlags(new GridPos(0, 3), GridFlags.Passable);
 		gridLevel.SetGridFlags(new GridPos(1, 3), GridFlags.Passable);
 		gridLevel.SetGridFlags(new GridPos(2, 3), GridFlags.Passable);

@@ -35,7 +35,7 @@ public class SokobanPuzzleGenerator08 : GeneratorBase {
 		gridLevel.SetGridFlags(new GridPos(2, 1), GridFlags.Passable);
 		// The four Breakable cells at (3, 1), (1, 3), (5, 3) and (3, 5) are the only non-Passable
 		// cells between the edge-midpoint floor and the inner floor.
-		gridLevel.SetGridFlags(new GridPos(3, 1), GridFlags.Breakable);
+		gridLevel.SetGridFlags(new GridPos(3, 1), GridFlags.TrapFlags);
 		gridLevel.SetGridFlags(new GridPos(4, 1), GridFlags.Passable);
 		gridLevel.SetGridFlags(new GridPos(5, 1), GridFlags.Destructible);
 		gridLevel.SetGridFlags(new GridPos(6, 1), GridFlags.Destructible);
@@ -47,11 +47,11 @@ public class SokobanPuzzleGenerator08 : GeneratorBase {
 		gridLevel.SetGridFlags(new GridPos(5, 2), GridFlags.Passable);
 		gridLevel.SetGridFlags(new GridPos(6, 2), GridFlags.Destructible);
 		gridLevel.SetGridFlags(new GridPos(0, 3), GridFlags.Passable);
-		gridLevel.SetGridFlags(new GridPos(1, 3), GridFlags.Breakable);
+		gridLevel.SetGridFlags(new GridPos(1, 3), GridFlags.TrapFlags);
 		gridLevel.SetGridFlags(new GridPos(2, 3), GridFlags.Passable);
 		gridLevel.SetGridFlags(new GridPos(3, 3), GridFlags.Passable);
 		gridLevel.SetGridFlags(new GridPos(4, 3), GridFlags.Passable);
-		gridLevel.SetGridFlags(new GridPos(5, 3), GridFlags.Breakable);
+		gridLevel.SetGridFlags(new GridPos(5, 3), GridFlags.TrapFlags);
 		gridLevel.SetGridFlags(new GridPos(6, 3), GridFlags.Passable);
 		gridLevel.SetGridFlags(new GridPos(0, 4), GridFlags.Destructible);
 		gridLevel.SetGridFlags(new GridPos(1, 4), GridFlags.Passable);
@@ -63,7 +63,7 @@ public class SokobanPuzzleGenerator08 : GeneratorBase {
 		gridLevel.SetGridFlags(new GridPos(0, 5), GridFlags.Destructible);
 		gridLevel.SetGridFlags(new GridPos(1, 5), GridFlags.Destructible);
 		gridLevel.SetGridFlags(new GridPos(2, 5), GridFlags.Passable);
-		gridLevel.SetGridFlags(new GridPos(3, 5), GridFlags.Breakable);
+		gridLevel.SetGridFlags(new GridPos(3, 5), GridFlags.TrapFlags);
 		gridLevel.SetGridFlags(new GridPos(4, 5), GridFlags.Passable);
 		gridLevel.SetGridFlags(new GridPos(5, 5), GridFlags.Destructible);
 		gridLevel.SetGridFlags(new GridPos(6, 5), GridFlags.Destructible);

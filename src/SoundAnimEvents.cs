@@ -43,7 +43,7 @@ public class AudioConvertItemEvent : GameEvent
 {
     public float delay;
 
-    public AudioConvertItemEvent(float _delay)
+    public AudioConvertItemEvent(float _delay = 0f)
     {
         delay = _delay;
         storeEvent = false;
@@ -168,7 +168,7 @@ public class AudioFireballStartEvent : GameEvent
 {
     public float delay;
 
-    public AudioFireballStartEvent(float _delay)
+    public AudioFireballStartEvent(float _delay = 0f)
     {
         delay = _delay;
         storeEvent = false;
@@ -190,7 +190,7 @@ public class AudioGoldPickupEvent : GameEvent
 {
     public float delay;
 
-    public AudioGoldPickupEvent(float _delay)
+    public AudioGoldPickupEvent(float _delay = 0f)
     {
         delay = _delay;
         storeEvent = false;
@@ -212,7 +212,7 @@ public class AudioKnockBackCancelEvent : GameEvent
 {
     public float delay;
 
-    public AudioKnockBackCancelEvent(float _delay)
+    public AudioKnockBackCancelEvent(float _delay = 0f)
     {
         delay = _delay;
         storeEvent = false;
@@ -250,7 +250,7 @@ public class AudioKnockBackLoadEvent : GameEvent
 {
     public float delay;
 
-    public AudioKnockBackLoadEvent(float _delay)
+    public AudioKnockBackLoadEvent(float _delay = 0f)
     {
         delay = _delay;
         storeEvent = false;
@@ -261,7 +261,7 @@ public class AudioLemmisiCastEvent : GameEvent
 {
     public float delay;
 
-    public AudioLemmisiCastEvent(float _delay)
+    public AudioLemmisiCastEvent(float _delay = 0f)
     {
         delay = _delay;
         storeEvent = false;
@@ -284,7 +284,7 @@ public class AudioLifestealEvent : GameEvent
     public float delay;
     public bool onPlayer;
 
-    public AudioLifestealEvent(float _delay, bool _onPlayer)
+    public AudioLifestealEvent(float _delay = 0f, bool _onPlayer = false)
     {
         delay = _delay;
         onPlayer = _onPlayer;
@@ -297,10 +297,10 @@ public class AudioManaburnEvent : GameEvent
     public float delay;
     public bool onPlayer;
 
-    public AudioManaburnEvent(float _delay, bool _onPlayer)
+    public AudioManaburnEvent(float _delay, bool _isOnPlayer)
     {
         delay = _delay;
-        onPlayer = _onPlayer;
+        onPlayer = _isOnPlayer;
         storeEvent = false;
     }
 }
@@ -331,7 +331,7 @@ public class AudioPetrifyLoadEvent : GameEvent
 {
     public float delay;
 
-    public AudioPetrifyLoadEvent(float _delay)
+    public AudioPetrifyLoadEvent(float _delay = 0f)
     {
         delay = _delay;
         storeEvent = false;
@@ -371,7 +371,7 @@ public class AudioPietyGainEvent : GameEvent
 {
     public float delay;
 
-    public AudioPietyGainEvent(float _delay)
+    public AudioPietyGainEvent(float _delay = 0f)
     {
         delay = _delay;
         storeEvent = false;
@@ -382,7 +382,7 @@ public class AudioPietyLossEvent : GameEvent
 {
     public float delay;
 
-    public AudioPietyLossEvent(float _delay)
+    public AudioPietyLossEvent(float _delay = 0f)
     {
         delay = _delay;
         storeEvent = false;
@@ -429,10 +429,10 @@ public class AudioPoisonEvent : GameEvent
     public float delay;
     public bool onPlayer;
 
-    public AudioPoisonEvent(float _delay, bool _onPlayer)
+    public AudioPoisonEvent(float _delay, bool _isOnPlayer)
     {
         delay = _delay;
-        onPlayer = _onPlayer;
+        onPlayer = _isOnPlayer;
         storeEvent = false;
     }
 }
@@ -441,7 +441,7 @@ public class AudioPoisonLoadEvent : GameEvent
 {
     public float delay;
 
-    public AudioPoisonLoadEvent(float _delay)
+    public AudioPoisonLoadEvent(float _delay = 0f)
     {
         delay = _delay;
         storeEvent = false;
@@ -507,7 +507,7 @@ public class AudioTeleportCastEvent : GameEvent
 {
     public float delay;
 
-    public AudioTeleportCastEvent(float _delay)
+    public AudioTeleportCastEvent(float _delay = 0f)
     {
         delay = _delay;
         storeEvent = false;
@@ -518,7 +518,7 @@ public class AudioTeleportLoadEvent : GameEvent
 {
     public float delay;
 
-    public AudioTeleportLoadEvent(float _delay)
+    public AudioTeleportLoadEvent(float _delay = 0f)
     {
         delay = _delay;
         storeEvent = false;
@@ -544,7 +544,7 @@ public class AudioWallBreakEvent : GameEvent
     /// </summary>
     public bool useBoth;
 
-    public AudioWallBreakEvent(float _delay, bool _useBoth)
+    public AudioWallBreakEvent(float _delay, bool _useBoth = false)
     {
         delay = _delay;
         useBoth = _useBoth;
@@ -556,7 +556,7 @@ public class AudioWallBreakLoadEvent : GameEvent
 {
     public float delay;
 
-    public AudioWallBreakLoadEvent(float _delay)
+    public AudioWallBreakLoadEvent(float _delay = 0f)
     {
         delay = _delay;
         storeEvent = false;

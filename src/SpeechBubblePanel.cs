@@ -51,14 +51,14 @@ public class SpeechBubblePanel : InfoPanelBase {
 		InvisibleWhenBlocked = true;
 	}
 
-	public static SpeechBubblePanel CreateNew(string _message, SpriteBase _image, ImageAlign _alignment, Vector2 _anchor, SpeechBubbleAlign _bubbleAlign, SpeechBubbleType _bubbleType) 
+	public static SpeechBubblePanel CreateNew(string _message, SpriteBase _image, ImageAlign _alignment, Vector2 _anchor, SpeechBubbleAlign _bubbleAlign = SpeechBubbleAlign.none, SpeechBubbleType _bubbleType = SpeechBubbleType.speech) 
 	{
 		List<string> tempList = new List<string>();
 		tempList.Add(_message);
 		return (CreateNew(tempList, new List<ButtonBase>(), _image, _alignment, _anchor, _bubbleAlign, _bubbleType));
 	}
 
-	public static SpeechBubblePanel CreateNew(string _message, List<ButtonBase> _buttons, SpriteBase _image, ImageAlign _alignment, Vector2 _anchor, SpeechBubbleAlign _bubbleAlign, SpeechBubbleType _bubbleType) 
+	public static SpeechBubblePanel CreateNew(string _message, List<ButtonBase> _buttons, SpriteBase _image, ImageAlign _alignment, Vector2 _anchor, SpeechBubbleAlign _bubbleAlign = SpeechBubbleAlign.none, SpeechBubbleType _bubbleType = SpeechBubbleType.speech) 
 	{
 		List<string> tempList = new List<string>();
 		tempList.Add(_message);

@@ -52,23 +52,23 @@ public class SplosionItem : InventoryItem
               {
                 // Random delay of 0 to 0.5; the offset fireballs play at half that delay.
                 float time = Random.Range(0.0f, 0.5f);
-                EventManager.AddEvent((EventBase) new AudioFireballHitEvent(time));
-                EventManager.AddEvent((EventBase) new AnimFireballEvent(new GridPos(enemy.GridPosX, enemy.GridPosY), time));
-                EventManager.AddEvent((EventBase) new AnimFireballEvent(new GridPos(enemy.GridPosX - 2, enemy.GridPosY - 1), time / 2f));
-                EventManager.AddEvent((EventBase) new AnimFireballEvent(new GridPos(enemy.GridPosX + 2, enemy.GridPosY + 1), time / 2f));
-                EventManager.AddEvent((EventBase) new AnimFireballEvent(new GridPos(enemy.GridPosX - 1, enemy.GridPosY + 2), time / 2f));
-                EventManager.AddEvent((EventBase) new EnemyDeathEvent(GameManager.player, enemy));
+                EventManager.AddEvent((GameEvent) new AudioFireballHitEvent(time));
+                EventManager.AddEvent((GameEvent) new AnimFireballEvent(new GridPos(enemy.GridPosX, enemy.GridPosY), time));
+                EventManager.AddEvent((GameEvent) new AnimFireballEvent(new GridPos(enemy.GridPosX - 2, enemy.GridPosY - 1), time / 2f));
+                EventManager.AddEvent((GameEvent) new AnimFireballEvent(new GridPos(enemy.GridPosX + 2, enemy.GridPosY + 1), time / 2f));
+                EventManager.AddEvent((GameEvent) new AnimFireballEvent(new GridPos(enemy.GridPosX - 1, enemy.GridPosY + 2), time / 2f));
+                EventManager.AddEvent((GameEvent) new EnemyDeathEvent(GameManager.player, enemy));
               }
               // Goblins are not killed; they get a pacifist effect that carries a follow-up
               // splosion event.
               if (enemy.GetType() == typeof (SplosionGoblin))
-                enemy.Effects.AddEffectInstance(typeof (PacifistEffect), (EffectBase) new PacifistEffect(enemy.Effects, (MyEvent) new SplosionAfterEvent(enemy)));
+                enemy.Effects.AddEffectInstance(typeof (PacifistEffect), (AppliedEffect) new PacifistEffect(enemy.Effects, (GameEvent) new SplosionAfterEvent(enemy)));
             }
           }
         }
         Vector2 senderPosition1 = new Vector2((float) GameManager.player.GridPosX + 0.5f + GameManager.gridManager.CurrentGrid.transform.position.x, (float) GameManager.player.GridPosY + 0.5f + GameManager.gridManager.CurrentGrid.transform.position.y);
         SpeechBubblePanel.CreateNew(TextManager.getTextManager().GetText("InvItemDescription_Splosion_Use01"), this.graphic, ImageAlign.left, senderPosition1, SpeechBubbleAlign.none, SpeechBubbleType.game_event);
-        EventManager.AddEvent((EventBase) new InventoryRemoveItemEvent(GameManager.player, (InventoryItem) this));
+        EventManager.AddEvent((GameEvent) new InventoryRemoveItemEvent(GameManager.player, (InventoryItem) this));
         // Leaves the player barely alive, since non-lethal damage does not kill.
         GameManager.player.TakeNonLethalDamage(9999);
       }

@@ -12,6 +12,13 @@ public class SpriteLoader
 
 	public static SpriteLoader loader;//Instance for Singleton
 
+	// The camera shows 800x600 pixels at 30 pixels a unit.
+	public const float CameraWidth = 26.666666f;
+	public const float CameraHeight = 20f;
+
+	public enum OverlaySprites { questionMark = 3082 }	// the sign's own sprite, as other triggers show theirs
+	public enum MonsterSprites { enemy_goat_druid = 5120 }	// the goat sprite (Goat, LekonGoat)
+
 	public Dictionary<int, SpriteSheet> spriteSheets; //Stores sprite sheet data
 	protected Hashtable spriteList; //Stores existing textures (loaded from disk)
 	protected Dictionary<string, Dictionary<Color, Material>> materialColorList; //Stores existing materials (do not create new ones from the same material for sprites with the same color)

@@ -12,7 +12,7 @@ public class StandardGenerator : GeneratorBase {
 	private bool roomOverlap;
 
 	//Constructor.
-	public StandardGenerator(int _xBlocks, int _yBlocks, int _minRoomSize, int _maxRoomSize, bool _roomOverlap) {
+	public StandardGenerator(int _xBlocks, int _yBlocks, int _minRoomSize, int _maxRoomSize, bool _roomOverlap = false) {
 
 		minRoomSize = _minRoomSize;
 		maxRoomSize = _maxRoomSize;

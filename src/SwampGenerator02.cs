@@ -100,7 +100,7 @@ public class SwampGenerator02 : GeneratorBase
 						for(int k = startingYPos; k < startingYPos + roomSize + 1; k++)
 						{
 							if((gridLevel.GetGridFlags(new GridPos(j, k)) & GridFlags.Passable) > 0 ||
-							   (gridLevel.GetGridFlags(new GridPos(j, k)) & GridFlags.Hazardous) > 0)
+							   (gridLevel.GetGridFlags(new GridPos(j, k)) & GridFlags.Flyable) > 0)
 							{
 								overlapping = true; 
 							}

@@ -372,12 +372,12 @@ public class SwampTileset : Tileset
         pattern.AddTile(122);
         tilePatterns.Add(pattern);
 
-        // With SpecialCondition set, the cell's low four flag bits must equal the pattern's low
-        // four bits exactly. Liquid in the cell is ignored unless the pattern has Liquid. This is
+        // With Exact set, the cell's low four flag bits must equal the pattern's low
+        // four bits exactly. Effect in the cell is ignored unless the pattern has Effect. This is
         // stricter than the any-bit overlap used elsewhere.
         pattern = new TilePattern(this, SpriteLevel.Floor, -1, -1);
         pattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All,
-            GridFlags.All, GridFlags.SpecialCondition | GridFlags.Flyable | GridFlags.Destructible, GridFlags.All,
+            GridFlags.All, GridFlags.Exact | GridFlags.Flyable | GridFlags.Destructible, GridFlags.All,
             GridFlags.All, GridFlags.All, GridFlags.All);
         pattern.AddTile(136);
         pattern.AddTile(137);
@@ -417,7 +417,7 @@ public class SwampTileset : Tileset
         /* Optional Graphics */
         pattern = new TilePattern(this, SpriteLevel.Floor, 35, 50);
         pattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All,
-            GridFlags.All, GridFlags.SpecialCondition | GridFlags.Destructible, GridFlags.All,
+            GridFlags.All, GridFlags.Exact | GridFlags.Destructible, GridFlags.All,
             GridFlags.All, GridFlags.All, GridFlags.All);
         pattern.AddTile(139);
         pattern.AddTile(38);
@@ -428,7 +428,7 @@ public class SwampTileset : Tileset
 
         pattern = new TilePattern(this, SpriteLevel.Floor, 60, 90);
         pattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All,
-            GridFlags.All, GridFlags.SpecialCondition | GridFlags.Destructible, GridFlags.All,
+            GridFlags.All, GridFlags.Exact | GridFlags.Destructible, GridFlags.All,
             GridFlags.All, GridFlags.All, GridFlags.All);
         pattern.AddTile(34);
         pattern.AddTile(35);
@@ -453,7 +453,7 @@ public class SwampTileset : Tileset
 
         pattern = new TilePattern(this, SpriteLevel.Floor, 25, 45);
         pattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All,
-            GridFlags.All, GridFlags.SpecialCondition | GridFlags.Destructible, GridFlags.All,
+            GridFlags.All, GridFlags.Exact | GridFlags.Destructible, GridFlags.All,
             GridFlags.All, GridFlags.All, GridFlags.All);
         pattern.AddTile(170);
         pattern.AddTile(171);
@@ -466,7 +466,7 @@ public class SwampTileset : Tileset
         // low bits match exactly.
         pattern = new TilePattern(this, SpriteLevel.Floor, 30, 45);
         pattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All,
-            GridFlags.All, GridFlags.SpecialCondition | GridFlags.Flyable, GridFlags.All,
+            GridFlags.All, GridFlags.Exact | GridFlags.Flyable, GridFlags.All,
             GridFlags.All, GridFlags.All, GridFlags.All);
         pattern.AddTile(174);
         pattern.AddTile(175);

@@ -30,7 +30,7 @@ public class TabToggleButton : ToggleButton
 				wid = 4.1f;
 			}
 
-			q = wid;
+			width = wid;
 
 			if (tabSprite != null)
 			{
@@ -122,9 +122,9 @@ public class TabToggleButton : ToggleButton
 		oButton.currentSprite.gameObject.AddComponent(typeof(BoxCollider));
 		oAttach.Button = oButton;
 
-		// The factory writes q directly, bypassing the Width setter. No 4.1 cap or body scaling is
+		// The factory writes width directly, bypassing the Width setter. No 4.1 cap or body scaling is
 		// applied at creation.
-		oButton.q = _width;
+		oButton.width = _width;
 		oButton.height = _height;
 
 		return oButton;

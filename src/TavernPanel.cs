@@ -62,7 +62,7 @@ public class TavernPanel : BuildingBasePanel
         {
             if (!quest.Hidden)
             {
-                TextToggleButton testQuestButton = TextToggleButton.CreateNew(7, 2f, quest.Name, UIText.Quests);
+                TextToggleButton testQuestButton = TextToggleButton.CreateNew(7, 2f, quest.Name, 21508);
                 availableQuests.AddScrollObject(testQuestButton);
 				
                 if (quest.Selected)

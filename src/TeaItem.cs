@@ -18,16 +18,16 @@ public class TeaItem : InventoryItem
     /// </summary>
     public override void UseItem()
     {
-      EventManager.AddEvent((EventBase) new InventoryRemoveItemEvent(this.owner, (InventoryItem) this));
+      EventManager.AddEvent((GameEvent) new InventoryRemoveItemEvent(this.owner, (InventoryItem) this));
       // 999 is meant to drop health to the non-lethal minimum.
       this.owner.TakeNonLethalDamage(999);
-      EventManager.AddEvent((EventBase) new PlayerCorrosionEvent(this.owner, null));
-      EventManager.AddEvent((EventBase) new PlayerCorrosionEvent(this.owner, null));
-      EventManager.AddEvent((EventBase) new PlayerCorrosionEvent(this.owner, null));
-      EventManager.AddEvent((EventBase) new PlayerTryPoisonEvent(this.owner, null));
+      EventManager.AddEvent((GameEvent) new PlayerCorrosionEvent(this.owner, null));
+      EventManager.AddEvent((GameEvent) new PlayerCorrosionEvent(this.owner, null));
+      EventManager.AddEvent((GameEvent) new PlayerCorrosionEvent(this.owner, null));
+      EventManager.AddEvent((GameEvent) new PlayerTryPoisonEvent(this.owner, null));
       // The drink event and the sound are queued after the harmful events.
-      EventManager.AddEvent((EventBase) new DrinkTea01Event());
-      EventManager.AddEvent((EventBase) new AudioPotionQuaffEvent(0.0f));
+      EventManager.AddEvent((GameEvent) new DrinkTea01Event());
+      EventManager.AddEvent((GameEvent) new AudioPotionQuaffEvent(0.0f));
       base.UseItem();
     }
   }

@@ -113,7 +113,7 @@ public class TextButton : ButtonBase
 		oButton.AddChild(oButton.textMesh);
 		oButton.Text = _text;
 
-		oButton.q = _width;
+		oButton.width = _width;
 		oButton.height = _height;
 
 		oButton.PositionText();
@@ -125,9 +125,9 @@ public class TextButton : ButtonBase
 	// just sets text linearized on the inside of whatever width we are
 	protected virtual void PositionText()
 	{
-		// The text is centred in the q by height box. The y value is the top of the centred text,
+		// The text is centred in the width by height box. The y value is the top of the centred text,
 		// e.g. height 2 and text height 1 gives 1.5.
-		textMesh.transform.localPosition = new Vector3(q / 2f - textMesh.Width / 2f, height - (height / 2f - textMesh.Height / 2f), -.1f);
+		textMesh.transform.localPosition = new Vector3(width / 2f - textMesh.Width / 2f, height - (height / 2f - textMesh.Height / 2f), -.1f);
 		
 		textMesh.NormalisePosition();
 	}

@@ -120,4 +120,67 @@ public partial class TextManager
     /// instance.
     /// </summary>
     private static Dictionary<string, int> lookupIndexMap;
+
+    /// <summary>
+    /// Fills the text map and every name list from Resources/Text.txt (format at the top of that
+    /// file: key=value a line, "\n" in a value is a line break, a name list is names joined by "|").
+    /// </summary>
+    private TextManager()
+    {
+        textMap = new Dictionary<string, string>();
+        kerningInfo = new Dictionary<Font, Dictionary<char, Vector2>>();
+        fontList = new Dictionary<string, Font>();
+
+        TextAsset textFile = (TextAsset)Resources.Load("Text");
+        foreach(string fileLine in textFile.text.Split('\n'))
+        {
+            string line = fileLine.TrimEnd('\r');
+            int split = line.IndexOf('=');
+            // Blank lines, comment lines and lines without a key are skipped.
+            if(line.StartsWith("#") || split < 1)
+            {
+                continue;
+            }
+            textMap[line.Substring(0, split)] = line.Substring(split + 1).Replace("\\n", "\n");
+        }
+
+        shopNameList1 = GetNameList("NameList_Shop1");
+        shopNameList2 = GetNameList("NameList_Shop2");
+        shopNameList3 = GetNameList("NameList_Shop3");
+
+        humanNameList = GetNameList("NameList_Human");
+        elfNameList = GetNameList("NameList_Elf");
+        dwarfNameList = GetNameList("NameList_Dwarf");
+        halflingNameList = GetNameList("NameList_Halfling");
+        gnomeNameList = GetNameList("NameList_Gnome");
+        orcNameList = GetNameList("NameList_Orc");
+        goblinNameList = GetNameList("NameList_Goblin");
+        dragonSurnameList = GetNameList("NameList_DragonSurname");
+        vampireSurnameList = GetNameList("NameList_VampireSurname");
+        gorgonSurnameList = GetNameList("NameList_GorgonSurname");
+
+        fighterNameList = GetNameList("NameList_Fighter");
+        berserkerNameList = GetNameList("NameList_Berserker");
+        warlordNameList = GetNameList("NameList_Warlord");
+        thiefNameList = GetNameList("NameList_Thief");
+        rogueNameList = GetNameList("NameList_Rogue");
+        assassinNameList = GetNameList("NameList_Assassin");
+        priestNameList = GetNameList("NameList_Priest");
+        monkNameList = GetNameList("NameList_Monk");
+        paladinNameList = GetNameList("NameList_Paladin");
+        wizardNameList = GetNameList("NameList_Wizard");
+        sorcererNameList = GetNameList("NameList_Sorcerer");
+        transmuterNameList = GetNameList("NameList_Transmuter");
+        tinkerNameList = GetNameList("NameList_Tinker");
+        bloodmageNameList = GetNameList("NameList_Bloodmage");
+        crusaderNameList = GetNameList("NameList_Crusader");
+        vampireNameList = GetNameList("NameList_Vampire");
+        dragonNameList = GetNameList("NameList_Dragon");
+        gorgonNameList = GetNameList("NameList_Gorgon");
+    }
+
+    private List<string> GetNameList(string _key)
+    {
+        return new List<string>(GetText(_key).Split('|'));
+    }
 }

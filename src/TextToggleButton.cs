@@ -121,7 +121,7 @@ public class TextToggleButton : ToggleButton
 		oButton.AddChild(oButton.textMesh);
 		oButton.Text = _text;
 
-		oButton.q = _width;
+		oButton.width = _width;
 		oButton.height = _height;
 
 		oButton.PositionText();
@@ -140,7 +140,7 @@ public class TextToggleButton : ToggleButton
 			extraOffset = -1.6f;
 		}
 
-		textMesh.transform.localPosition = new Vector3((q + extraOffset) / 2f - textMesh.Width / 2f, height - (height / 2f - textMesh.Height / 2f), -.2f);
+		textMesh.transform.localPosition = new Vector3((width + extraOffset) / 2f - textMesh.Width / 2f, height - (height / 2f - textMesh.Height / 2f), -.2f);
 	}
 	public override void MouseOut()
 	{

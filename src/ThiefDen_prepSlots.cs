@@ -59,7 +59,7 @@ public class LockerSlot : OccupiedSlot {
         InventoryItem newItem = (InventoryItem)InstanceBuilder.Build(item.GetType());
         // The built copy has the Locked flag cleared so it behaves as a normal inventory item in
         // the run.
-        newItem.ItemType &= ~InventoryItemType.Locked;
+        newItem.ItemType &= ~InventoryItemType.Lockerable;
         newItem.FromLocker = true;
         EventManager.AddEvent(new InventoryAddItemEvent(player, newItem));
     }

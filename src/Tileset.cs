@@ -19,12 +19,12 @@ public class TilePattern
     /// <summary>
     /// The min and max counts are read only when the pattern is in optionalTilePatterns.
     /// </summary>
-    public TilePattern(Tileset _parentTileset, SpriteLevel _spriteLevel, int _minApplications, int _maxApplications)
+    public TilePattern(Tileset _parentTileset, SpriteLevel _spriteLevel, float appearanceChance = -1, float maxAppearances = -1)
     {
         parentTileset = _parentTileset;
         spriteLevel = _spriteLevel;
-        minApplications = _minApplications;
-        maxApplications = _maxApplications;
+        minApplications = (int)appearanceChance;
+        maxApplications = (int)maxAppearances;
         tiles = new List<int>();
         // Every slot starts as All, which matches any cell that has at least one All bit set.
         flagPattern = new GridFlags[9];
@@ -124,16 +124,16 @@ public class TilePattern
                 flagTest = flagTest & ~((int)GridFlags.Passable);
                 flagTest = flagTest | (int)GridFlags.Destructible;
             }
-            if (((int)(flagPattern[i]) & (int)GridFlags.SpecialCondition) > 0)
+            if (((int)(flagPattern[i]) & (int)GridFlags.Exact) > 0)
             {
-                if (((int)(flagPattern[i]) & ((int)(GridFlags.Liquid))) > 0)
+                if (((int)(flagPattern[i]) & ((int)(GridFlags.Effect))) > 0)
                 {
                     match &= ((int)(flagPattern[i]) & 15) == (flagTest & 15);
                     if ((flagTest & (int)GridFlags.Player) > 0) Debug.Log("Tileset application 1: " + match);
                 }
                 else
                 {
-                    match &= ((int)(flagPattern[i]) & 15) == ((flagTest & ~((int)GridFlags.Liquid)) & 15);
+                    match &= ((int)(flagPattern[i]) & 15) == ((flagTest & ~((int)GridFlags.Effect)) & 15);
                     if ((flagTest & (int)GridFlags.Player) > 0) Debug.Log("Tileset application 2: " + match);
                 }
             }
@@ -302,7 +302,7 @@ public class Tileset
     }
 
     /// <summary>
-    /// This redraws only cells flagged ReApply and returns how many were redrawn. Grids drawn by a
+    /// This redraws only cells flagged Dirty and returns how many were redrawn. Grids drawn by a
     /// different tileset are left untouched.
     /// </summary>
     public int ReApplyTo(GridLevel _grid)
@@ -316,7 +316,7 @@ public class Tileset
         {
             for (int x = 0; x < _grid.xBlocks; x++)
             {
-                if ((_grid.terrain[x, y].Flags & GridFlags.ReApply) > 0)
+                if ((_grid.terrain[x, y].Flags & GridFlags.Dirty) > 0)
                 {
                     applications++;
                     GridBlock block = _grid.terrain[x, y];
@@ -377,8 +377,8 @@ public class Tileset
                     {
                         block.AddSprite(SpriteLoader.GetSpriteLoader().GetSpriteFromNumber(block.PetrifiedSpriteNumber, 1.0f, 1.0f), SpriteLevel.Wall);
                     }
-                    // Clearing ReApply keeps the next call from redrawing this cell again.
-                    _grid.SetGridFlags(p, _grid.terrain[x, y].Flags & ~(GridFlags.ReApply));
+                    // Clearing Dirty keeps the next call from redrawing this cell again.
+                    _grid.SetGridFlags(p, _grid.terrain[x, y].Flags & ~(GridFlags.Dirty));
                 }
             }
         }

@@ -13,7 +13,7 @@ public class ToastClassPanel : ToastPanelBase {
 
 	public PlayerClass myClass;
 
-	public static ToastClassPanel CreateNew(PlayerClass _class, List<ToastInfoPanelBase> _infoPanels) {
+	public static ToastClassPanel CreateNew(PlayerClass _class, List<ToastInfoPanelBase> _infoPanels = null) {
 		GameObject temp = new GameObject();
 		ToastClassPanel thisPanel = (ToastClassPanel) temp.AddComponent(typeof(ToastClassPanel));
 

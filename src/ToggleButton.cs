@@ -143,7 +143,7 @@ public class ToggleButton: ButtonBase
 		return newButton;
 	}
 	
-	public void AddEvent(MouseEventToggles _mouseEvent, System.Type _eventType, object[] _arguments)
+	public void AddEvent(MouseEventToggles _mouseEvent, System.Type _eventType, params object[] _arguments)
 	{	
 		if(!toggleTypes.ContainsKey(_mouseEvent))
 		{

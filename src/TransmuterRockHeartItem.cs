@@ -16,7 +16,7 @@ public class TransmuterRockHeartItem : InventoryItem
 
     public override void AddedToInventory(PlayerObject _player)
     {
-      EventManager.AddHandler((EventHandlerBase) new RockHeartHandler());
+      EventManager.AddHandler((GameEventHandler) new RockHeartHandler());
       base.AddedToInventory(_player);
     }
 
@@ -24,7 +24,7 @@ public class TransmuterRockHeartItem : InventoryItem
     {
       // Removes a newly built handler, not the one added on pickup; whether it matches depends on
       // RemoveHandler.
-      EventManager.RemoveHandler((EventHandlerBase) new RockHeartHandler());
+      EventManager.RemoveHandler((GameEventHandler) new RockHeartHandler());
       base.RemovedFromInventory(_player);
     }
   }

@@ -26,7 +26,7 @@ public class TutorialChoicePanel : InfoPanelBase
         // Made visible and registered as a popup right away, since this panel is shown without
         // being asked for.
         progressInfoPanel.Visible = true;
-        EventManager.AddEvent((EventObject) new UIRegisterPopupPanelEvent((DisplayObject) progressInfoPanel));
+        EventManager.AddEvent((GameEvent) new UIRegisterPopupPanelEvent((InfoPanelBase) progressInfoPanel));
         return progressInfoPanel;
     }
 
@@ -35,12 +35,12 @@ public class TutorialChoicePanel : InfoPanelBase
         this.SetBackground(16, "textures/UI/panels/UIFrame", new Vector4(0.0f, 0.0f, 128f, 128f), 8f, 8f);
         this.transform.position = new Vector3(6f, 6f, this.transform.position.z);
         this.tutorialText = TextMeshBase.CreateNew("fonts/Arial 32");
-        this.AddChild((DisplayObject) this.tutorialText);
+        this.AddChild((DDGameObject) this.tutorialText);
         this.tutorialText.transform.localPosition = new Vector3(1f, this.Height - 1f, -1f);
         this.tutorialText.Width = 6f;
         this.tutorialText.Text = TextManager.getTextManager().GetText("Tutorial_ProfileSuccess");
         this.tutorialButton = TextButton.CreateNew(6f, 1f, TextManager.getTextManager().GetText("Tutorial_PlayTutorialButton"));
-        this.AddChild((DisplayObject) this.tutorialButton);
+        this.AddChild((DDGameObject) this.tutorialButton);
         this.tutorialButton.transform.localPosition = new Vector3(1f, 1f, -1f);
         // The click handlers run in the order they are added: set kingdom gold to 0, close this
         // panel, then queue the tutorial's opening toast.

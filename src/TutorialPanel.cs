@@ -22,7 +22,7 @@ public class TutorialPanel : InfoPanelBase
 	// never go away
 	protected override void SetupDDGameObject(){
 		base.SetupDDGameObject();
-		this.RemoveOn = InfoPanelBase.RemoveOnEnum.Never;
+		this.RemoveOn = RemoveOnEnum.Never;
 	}
 
 	/// <summary>

@@ -31,7 +31,7 @@ public class WallBlastClickHandler : GlyphClickHandler
         int posX = _event.mousePos.x;
         int posY = _event.mousePos.y;
 
-        if (GameManager.gridManager.CurrentGrid.InBounds(posX, posY) && GameManager.gridManager.CurrentGrid.IsRevealed(posX, posY) && GameManager.interfaceManager.pathManager.IsValid && (GameManager.gridManager.CurrentGrid.GetGridFlags(new GridPos(posX, posY)) & GridFlagType.HIDDEN_PLACEMENT) > 0)
+        if (GameManager.gridManager.CurrentGrid.InBounds(posX, posY) && GameManager.gridManager.CurrentGrid.IsRevealed(posX, posY) && GameManager.interfaceManager.pathManager.IsValid && (GameManager.gridManager.CurrentGrid.GetGridFlags(new GridPos(posX, posY)) & GridFlags.Destructible) > 0)
         {
             EventManager.AddEvent(new MoveEvent(GameManager.interfaceManager.pathManager.CurrentDestination.x, GameManager.interfaceManager.pathManager.CurrentDestination.y));
             EventManager.AddEvent(new SpendManaEvent(GameManager.player, GameManager.player.CalcManaCost(glyph.ManaCost), new WallBlastGlyphCastEvent(GameManager.player, glyph, new GridPos(posX, posY))));
@@ -46,7 +46,7 @@ public class WallBlastClickHandler : GlyphClickHandler
         int posY = _event.gridPos.y;
         _manager.pathManager.GeneratePath(posX, posY, true);
         _manager.PanelStack.RemovePanels(RemoveOnEnum.MouseGridEvent);
-        if (GameManager.gridManager.CurrentGrid.InBounds(posX, posY) && GameManager.gridManager.CurrentGrid.IsRevealed(posX, posY) && (GameManager.gridManager.CurrentGrid.GetGridFlags(new GridPos(posX, posY)) & GridFlagType.HIDDEN_PLACEMENT) > 0)
+        if (GameManager.gridManager.CurrentGrid.InBounds(posX, posY) && GameManager.gridManager.CurrentGrid.IsRevealed(posX, posY) && (GameManager.gridManager.CurrentGrid.GetGridFlags(new GridPos(posX, posY)) & GridFlags.Destructible) > 0)
         {
             // A simulated spend on hover shows the mana cost without committing it.
             EventManager.AddSimulatedEvent(new SpendManaEvent(GameManager.player, GameManager.player.CalcManaCost(glyph.ManaCost), new WallBlastGlyphCastEvent(GameManager.player, glyph, new GridPos(posX, posY))));

@@ -37,11 +37,11 @@ public class WeakenedEffect : AppliedEffect
         // The base class is applied first. The sound is then chosen per affected entity, and both
         // sounds play when the flags mark player and companion.
         base.Apply();
-        if ((effectManager.AffectedEntity & EffectAffectedEntity.Player) > 0)
+        if ((effectManager.AffectedEntity & Affects.Player) > 0)
         {
             EventManager.AddEvent(new AudioWeakenEvent(0f, true));
         }
-        if ((effectManager.AffectedEntity & EffectAffectedEntity.Companion) > 0)
+        if ((effectManager.AffectedEntity & Affects.Enemy) > 0)
         {
             EventManager.AddEvent(new AudioWeakenEvent(0f, false));
         }
@@ -61,11 +61,11 @@ public class WeakenedEffect : AppliedEffect
         weakenAmount += ((WeakenedEffect)_effect).weakenAmount;
         Description = string.Format(TextManager.getTextManager().GetText("EffectDescription_WeakenedEffect"), weakenAmount);
         ShortDescription = string.Format(TextManager.getTextManager().GetText("EffectShortDescription_WeakenedEffect"), weakenAmount);
-        if ((effectManager.AffectedEntity & EffectAffectedEntity.Player) > 0)
+        if ((effectManager.AffectedEntity & Affects.Player) > 0)
         {
             EventManager.AddEvent(new AudioWeakenEvent(0f, true));
         }
-        if ((effectManager.AffectedEntity & EffectAffectedEntity.Companion) > 0)
+        if ((effectManager.AffectedEntity & Affects.Enemy) > 0)
         {
             EventManager.AddEvent(new AudioWeakenEvent(0f, false));
         }

@@ -238,7 +238,7 @@ public class WitchPanel : BuildingBasePanel
 
             // Cost is shown in amber when this slot plus the prep cost so far would exceed the
             // kingdom's gold, and in yellow when it fits.
-            if ((int)KingdomManager.kingdom.CurrentState != (int)KingdomState.Start && KingdomManager.kingdom.CurrentState != KingdomState.Selling &&  slot.Cost > 0)
+            if ((int)KingdomManager.kingdom.CurrentState != (int)KingdomState.Building && KingdomManager.kingdom.CurrentState != KingdomState.Selling &&  slot.Cost > 0)
             {
                if (slot.Cost + KingdomManager.kingdom.PreparationCost > KingdomManager.kingdom.Gold)
                {

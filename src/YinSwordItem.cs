@@ -34,9 +34,9 @@ public class YinSwordItem : InventoryItem
       if (GameManager.player.Effects.CheckEffect(typeof (DeathProtectionEffect)))
         return;
       // The sword's removal is queued before the protection handler is added.
-      EventManager.AddEvent((EventBase) new InventoryRemoveItemEvent(this.owner, (InventoryItem) this));
-      EventManager.AddHandler((EventHandlerBase) new PlayerDeathProtectionHandler());
-      EventManager.AddEvent((EventBase) new AnimDeathProtectLoadEvent(new GridPos(PlayerObject.GetPlayer().GridPosX, PlayerObject.GetPlayer().GridPosY), 0.1f));
+      EventManager.AddEvent((GameEvent) new InventoryRemoveItemEvent(this.owner, (InventoryItem) this));
+      EventManager.AddHandler((GameEventHandler) new PlayerDeathProtectionHandler());
+      EventManager.AddEvent((GameEvent) new AnimDeathProtectLoadEvent(new GridPos(PlayerObject.GetPlayer().GridPosX, PlayerObject.GetPlayer().GridPosY), 0.1f));
       base.UseItem();
     }
   }

@@ -1,0 +1,31 @@
+using UnityEngine;
+using System;
+
+/// <summary>
+/// While the pierce wand is carried the player's spells pierce: SpellPierceEffect, which the
+/// fireball and the Sorcerer's spell damage read, is on the player from pickup until the wand
+/// leaves the inventory.
+/// </summary>
+public class PierceWandHandler : GameEventHandler
+{
+	private PierceWandItem item;
+
+	public PierceWandHandler(PierceWandItem _item) : base(5)
+	{
+		item = _item;
+		typeList.Add(typeof(InventoryRemoveItemEvent));
+		GameManager.player.Effects.AddEffect(typeof(SpellPierceEffect));
+	}
+
+	/// <summary>
+	/// Runs after InventoryHandler (priority 1) took the wand out; the wand's own removal of this
+	/// handler only takes effect after this event.
+	/// </summary>
+	public virtual void ProcessGameEvent(InventoryRemoveItemEvent _event)
+	{
+		if (_event.item == item)
+		{
+			_event.player.Effects.RemoveEffect(typeof(SpellPierceEffect));
+		}
+	}
+}

@@ -1,0 +1,272 @@
+// The stand-in's frame loop: not Unity's API but the engine part that the host (and the tests) drive. Each Frame call
+// runs one whole frame: Start for new behaviours, Update, coroutines, LateUpdate, OnGUI, then the end-of-frame work
+// (deferred destroys, then a pending level load through SceneSetup).
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+
+namespace UnityEngine
+{
+	public static class PlayerLoop
+	{
+		// Set by the host: builds the scene of that name.
+		public static Action<string> SceneSetup;
+
+		internal static readonly List<GameObject> liveObjects = new List<GameObject>();
+		internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
+		internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
+		internal static readonly List<Object> destroyQueue = new List<Object>();
+		private static readonly List<Exception> exceptions = new List<Exception>();
+		internal static string pendingLevel;
+		internal static bool quit;
+		// The frame running, or the last one run between frames.
+		internal static int frameCount;
+		internal static float deltaTime;
+		internal static double time;
+		internal static double levelLoadTime;
+
+		// Application.Quit was called.
+		public static bool QuitRequested
+		{
+			get { return quit; }
+		}
+
+		// The exceptions that callbacks and coroutines threw (each was logged).
+		public static List<Exception> Exceptions
+		{
+			get { return exceptions; }
+		}
+
+		public static void Frame(float _deltaTime)
+		{
+			frameCount++;
+			deltaTime = _deltaTime;
+			time += _deltaTime;
+
+			// Only behaviours there when the frame began take part; ones added during it start next frame.
+			int count = behaviours.Count;
+			for (int i = 0; i < count; i++)
+			{
+				MonoBehaviour behaviour = behaviours[i];
+				if (!behaviour.destroyed && !behaviour.started && behaviour.isEnabled)
+				{
+					behaviour.started = true;
+					Call(behaviour.startCall);
+				}
+			}
+			for (int i = 0; i < count; i++)
+			{
+				MonoBehaviour behaviour = behaviours[i];
+				if (Runs(behaviour))
+				{
+					Call(behaviour.updateCall);
+				}
+			}
+			int coroutineCount = coroutines.Count;
+			for (int i = 0; i < coroutineCount; i++)
+			{
+				Coroutine coroutine = coroutines[i];
+				if (!coroutine.owner.destroyed && coroutine.Ready)
+				{
+					coroutine.Step();
+				}
+			}
+			coroutines.RemoveAll(delegate(Coroutine _c) { return _c.finished || _c.owner.destroyed; });
+			for (int i = 0; i < count; i++)
+			{
+				MonoBehaviour behaviour = behaviours[i];
+				if (Runs(behaviour))
+				{
+					Call(behaviour.lateUpdateCall);
+				}
+			}
+			for (int i = 0; i < count; i++)
+			{
+				MonoBehaviour behaviour = behaviours[i];
+				if (Runs(behaviour))
+				{
+					Call(behaviour.guiCall);
+				}
+			}
+
+			while (destroyQueue.Count > 0)
+			{
+				Object[] queued = destroyQueue.ToArray();
+				destroyQueue.Clear();
+				foreach (Object target in queued)
+				{
+					DestroyNow(target);
+				}
+			}
+			if (pendingLevel != null)
+			{
+				string level = pendingLevel;
+				pendingLevel = null;
+				foreach (GameObject go in liveObjects.ToArray())
+				{
+					if (!go.destroyed && (object)go.transform.parent == null && !go.keepOnLoad)
+					{
+						DestroyNow(go);
+					}
+				}
+				Compact();
+				Application.loadedLevelName = level;
+				levelLoadTime = time;
+				if (SceneSetup == null)
+				{
+					Debug.LogError("Application.LoadLevel: no scene setup for '" + level + "'.");
+				}
+				else
+				{
+					try
+					{
+						SceneSetup(level);
+					}
+					catch (Exception e)
+					{
+						LogException(e);
+					}
+				}
+			}
+			Compact();
+		}
+
+		// Tests: destroys every object at once (OnDestroy called) and clears all state; time goes back to 0.
+		public static void Reset()
+		{
+			foreach (GameObject go in liveObjects.ToArray())
+			{
+				if (!go.destroyed && (object)go.transform.parent == null)
+				{
+					DestroyNow(go);
+				}
+			}
+			liveObjects.Clear();
+			behaviours.Clear();
+			coroutines.Clear();
+			destroyQueue.Clear();
+			exceptions.Clear();
+			pendingLevel = null;
+			quit = false;
+			frameCount = 0;
+			deltaTime = 0f;
+			time = 0.0;
+			levelLoadTime = 0.0;
+			Application.loadedLevelName = "";
+		}
+
+		private static bool Runs(MonoBehaviour _behaviour)
+		{
+			return _behaviour.started && _behaviour.isEnabled && !_behaviour.destroyed;
+		}
+
+		private static void Compact()
+		{
+			liveObjects.RemoveAll(delegate(GameObject _go) { return _go.destroyed; });
+			behaviours.RemoveAll(delegate(MonoBehaviour _b) { return _b.destroyed; });
+		}
+
+		// Calls a message; an exception is logged and recorded, and the frame goes on.
+		internal static void Call(Action _message)
+		{
+			if (_message == null)
+			{
+				return;
+			}
+			try
+			{
+				_message();
+			}
+			catch (Exception e)
+			{
+				LogException(e);
+			}
+		}
+
+		// One line, as Unity's console shows it, with the first frame of the game's code that it passed through.
+		internal static void LogException(Exception _exception)
+		{
+			exceptions.Add(_exception);
+			string where = "";
+			foreach (StackFrame frame in new StackTrace(_exception).GetFrames())
+			{
+				System.Reflection.MethodBase method = frame.GetMethod();
+				if (method != null && method.DeclaringType != null && method.DeclaringType.Assembly != typeof(object).Assembly)
+				{
+					where = " (at " + method.DeclaringType.FullName + "." + method.Name + ")";
+					break;
+				}
+			}
+			Console.WriteLine(_exception.GetType().Name + ": " + _exception.Message + where);
+		}
+
+		private static void DestroyNow(Object _target)
+		{
+			if (_target.destroyed)
+			{
+				return;
+			}
+			if (_target is GameObject)
+			{
+				DestroyGameObject((GameObject)_target);
+			}
+			else if (_target is Transform)
+			{
+				Debug.LogError("Destroying the transform component is not allowed.");
+			}
+			else if (_target is Component)
+			{
+				Component component = (Component)_target;
+				if (component is MonoBehaviour)
+				{
+					Call(((MonoBehaviour)component).destroyCall);
+				}
+				component.destroyed = true;
+				component.owner.components.Remove(component);
+			}
+			else
+			{
+				_target.destroyed = true;
+			}
+		}
+
+		// The whole hierarchy: every component's OnDestroy while all of it is still alive, then all is marked.
+		private static void DestroyGameObject(GameObject _go)
+		{
+			_go.transform.AttachTo(null);
+			List<GameObject> hierarchy = new List<GameObject>();
+			Collect(_go, hierarchy);
+			foreach (GameObject go in hierarchy)
+			{
+				foreach (Component component in go.components.ToArray())
+				{
+					if (component is MonoBehaviour && !component.destroyed)
+					{
+						Call(((MonoBehaviour)component).destroyCall);
+					}
+				}
+			}
+			foreach (GameObject go in hierarchy)
+			{
+				foreach (Component component in go.components)
+				{
+					component.destroyed = true;
+				}
+				go.destroyed = true;
+			}
+		}
+
+		private static void Collect(GameObject _go, List<GameObject> _hierarchy)
+		{
+			if (_go.destroyed)
+			{
+				return;
+			}
+			_hierarchy.Add(_go);
+			foreach (Transform child in _go.transform.children.ToArray())
+			{
+				Collect(child.gameObject, _hierarchy);
+			}
+		}
+	}
+}
