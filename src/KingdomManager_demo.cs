@@ -26,17 +26,19 @@ public class KingdomManager_demo : MonoBehaviour
     /// </summary>
     void Awake()
     {
-        kingdom = new KingdomObject();
+        // The shared panels and handlers read KingdomManager's statics, so the demo hub fills them too.
+        KingdomManager.demoMode = demoMode;
+        kingdom = KingdomManager.kingdom = new KingdomObject();
 
         // Reuses an InfoCarrier that survived from an earlier scene; otherwise creates one with
         // the "default" profile.
         if ( GameObject.Find("InfoCarrier") != null )
         {
-            infoCarrier = (InfoCarrier)GameObject.Find("InfoCarrier").GetComponent(typeof(InfoCarrier));
+            infoCarrier = KingdomManager.infoCarrier = (InfoCarrier)GameObject.Find("InfoCarrier").GetComponent(typeof(InfoCarrier));
         }
         else
         {
-            infoCarrier = (InfoCarrier)new GameObject("InfoCarrier").AddComponent(typeof(InfoCarrier));
+            infoCarrier = KingdomManager.infoCarrier = (InfoCarrier)new GameObject("InfoCarrier").AddComponent(typeof(InfoCarrier));
             infoCarrier.ProfileName = "default";
         }
         infoCarrier.DemoMode = true;
@@ -46,25 +48,25 @@ public class KingdomManager_demo : MonoBehaviour
         ScrubInfoCarrier();
 
         new GameObject("RenderManager").AddComponent( typeof( RenderManager ) );
-        eventManager = (EventManager)new GameObject("EventManager").AddComponent(typeof(EventManager));
-        animationManager = (AnimationManager)new GameObject("Animation Manager").AddComponent(typeof(AnimationManager));
+        eventManager = KingdomManager.eventManager = (EventManager)new GameObject("EventManager").AddComponent(typeof(EventManager));
+        animationManager = KingdomManager.animationManager = (AnimationManager)new GameObject("Animation Manager").AddComponent(typeof(AnimationManager));
 
         GameObject interfaceManagerObject = new GameObject();
 
         interfaceManagerObject.name = "InterfaceManager";
-        interfaceManager = (KingdomInterfaceManager)interfaceManagerObject.AddComponent(typeof(KingdomInterfaceManager));
+        interfaceManager = KingdomManager.interfaceManager = (KingdomInterfaceManager)interfaceManagerObject.AddComponent(typeof(KingdomInterfaceManager));
 
         GameObject toastManagerObject = new GameObject();
         toastManagerObject.name = "ToastManager";
         // The ToastManager component is added to the InterfaceManager object, so
         // toastManagerObject stays an empty GameObject.
-        toastManager = (ToastManager)interfaceManagerObject.AddComponent(typeof(ToastManager));
+        toastManager = KingdomManager.toastManager = (ToastManager)interfaceManagerObject.AddComponent(typeof(ToastManager));
 
-        questManager = (QuestManager)new GameObject("QuestManager").AddComponent(typeof(QuestManager));
+        questManager = KingdomManager.questManager = (QuestManager)new GameObject("QuestManager").AddComponent(typeof(QuestManager));
 
         AddKingdomHandlers();
 
-        kingdomSave = new SaveData();
+        kingdomSave = KingdomManager.kingdomSave = new SaveData();
 
         // Must be set before LoadSavedData, which is static and calls the Load helpers through
         // currentManager.

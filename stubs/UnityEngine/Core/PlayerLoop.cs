@@ -3,7 +3,6 @@
 // (deferred destroys, then a pending level load through SceneSetup).
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 
 namespace UnityEngine
 {
@@ -131,6 +130,23 @@ namespace UnityEngine
 			Compact();
 		}
 
+		// Tests: the live components of a type (or of its subclasses), in the order they were made.
+		public static List<T> FindAll<T>() where T : Component
+		{
+			List<T> found = new List<T>();
+			foreach (GameObject go in liveObjects)
+			{
+				foreach (Component component in go.components)
+				{
+					if (!go.destroyed && !component.destroyed && component is T)
+					{
+						found.Add((T)component);
+					}
+				}
+			}
+			return found;
+		}
+
 		// Tests: destroys every object at once (OnDestroy called) and clears all state; time goes back to 0.
 		public static void Reset()
 		{
@@ -183,21 +199,11 @@ namespace UnityEngine
 			}
 		}
 
-		// One line, as Unity's console shows it, with the first frame of the game's code that it passed through.
+		// As Unity's console shows it: the exception and its stack trace.
 		internal static void LogException(Exception _exception)
 		{
 			exceptions.Add(_exception);
-			string where = "";
-			foreach (StackFrame frame in new StackTrace(_exception).GetFrames())
-			{
-				System.Reflection.MethodBase method = frame.GetMethod();
-				if (method != null && method.DeclaringType != null && method.DeclaringType.Assembly != typeof(object).Assembly)
-				{
-					where = " (at " + method.DeclaringType.FullName + "." + method.Name + ")";
-					break;
-				}
-			}
-			Console.WriteLine(_exception.GetType().Name + ": " + _exception.Message + where);
+			Console.WriteLine(_exception.ToString());
 		}
 
 		private static void DestroyNow(Object _target)
