@@ -10,6 +10,42 @@ using UnityEngine;
 /// </summary>
 public static class Harness
 {
+	/// <summary>
+	/// A free port, so that test runs side by side don't meet.
+	/// </summary>
+	public static readonly int SaveServerPort = FreePort();
+
+	/// <summary>
+	/// The save server's stand-in, reached as a run reaches it: through the proxy setting.
+	/// </summary>
+	public static SaveServer saveServer;
+
+	static Harness()
+	{
+		System.Net.Http.HttpClient.DefaultProxy = new System.Net.WebProxy("http://127.0.0.1:" + SaveServerPort);
+		StartSaveServer();
+	}
+
+	public static void StartSaveServer()
+	{
+		saveServer = new SaveServer();
+		saveServer.Start(SaveServerPort);
+	}
+
+	public static void StopSaveServer()
+	{
+		saveServer.Stop();
+	}
+
+	private static int FreePort()
+	{
+		System.Net.Sockets.TcpListener listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+		listener.Start();
+		int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+		listener.Stop();
+		return port;
+	}
+
 	public static void StartKingdom(bool _demo)
 	{
 		PlayerLoop.Reset();
@@ -18,6 +54,23 @@ public static class Harness
 		UnityEngine.Random.seed = 1;
 		Scenes.Start(_demo);
 		Run(5);
+	}
+
+	/// <summary>
+	/// From the demo hub, as its buttons do: a race, a class and a dungeon, then GoPlayEvent, up to
+	/// the generated first level of GameplayScene.
+	/// </summary>
+	public static void StartRun(Type _race, Type _class, DungeonBuilderBase _dungeon)
+	{
+		StartKingdom(true);
+		PlayerRace race = (PlayerRace)InstanceBuilder.Build(_race);
+		PlayerClass playerClass = (PlayerClass)InstanceBuilder.Build(_class);
+		Post(new RaceChoiceEvent(_race, race.Name));
+		Post(new ClassChoiceEvent(_class, playerClass.Name));
+		Post(new SetDungeonEvent(_dungeon, _dungeon.GetType().Name, false));
+		Post(new GoPlayEvent());
+		RunUntil(() => Application.loadedLevelName == Scenes.Gameplay && GameManager.gridManager != null && GameManager.gridManager.CurrentGrid != null, 300);
+		Run(30);
 	}
 
 	public static void Run(int _frames)

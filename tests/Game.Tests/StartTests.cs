@@ -28,15 +28,10 @@ public class StartTests
 	{
 		Harness.StartKingdom(true);
 		Assert.Equal(100, KingdomManager.kingdom.Gold);
-		Harness.Post(new RaceChoiceEvent(typeof(RaceHuman), "Human"));
-		Harness.Post(new ClassChoiceEvent(typeof(ClassFighter), "Fighter"));
-		DungeonBuildingBase building = KingdomManager.kingdom.Dungeons[0];
-		output.WriteLine("dungeon " + building.Name + " " + building.Dungeon);
-		Harness.Post(new SetDungeonEvent(building.Dungeon, building.Name, false));
-		Harness.Post(new GoPlayEvent());
-		Assert.True(Harness.RunUntil(() => Application.loadedLevelName == "GameplayScene" && GameManager.gridManager != null && GameManager.gridManager.CurrentGrid != null, 300));
-		Harness.Run(60);
-		output.WriteLine("player at " + GameManager.player.GridPosX + "," + GameManager.player.GridPosY + " hp " + GameManager.player.Health + " dungeon " + GameManager.dungeon);
+		Harness.StartRun(typeof(RaceHuman), typeof(ClassFighter), KingdomManager.kingdom.Dungeons[0].Dungeon);
+		Assert.Equal(Scenes.Gameplay, Application.loadedLevelName);
+		Assert.NotNull(GameManager.gridManager.CurrentGrid);
+		Assert.NotNull(GameManager.player);
 		foreach (string f in Harness.Faults()) output.WriteLine(f);
 		Assert.Empty(Harness.Faults());
 	}
