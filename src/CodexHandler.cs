@@ -42,6 +42,8 @@ public class CodexHandler : GameEventHandler {
     while (InfoCarrier.GetInfoCarrier().CodexEntries.Contains(_event.codexEntryKey)) {
       InfoCarrier.GetInfoCarrier().CodexEntries.Remove(_event.codexEntryKey);
     }
+    // A removed entry is no longer new either, or the codex would look it up in a category it left.
+    InfoCarrier.GetInfoCarrier().CodexEntriesNew.Remove(_event.codexEntryKey);
   }
 
   public virtual void ProcessGameEvent(CodexSetPageEvent _event) {

@@ -508,7 +508,7 @@ public class CodexMainPanel : InfoPanelBase
 		categoryButtonsNames.Add(CodexCategoryEnum.lore, string.Format(textManager.GetText("Codex_Menu_Lore"), "{0}", 40));
 	}
 	
-	private static CodexBasePanel GetCodexPanel(string _codexKey)
+	private CodexBasePanel GetCodexPanel(string _codexKey)
 	{
 		float width = 9;
 		string[] keySplit = _codexKey.Split('|');
@@ -525,10 +525,11 @@ public class CodexMainPanel : InfoPanelBase
 		switch(category) {
 		case CodexCategoryEnum.contents:            //contents
 			bool inGame = false;
-			if(GameManager.infoCarrier != null) {
+			// The info carrier outlives the dungeon scene; its grid manager does not.
+			if(GameManager.gridManager != null) {
 				inGame = true;
 			}
-			newPanel = CodexMenuPanel.CreateNew(inGame, width);
+			newPanel = CodexMenuPanel.CreateNew(inGame, width, this);
 			
 			ces.height = newPanel.Height;
 			ces.name = "Menu";

@@ -14,11 +14,12 @@ public class CodexMenuPanel : CodexBasePanel
 	
 	public CodexMenuPanel () {}
 	
-	public static CodexMenuPanel CreateNew(bool _inGame, float _width)
+	public static CodexMenuPanel CreateNew(bool _inGame, float _width, InfoPanelBase _parent)
 	{
 		GameObject go = new GameObject();
 		CodexMenuPanel cmenup = (CodexMenuPanel)go.AddComponent(typeof(CodexMenuPanel));
 		cmenup.inGame = _inGame;
+		cmenup.myParent = _parent;
 		cmenup.Width = _width;
 		cmenup.PopulatePanel();
 		cmenup.RefreshPanel();
@@ -42,8 +43,7 @@ public class CodexMenuPanel : CodexBasePanel
 		btnFullscreen = TextButton.CreateNew(5, 1, TextManager.getTextManager().GetText("System_Fullscreen"));
 		AddChild(btnFullscreen);
 		btnFullscreen.AddEvent(MouseEventType.mouseRelease, typeof(FullscreenToggleEvent));
-		// myParent is never assigned in this class, so this event gets its current value, which is
-		// null unless it was set elsewhere.
+		// myParent is the codex this page is shown in, set before PopulatePanel.
 		btnFullscreen.AddEvent(MouseEventType.mouseRelease, typeof(UIClosePanelEvent), myParent);
 		
 		btnBackToGame = TextButton.CreateNew(5, 1, TextManager.getTextManager().GetText("System_BackToGame"));

@@ -63,10 +63,9 @@ public class DeepSwampHandler : GameEventHandler {
 	        {
 	            for (int y = 0; y < GameManager.gridManager.CurrentGrid.yBlocks; y++)
 	            {
-					// A cell must be both Destructible and Mergeable; the last match in x-then-y
-					// order wins, which is the highest y in the last matching column. If none
-					// match, bridge keeps its previous value.
-					if ( (((int)(GameManager.gridManager.CurrentGrid.GetGridFlags(new GridPos(x,y))) & (int)GridFlags.Destructible )) > 0 && (((int)(GameManager.gridManager.CurrentGrid.GetGridFlags(new GridPos(x,y))) & (int)GridFlags.Mergeable )) > 0)
+					// The ford: a cell both Flyable and Passable, found as DeepSwampDungeon finds its
+					// anchor; the last match in x-then-y order wins.
+					if ( (((int)(GameManager.gridManager.CurrentGrid.GetGridFlags(new GridPos(x,y))) & (int)GridFlags.Flyable )) > 0 && (((int)(GameManager.gridManager.CurrentGrid.GetGridFlags(new GridPos(x,y))) & (int)GridFlags.Passable )) > 0)
 					{
 						bridge = new GridPos(x,y);
 					}

@@ -262,7 +262,15 @@ public class InterfaceHandler : GameEventHandler
 
     public void ProcessGameEvent(UIShowMenuEvent _event)
     {
-        MenuPanel.CreateNew(true);
+        // As in the hub: the codex, or the plain menu in the demo, which keeps no codex.
+        if (GameManager.infoCarrier.DemoMode)
+        {
+            MenuPanel.CreateNew(true);
+        }
+        else
+        {
+            CodexMainPanel.CreateNew();
+        }
     }
 
     public void ProcessGameEvent(UIadvanceSpeechBubbleEvent _event)

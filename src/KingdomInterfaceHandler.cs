@@ -169,9 +169,16 @@ public class KingdomInterfaceHandler : GameEventHandler
 
     public virtual void ProcessGameEvent(UIShowMenuEvent _event)
     {
-        // The dungeon menu passes true and the kingdom menu passes false, so each screen gets its
-        // own menu layout.
-        MenuPanel.CreateNew(false);
+        // The menu is the codex, whose first page holds the menu's buttons. The demo hub keeps no
+        // codex (not even that page), so it keeps the plain menu.
+        if (KingdomManager.demoMode)
+        {
+            MenuPanel.CreateNew(false);
+        }
+        else
+        {
+            CodexMainPanel.CreateNew();
+        }
     }
 
     public virtual void ProcessGameEvent(UILoadTutorialPanelEvent _event)

@@ -63,6 +63,11 @@ public class KingdomPanel : InfoPanelBase
         loadButton.ToolTip = "Select a new !#a#!profile!#w#! to load, or start a new !#a#!profile!#w#! from the beginning";
         loadButton.AddEvent(MouseEventType.mouseClick, typeof(UILoadProfilePanelEvent));
 
+        tutorialButton = TextButton.CreateNew(4, 1, textManager.GetText("Kingdom_tutorial"));
+        this.AddChild(tutorialButton);
+        tutorialButton.transform.localPosition = new Vector3(16, Height - 1.5f, -1);
+        tutorialButton.AddEvent(MouseEventType.mouseClick, typeof(UILoadTutorialPanelEvent));
+
         this.goldDisplay = TextMeshBase.CreateNew();
         this.AddChild(this.goldDisplay);
         // Set in world position, not local, unlike the other children.

@@ -252,6 +252,7 @@ public class SaveLoadHandler : GameEventHandler
         InfoCarrier.GetInfoCarrier().MonsterTrophyValues = null;
         InfoCarrier.GetInfoCarrier().EncouragementValues = null;
         InfoCarrier.GetInfoCarrier().CodexEntries = null;
+        InfoCarrier.GetInfoCarrier().CodexEntriesNew = null;
 
         // Reloading the scene rebuilds the kingdom from scratch for the new profile.
         Application.LoadLevel("KingdomScene");

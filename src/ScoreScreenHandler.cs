@@ -23,6 +23,12 @@ public class ScoreScreenHandler : GameEventHandler
 
 	public virtual void ProcessGameEvent(RestartRunEvent _event)
 	{
+        // As GameHandler does: the demo keeps no save, so it restarts at once.
+        if (InfoCarrier.GetInfoCarrier().DemoMode)
+        {
+            EventManager.AddEvent(new SwitchSceneEvent("GameplayScene"));
+            return;
+        }
         // The restart cost is the total cost of every preparation slot, so no preparations costs
         // zero.
         int cost = 0;

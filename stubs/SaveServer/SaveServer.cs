@@ -64,7 +64,8 @@ public class SaveServer
 			case "load":
 				return profiles.ContainsKey(profileName) ? profiles[profileName] : "";
 			case "profileList":
-				return string.Join("<br>", profiles.Keys);
+				// The "default" slot holds the name of the profile last used, not a profile.
+				return string.Join("<br>", profiles.Keys.Where(_name => _name != "default"));
 			case "del":
 				profiles.Remove(profileName);
 				return "success";

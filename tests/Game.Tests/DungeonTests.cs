@@ -1,0 +1,254 @@
+using System;
+using Xunit;
+using UnityEngine;
+
+public class DungeonTests
+{
+	private static DungeonBuilderBase Dungeon(Type _type)
+	{
+		return (DungeonBuilderBase)InstanceBuilder.Build(_type);
+	}
+
+	/// <summary>
+	/// A click on a tile as InterfaceManager posts it: the mouse over it, then the release on it.
+	/// </summary>
+	private static void Click(GridPos _pos)
+	{
+		Harness.Post(new MouseOverGridEvent(_pos), 1);
+		Harness.Post(new GridClickEvent(_pos), 10);
+	}
+
+	private static int Count(GridLevel _grid, Func<int, int, bool> _test)
+	{
+		int count = 0;
+		for (int x = 0; x < _grid.xBlocks; x++)
+		{
+			for (int y = 0; y < _grid.yBlocks; y++)
+			{
+				if (_test(x, y))
+				{
+					count++;
+				}
+			}
+		}
+		return count;
+	}
+
+	/// <summary>
+	/// The last revealed tile in the grid beside the player that passes the test.
+	/// </summary>
+	private static GridPos Beside(Func<int, int, bool> _test)
+	{
+		GridLevel grid = GameManager.gridManager.CurrentGrid;
+		GridPos found = null;
+		for (int x = GameManager.player.GridPosX - 1; x <= GameManager.player.GridPosX + 1; x++)
+		{
+			for (int y = GameManager.player.GridPosY - 1; y <= GameManager.player.GridPosY + 1; y++)
+			{
+				if (grid.InBounds(new GridPos(x, y)) && grid.IsRevealed(x, y) && _test(x, y))
+				{
+					found = new GridPos(x, y);
+				}
+			}
+		}
+		return found;
+	}
+
+	private static T PickupOn<T>(GridLevel _grid) where T : PickupBase
+	{
+		for (int x = 0; x < _grid.xBlocks; x++)
+		{
+			for (int y = 0; y < _grid.yBlocks; y++)
+			{
+				foreach (PickupBase pickup in _grid.GetPickupList(x, y))
+				{
+					if (pickup is T)
+					{
+						return (T)pickup;
+					}
+				}
+			}
+		}
+		return null;
+	}
+
+	/// <summary>
+	/// An enemy spawned as the builders spawn them, on a free tile beside the player.
+	/// </summary>
+	private static EnemyBase SpawnBeside(Type _type, int _level, InventoryItem _drop)
+	{
+		GridLevel grid = GameManager.gridManager.CurrentGrid;
+		GridPos at = Beside((x, y) => grid.IsClear(x, y) && grid.AllowsItems(x, y));
+		Harness.Post(new EnemySpawnEvent(_type, _level, grid, at, _drop));
+		return grid.GetEnemy(at.x, at.y);
+	}
+
+	[Fact]
+	public void ChosenDungeonBuildsItsLevel()
+	{
+		Harness.StartRun(typeof(RaceHuman), typeof(ClassFighter), Dungeon(typeof(HalflingDungeon)));
+		GridLevel grid = GameManager.gridManager.CurrentGrid;
+		PlayerObject player = GameManager.player;
+		Assert.IsType<HalflingDungeon>(GameManager.gridManager.RootDungeon);
+		Assert.Equal(20, grid.xBlocks);
+		Assert.Equal(20, grid.yBlocks);
+		Assert.True(Count(grid, (x, y) => grid.IsWall(x, y)) > 0 && Count(grid, (x, y) => grid.IsPassable(x, y)) > 0);
+		Assert.True(grid.IsPassable(player.GridPosX, player.GridPosY));
+		Assert.True(grid.IsRevealed(player.GridPosX, player.GridPosY));
+		Assert.Contains(grid.GetPickupList(player.GridPosX, player.GridPosY), _p => _p is DungeonExitInteraction);
+		DungeonStairsInteraction stairs = PickupOn<DungeonStairsInteraction>(grid);
+		Assert.NotSame(grid, stairs.destination);
+		Assert.Contains(stairs.destination, GameManager.gridManager.GridStack);
+		Assert.True(Count(grid, (x, y) => grid.IsEnemy(x, y)) > 30);
+		Assert.Equal(1, Count(grid, (x, y) => grid.IsEnemy(x, y) && grid.GetEnemy(x, y).IsBoss));
+		Assert.Empty(Harness.Faults());
+	}
+
+	[Fact]
+	public void KingdomDungeonGeneratorsGenerateCleanly()
+	{
+		// One kingdom dungeon for each generator besides StandardGenerator (above).
+		Type[] dungeons = { typeof(DeepSwampDungeon), typeof(CultDungeon), typeof(DemonLibraryDungeon), typeof(DesertDragonDungeon), typeof(PriestGatewayDungeon), typeof(EasyMonkDungeon), typeof(MinotaurDungeon), typeof(IckSwampDungeon), typeof(SpawnCaveDungeon), typeof(SteelHallDungeon), typeof(TowerDungeon01), typeof(WizardGatewayDungeon) };
+		foreach (Type dungeon in dungeons)
+		{
+			Harness.StartRun(typeof(RaceHuman), typeof(ClassFighter), Dungeon(dungeon));
+			GridLevel grid = GameManager.gridManager.CurrentGrid;
+			Assert.IsType(dungeon, GameManager.gridManager.RootDungeon);
+			Assert.True(grid.IsPassable(GameManager.player.GridPosX, GameManager.player.GridPosY), dungeon.Name);
+			Assert.True(Count(grid, (x, y) => grid.IsEnemy(x, y)) > 0, dungeon.Name);
+			Assert.Empty(Harness.Faults());
+		}
+	}
+
+	[Fact]
+	public void ClickMovesRevealsRegeneratesAndStairsLeadOn()
+	{
+		Harness.StartRun(typeof(RaceHuman), typeof(ClassFighter), Dungeon(typeof(HalflingDungeon)));
+		GridLevel grid = GameManager.gridManager.CurrentGrid;
+		PlayerObject player = GameManager.player;
+		Harness.Post(new PlayerNonCombatDamageEvent(player, 6, false));
+		Harness.Post(new PlayerManaEvent(player, -6));
+
+		int revealed = Count(grid, (x, y) => grid.IsRevealed(x, y));
+		GridPos floor = Beside((x, y) => grid.IsClear(x, y));
+		Click(floor);
+		Assert.Equal(floor.x, player.GridPosX);
+		Assert.Equal(floor.y, player.GridPosY);
+		int newlyRevealed = Count(grid, (x, y) => grid.IsRevealed(x, y)) - revealed;
+		Assert.True(newlyRevealed > 0);
+		// Each tile revealed gives back level x 1 health and 1 mana.
+		Assert.Equal(Math.Min(10, 4 + newlyRevealed), player.Health);
+		Assert.Equal(Math.Min(10, 4 + newlyRevealed), player.Mana);
+
+		// A wall beside the player refuses the move.
+		Click(Beside((x, y) => grid.IsWall(x, y)));
+		Assert.Equal(floor.x, player.GridPosX);
+		Assert.Equal(floor.y, player.GridPosY);
+
+		DungeonStairsInteraction stairs = PickupOn<DungeonStairsInteraction>(grid);
+		Harness.Post(new DungeonStairsEvent(stairs), 10);
+		Assert.Same(stairs.destination, GameManager.gridManager.CurrentGrid);
+		Assert.Equal(stairs.destPos.x, player.GridPosX);
+		Assert.Equal(stairs.destPos.y, player.GridPosY);
+		Assert.True(stairs.destination.IsRevealed(player.GridPosX, player.GridPosY));
+		Assert.Empty(Harness.Faults());
+	}
+
+	[Fact]
+	public void MeleeTradesBlowsAndAKillGivesXpAndTheDrop()
+	{
+		Harness.StartRun(typeof(RaceHuman), typeof(ClassFighter), Dungeon(typeof(HalflingDungeon)));
+		PlayerObject player = GameManager.player;
+		HealthPotionItem potion = new HealthPotionItem();
+		EnemyBase zombie = SpawnBeside(typeof(Zombie), 1, potion);
+		GridPos at = new GridPos(zombie.GridPosX, zombie.GridPosY);
+		int playerHealth = player.Health;
+
+		// Same level: the zombie strikes first, then takes the player's blow.
+		Click(at);
+		Assert.Equal(zombie.HealthMax - (int)player.Damage, zombie.Health);
+		Assert.Equal(playerHealth - zombie.Damage, player.Health);
+
+		Click(at);
+		Assert.Equal(0, zombie.Health);
+		Assert.False(GameManager.gridManager.CurrentGrid.IsEnemy(at.x, at.y));
+		Assert.Equal(playerHealth - 2 * zombie.Damage, player.Health);
+		// Its level, plus one for the fighter's learning.
+		Assert.Equal(2, player.Experience);
+		Assert.Contains(GameManager.gridManager.CurrentGrid.GetPickupList(at.x, at.y), _p => _p is PickupInteraction && ((PickupInteraction)_p).item == potion);
+		Assert.Empty(Harness.Faults());
+	}
+
+	[Fact]
+	public void ExperiencePastTheThresholdLevelsUp()
+	{
+		Harness.StartRun(typeof(RaceHuman), typeof(ClassFighter), Dungeon(typeof(HalflingDungeon)));
+		PlayerObject player = GameManager.player;
+		Harness.Post(new PlayerNonCombatDamageEvent(player, 3, false));
+		Assert.Equal(4, player.ExpNextLevel);
+
+		Harness.Post(new ExperienceEvent(player, null, 5), 10);
+		Assert.Equal(2, player.Level);
+		Assert.Equal(20, player.HealthMax);
+		Assert.Equal(20, player.Health);
+		Assert.Equal(10, player.BaseDamage);
+		// The point over the threshold is kept; the next level is 10 less the fighter's tenth.
+		Assert.Equal(1, player.Experience);
+		Assert.Equal(9, player.ExpNextLevel);
+		Assert.Empty(Harness.Faults());
+	}
+
+	[Fact]
+	public void DeathAndRetireEndTheRunOnTheScoreScreen()
+	{
+		Harness.StartRun(typeof(RaceHuman), typeof(ClassFighter), Dungeon(typeof(HalflingDungeon)));
+		EnemyBase zombie = SpawnBeside(typeof(Zombie), 9, null);
+		// The first blow is taken by the fighter's death protection, the second kills.
+		Click(new GridPos(zombie.GridPosX, zombie.GridPosY));
+		Assert.Equal(1, GameManager.player.Health);
+		Click(new GridPos(zombie.GridPosX, zombie.GridPosY));
+		Assert.NotNull(Harness.Find<DeathPanel>());
+		Assert.Equal(0, GameManager.player.Health);
+		Harness.Find<DeathPanel>().pickButton.FireEvent(MouseEventType.mouseRelease);
+		Assert.True(Harness.RunUntil(() => Application.loadedLevelName == Scenes.Scoring, 300));
+		Assert.False(InfoCarrier.GetInfoCarrier().ScoreData.survival);
+		Assert.Empty(Harness.Faults());
+
+		Harness.StartRun(typeof(RaceHuman), typeof(ClassFighter), Dungeon(typeof(HalflingDungeon)));
+		Harness.Post(new UIShowMenuEvent());
+		Harness.Find<MenuPanel>().btnRetire.FireEvent(MouseEventType.mouseRelease);
+		Harness.Run(3);
+		Harness.Find<ConfirmationPanel>().YesButton.FireEvent(MouseEventType.mouseRelease);
+		Assert.True(Harness.RunUntil(() => Application.loadedLevelName == Scenes.Scoring, 300));
+		Assert.False(InfoCarrier.GetInfoCarrier().ScoreData.survival);
+		Assert.Empty(Harness.Faults());
+	}
+
+	[Fact]
+	public void RestartFromTheMenuStartsANewRunOfTheSameDungeon()
+	{
+		// Behind the login, in a profile: the restart saves the kingdom before the new run.
+		Harness.StartKingdom(false);
+		Harness.Post(new CreateNewProfileEvent("Restarter"), 60);
+		Harness.Post(new LoadProfileEvent("Restarter"), 60);
+		Harness.Post(new RaceChoiceEvent(typeof(RaceHuman), "Human"));
+		Harness.Post(new ClassChoiceEvent(typeof(ClassFighter), "Fighter"));
+		Harness.Post(new SetDungeonEvent(Dungeon(typeof(DesertDragonDungeon)), "DesertDragonDungeon", false));
+		Harness.Post(new GoPlayEvent());
+		Assert.True(Harness.RunUntil(() => GameManager.gridManager != null && GameManager.gridManager.CurrentGrid != null, 300));
+		Harness.Run(30);
+		GridLevel firstLevel = GameManager.gridManager.CurrentGrid;
+		Harness.Post(new PlayerNonCombatDamageEvent(GameManager.player, 3, false));
+
+		Harness.Post(new UIShowMenuEvent());
+		Harness.Find<CodexMenuPanel>().btnRestart.FireEvent(MouseEventType.mouseRelease);
+		Harness.Run(3);
+		Harness.Find<ConfirmationPanel>().YesButton.FireEvent(MouseEventType.mouseRelease);
+		Assert.True(Harness.RunUntil(() => firstLevel == null && GameManager.gridManager != null && GameManager.gridManager.CurrentGrid != null, 300));
+		Harness.Run(30);
+		Assert.Equal(Scenes.Gameplay, Application.loadedLevelName);
+		Assert.IsType<DesertDragonDungeon>(GameManager.gridManager.RootDungeon);
+		Assert.Equal(GameManager.player.HealthMax, GameManager.player.Health);
+		Assert.Empty(Harness.Faults());
+	}
+}

@@ -1,0 +1,180 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using Xunit;
+using Xunit.Abstractions;
+using UnityEngine;
+
+/// <summary>
+/// Dungeon job: gods at their altars (worship, boons for piety, converting, desecrating, likes and
+/// dislikes).
+/// </summary>
+public class GodTests
+{
+	private readonly ITestOutputHelper output;
+
+	public GodTests(ITestOutputHelper _output)
+	{
+		output = _output;
+	}
+
+	private static PlayerObject Player
+	{
+		get { return GameManager.player; }
+	}
+
+	private static GridLevel Grid
+	{
+		get { return GameManager.gridManager.CurrentGrid; }
+	}
+
+	/// <summary>
+	/// Spawns an altar as the level builders do, on the revealed free cell nearest the player, and
+	/// steps onto it; returns its panel.
+	/// </summary>
+	private static AltarInfoPanel VisitAltar(GodBase _god)
+	{
+		GridPos best = new GridPos(-1, -1);
+		int bestDistance = int.MaxValue;
+		for (int x = 0; x < Grid.xBlocks; x++)
+		{
+			for (int y = 0; y < Grid.yBlocks; y++)
+			{
+				int distance = Math.Max(Math.Abs(x - Player.GridPosX), Math.Abs(y - Player.GridPosY));
+				if (distance < bestDistance && Grid.IsRevealed(x, y) && Grid.IsClear(x, y) && Grid.AllowsItems(x, y))
+				{
+					best = new GridPos(x, y);
+					bestDistance = distance;
+				}
+			}
+		}
+		Harness.Post(new AltarSpawnEvent(Grid, best, _god));
+		Harness.Post(new MouseOverGridEvent(best));
+		Harness.Post(new GridClickEvent(best));
+		return Harness.Find<AltarInfoPanel>();
+	}
+
+	/// <summary>
+	/// A mouse release on a button, as ButtonAttach passes it on: only while the button is enabled.
+	/// </summary>
+	private static void Press(ButtonBase _button)
+	{
+		if (_button.ButtonEnabled)
+		{
+			_button.FireEvent(MouseEventType.mouseRelease);
+		}
+		Harness.Run(3);
+	}
+
+	private static ButtonBase MenuButton(GodMenuPanel _menu, string _field, int _index = 0)
+	{
+		object button = typeof(GodMenuPanel).GetField(_field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_menu);
+		return button is List<ButtonBase> ? ((List<ButtonBase>)button)[_index] : (ButtonBase)button;
+	}
+
+	private void Dump()
+	{
+		foreach (string f in Harness.Faults())
+		{
+			output.WriteLine(f);
+		}
+	}
+
+	[Fact]
+	public void WorshipThenBoonsForPiety()
+	{
+		Harness.StartRun(typeof(RaceHuman), typeof(ClassFighter), new StartingDungeon02());
+		GodGlowingGuardian god = new GodGlowingGuardian();
+		AltarInfoPanel altar = VisitAltar(god);
+		Press(altar.pickButton);
+		GodMenuPanel menu = Harness.Find<GodMenuPanel>();
+		Press(MenuButton(menu, "worshipButton"));
+		Assert.NotNull(EventManager.GetHandlerByType(typeof(GlowingGuardianHandler)));
+		Assert.True(altar.altar.isActive);
+		// Worship gives 5 piety a level.
+		Assert.Equal(5, Player.Piety);
+
+		// The protection boon costs 10: offered only once the piety is there.
+		ButtonBase protection = MenuButton(menu, "boonButtons", 3);
+		Assert.False(protection.ButtonEnabled);
+
+		// She likes converted items: 5 piety.
+		FireballGlyph glyph = new FireballGlyph();
+		Harness.Post(new InventoryAddItemEvent(Player, glyph));
+		Harness.Post(new InventoryBeginClickItemEvent(null, null, glyph));
+		Harness.Post(new ConvertButtonDragReleaseEvent(null));
+		Assert.Equal(10, Player.Piety);
+
+		Harness.Post(new PlayerHealthEvent(Player, -6));
+		Harness.Post(new UIRefreshPanelEvent(menu));
+		Press(protection);
+		Assert.Equal(0, Player.Piety);
+		Assert.Equal(4 + 3, Player.Health);
+		Assert.True(Player.Inventory.HasItemType(typeof(PrayerBeadItem)));
+		Dump();
+		Assert.Empty(Harness.Faults());
+	}
+
+	[Fact]
+	public void DislikesAngerTheGod()
+	{
+		Harness.StartRun(typeof(RaceHuman), typeof(ClassFighter), new StartingDungeon02());
+		GodGlowingGuardian god = new GodGlowingGuardian();
+		VisitAltar(god);
+		Harness.Post(new WorshipGodEvent(god.HandlerType, god));
+		Assert.Equal(5, Player.Piety);
+
+		// She dislikes potions: 10 piety off. Below zero she punishes by taking the items.
+		HealthPotionItem potion = new HealthPotionItem();
+		Harness.Post(new InventoryAddItemEvent(Player, potion));
+		Harness.Post(new InventoryAddItemEvent(Player, new SpiderAmuletItem()));
+		Harness.Post(new InventoryTryUseItemEvent(null, potion));
+		Assert.Equal(0, Player.Piety);
+		Assert.Empty(Player.Inventory.GetAllItems());
+		Dump();
+		Assert.Empty(Harness.Faults());
+	}
+
+	[Fact]
+	public void DesecratingRivalsThenConverting()
+	{
+		Harness.StartRun(typeof(RaceHuman), typeof(ClassFighter), new StartingDungeon02());
+		GodGlowingGuardian god = new GodGlowingGuardian();
+		AltarInfoPanel own = VisitAltar(god);
+		Harness.Post(new WorshipGodEvent(god.HandlerType, god));
+
+		// Smashing a rival's altar, through its confirmation: his punishment, 30 piety and 3
+		// charges of protection; one charge takes a dislike whole.
+		int bonusDamage = Player.BonusDamagePercentage;
+		AltarInfoPanel rival = VisitAltar(new GodTaurog());
+		Press(rival.destroyButton);
+		Press(Harness.Find<ConfirmationPanel>().YesButton);
+		Assert.True(rival.altar.isDesecrated);
+		Assert.Equal(bonusDamage - 40, Player.BonusDamagePercentage);
+		Assert.Equal(35, Player.Piety);
+		HealthPotionItem potion = new HealthPotionItem();
+		Harness.Post(new InventoryAddItemEvent(Player, potion));
+		Harness.Post(new InventoryTryUseItemEvent(null, potion));
+		Assert.Equal(35, Player.Piety);
+		Assert.Equal(2, Player.Effects.GetEffectInstance(typeof(GodProtectionEffect)).EffectCount);
+
+		// Converting to another god takes 50 piety: refused at 35; a second smash gives 20 more.
+		GodBinlor binlor = new GodBinlor();
+		Press(VisitAltar(binlor).pickButton);
+		GodMenuPanel menu = Harness.Find<GodMenuPanel>();
+		Assert.False(MenuButton(menu, "worshipButton").ButtonEnabled);
+		Harness.Post(new UIClosePanelEvent(menu));
+		Press(VisitAltar(new GodTaurog()).destroyButton);
+		Press(Harness.Find<ConfirmationPanel>().YesButton);
+		Assert.Equal(55, Player.Piety);
+		// At another of his altars the convert button (cost: half the piety, 25 at least) takes it.
+		Press(VisitAltar(binlor).pickButton);
+		Press(MenuButton(Harness.Find<GodMenuPanel>(), "worshipButton"));
+		Assert.Equal(55 - 27, Player.Piety);
+		Assert.NotNull(EventManager.GetHandlerByType(typeof(BinlorHandler)));
+		Assert.Null(EventManager.GetHandlerByType(typeof(GlowingGuardianHandler)));
+		Assert.False(own.altar.isActive);
+		Dump();
+		Assert.Empty(Harness.Faults());
+	}
+}

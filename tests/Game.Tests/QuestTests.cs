@@ -1,0 +1,140 @@
+using System;
+using System.Linq;
+using Xunit;
+using Xunit.Abstractions;
+using UnityEngine;
+
+public class QuestTests
+{
+	private readonly ITestOutputHelper output;
+
+	public QuestTests(ITestOutputHelper _output)
+	{
+		output = _output;
+	}
+
+	private static void Click(ButtonBase _button, MouseEventType _mouseEvent)
+	{
+		_button.FireEvent(_mouseEvent);
+		Harness.Run(3);
+	}
+
+	/// <summary>
+	/// The live list button (quest list, puzzle list) that shows this text.
+	/// </summary>
+	private static TextToggleButton Toggle(string _text)
+	{
+		return PlayerLoop.FindAll<TextToggleButton>().Last(_b => _b.Text == _text);
+	}
+
+	private static bool InGameplay()
+	{
+		return Application.loadedLevelName == Scenes.Gameplay && GameManager.gridManager != null && GameManager.gridManager.CurrentGrid != null;
+	}
+
+	private void AssertClean()
+	{
+		foreach (string fault in Harness.Faults())
+		{
+			output.WriteLine(fault);
+		}
+		Assert.Empty(Harness.Faults());
+	}
+
+	[Fact]
+	public void QuestButtonsChooseTheQuestAndItsDungeon()
+	{
+		Harness.StartKingdom(true);
+		// Added as a quest's completion adds it.
+		Harness.Post(new QuestAddEvent(typeof(HalflingDungeonQuest_Tier1)));
+		QuestBase quest = KingdomManager.questManager.CurrentQuests.Single();
+		Harness.Post(new RaceChoiceEvent(typeof(RaceHuman), new RaceHuman().Name));
+		Harness.Post(new ClassChoiceEvent(typeof(ClassBerserker), new ClassBerserker().Name));
+		Harness.Post(new SetStateEvent(KingdomState.Map));
+		// The quest list's toggle, then a double click on the quest's building on the map.
+		Click(Toggle(quest.Name), MouseEventType.mouseClick);
+		Assert.False(quest.Selected);
+		Click(quest.QuestBuilding.BuildingButton, MouseEventType.mouseDoubleClick);
+		InfoCarrier carrier = InfoCarrier.GetInfoCarrier();
+		Assert.Same(quest, carrier.ActiveQuest);
+		DungeonBuildingBase halfling = KingdomManager.kingdom.Dungeons.First(_d => _d is HalflingDungeon_Building);
+		Assert.Equal(typeof(HalflingDungeon), carrier.Dungeon);
+		Assert.Equal(halfling.Name, carrier.DungeonName);
+		// The quest's classes leave out the Berserker; its races are open, so the Human stays.
+		Assert.Null(carrier.ClassChoice);
+		Assert.Equal(typeof(RaceHuman), carrier.RaceChoice);
+		// A dungeon the quest doesn't go to drops the quest.
+		DungeonBuildingBase troll = KingdomManager.kingdom.Dungeons.First(_d => _d is BridgeTrollDungeon_Building);
+		Click(troll.BuildingButton, MouseEventType.mouseDoubleClick);
+		Assert.Null(carrier.ActiveQuest);
+		AssertClean();
+	}
+
+	[Fact]
+	public void AFinishedRunCompletesTheQuestAndGivesItsRewards()
+	{
+		// The normal hub, behind the login: a new profile as the profile panel makes and loads it.
+		Harness.StartKingdom(false);
+		Harness.Post(new CreateNewProfileEvent("Quester"), 60);
+		Harness.Post(new LoadProfileEvent("Quester"), 60);
+		Harness.Post(new QuestAddEvent(typeof(EasyWizardQuest)));
+		QuestBase quest = KingdomManager.questManager.CurrentQuests.Single(_q => _q is EasyWizardQuest);
+		int gold = KingdomManager.kingdom.Gold;
+		// The class challenge as the guild panel's trophy button posts it: it sets the class and the dungeon.
+		Harness.Post(new SetStateEvent(KingdomState.Preparation));
+		Harness.Post(new SetQuestEvent(quest, quest.Name));
+		InfoCarrier carrier = InfoCarrier.GetInfoCarrier();
+		Assert.Equal(typeof(ClassWizard), carrier.ClassChoice);
+		Assert.Equal(typeof(EasyWizardDungeon), carrier.Dungeon);
+		Harness.Post(new RaceChoiceEvent(typeof(RaceHuman), new RaceHuman().Name));
+		Harness.Post(new GoPlayEvent());
+		Assert.True(Harness.RunUntil(InGameplay, 300));
+		Harness.Run(30);
+		// The boss, left at one health below the player's level, falls to a blow; the run then leaves.
+		GridLevel grid = GameManager.gridManager.CurrentGrid;
+		EnemyBase boss = Enumerable.Range(0, grid.xBlocks * grid.yBlocks).Select(_i => new GridPos(_i % grid.xBlocks, _i / grid.xBlocks))
+			.Where(_p => grid.IsEnemy(_p.x, _p.y)).Select(_p => grid.GetEnemy(_p.x, _p.y)).First(_e => _e.IsBoss);
+		boss.Health = 1;
+		boss.Level = 0;
+		Harness.Post(new AttackEvent(GameManager.player, boss), 10);
+		Harness.Post(new DungeonExitEvent());
+		Assert.True(Harness.RunUntil(() => Application.loadedLevelName == Scenes.Scoring, 300));
+		Harness.Post(new LeaveScoreScreenEvent());
+		Assert.True(Harness.RunUntil(() => Application.loadedLevelName == Scenes.Kingdom, 300));
+		Harness.Run(10);
+		Harness.Post(new LoadProfileEvent("Quester"), 120);
+		// Complete, paid (the dungeon pays nothing else) and its follow-up quest added.
+		Assert.Contains(typeof(EasyWizardQuest), KingdomManager.questManager.CompleteQuests);
+		Assert.DoesNotContain(KingdomManager.questManager.CurrentQuests, _q => _q is EasyWizardQuest);
+		Assert.Contains(KingdomManager.questManager.CurrentQuests, _q => _q is WizardQuest_02);
+		Assert.Equal(gold + 150, KingdomManager.kingdom.Gold);
+		AssertClean();
+	}
+
+	[Fact]
+	public void ExplorerGuildStartsAPuzzleDungeon()
+	{
+		Harness.StartKingdom(true);
+		Harness.Post(new BuildingSpawnEvent(typeof(ExplorerGuild)));
+		// A pack as a quest's completion adds it; a second add of the same pack changes nothing.
+		Harness.Post(new AddPuzzleEvent(typeof(StartPuzzles)));
+		Harness.Post(new AddPuzzleEvent(typeof(StartPuzzles)));
+		InfoCarrier carrier = InfoCarrier.GetInfoCarrier();
+		Assert.Single(carrier.Puzzles);
+		Assert.True(carrier.NewPuzzles);
+		// The guild's button opens its panel, which counts as seeing the new puzzles.
+		Harness.Post(new UIShowBuildingPanelEvent(KingdomManager.kingdom.Buildings.First(_b => _b is ExplorerGuild)));
+		Assert.False(carrier.NewPuzzles);
+		// The pack's button opens its list; a puzzle's button starts it.
+		Click(Toggle(carrier.Puzzles[0].Name), MouseEventType.mouseClick);
+		PuzzleBase puzzle = carrier.Puzzles[0].PuzzleList.Last();
+		Click(Toggle(puzzle.Name), MouseEventType.mouseClick);
+		Assert.True(Harness.RunUntil(InGameplay, 300));
+		Harness.Run(30);
+		Assert.True(carrier.IsPuzzleDungeon);
+		Assert.Same(carrier.Puzzles[0].PuzzleList, carrier.CurrentPuzzleList);
+		Assert.IsType(puzzle.Dungeon.GetType(), GameManager.gridManager.RootDungeon);
+		Assert.IsType(puzzle.ClassChoice, GameManager.player.Class);
+		AssertClean();
+	}
+}
