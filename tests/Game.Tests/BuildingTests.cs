@@ -17,25 +17,9 @@ public class BuildingTests
 		output = _output;
 	}
 
-	/// <summary>
-	/// The normal hub behind the login panel: a new profile as its create and load buttons post it.
-	/// </summary>
-	private static void NewProfile(string _name)
-	{
-		Harness.StartKingdom(false);
-		Harness.Post(new CreateNewProfileEvent(_name), 10);
-		Harness.Post(new LoadProfileEvent(_name), 30);
-	}
-
 	private static BuildingBase Building<T>()
 	{
 		return KingdomManager.kingdom.Buildings.FirstOrDefault(_b => _b.GetType() == typeof(T));
-	}
-
-	private static void Click(ButtonBase _button, MouseEventType _mouseEvent = MouseEventType.mouseClick)
-	{
-		_button.FireEvent(_mouseEvent);
-		Harness.Run(5);
 	}
 
 	/// <summary>
@@ -43,7 +27,7 @@ public class BuildingTests
 	/// </summary>
 	private static TextButton Button(string _key)
 	{
-		return PlayerLoop.FindAll<TextButton>().Last(_b => _b.Text == TextManager.getTextManager().GetText(_key));
+		return Harness.Button(TextManager.getTextManager().GetText(_key));
 	}
 
 	/// <summary>
@@ -60,8 +44,8 @@ public class BuildingTests
 	/// </summary>
 	private static int PlayAndReturn(string _name, Action<PlayerObject> _inRun)
 	{
-		Click(KingdomManager.kingdom.Dungeons[0].BuildingButton);
-		Assert.True(Harness.RunUntil(() => Application.loadedLevelName == Scenes.Gameplay && GameManager.player != null, 300));
+		Harness.Click(KingdomManager.kingdom.Dungeons[0].BuildingButton);
+		Assert.True(Harness.RunUntil(Harness.InGameplay, 300));
 		Harness.Run(30);
 		_inRun(GameManager.player);
 		int carried = GameManager.player.Gold;
@@ -77,11 +61,11 @@ public class BuildingTests
 	[Fact]
 	public void TutorialChoiceOnANewProfileQueuesTheTutorialOnce()
 	{
-		NewProfile("tutee");
+		Harness.StartProfile("tutee");
 		TutorialChoicePanel choice = Harness.Find<TutorialChoicePanel>();
 		Assert.True(choice.Visible);
 		Assert.False(KingdomManager.toastManager.ShowingToasts);
-		Click(choice.tutorialButton);
+		Harness.Click(choice.tutorialButton);
 		Assert.Null(Harness.Find<TutorialChoicePanel>());
 		Assert.Equal(0, KingdomManager.kingdom.Gold);
 		Assert.True(KingdomManager.toastManager.ShowingToasts);
@@ -90,60 +74,57 @@ public class BuildingTests
 		Harness.Post(new RestartWithProfileEvent("tutee"), 10);
 		Harness.Post(new LoadProfileEvent("tutee"), 30);
 		Assert.Null(Harness.Find<TutorialChoicePanel>());
-		foreach (string f in Harness.Faults()) output.WriteLine(f);
-		Assert.Empty(Harness.Faults());
+		Harness.AssertClean(output);
 	}
 
 	[Fact]
 	public void BuildingPanelUpgradesForItsCostAndRefusesWithout()
 	{
-		NewProfile("upgrader");
+		Harness.StartProfile("upgrader");
 		Harness.Post(new BuildingSpawnEvent(typeof(AdventurersGuild_lvl0)));
 		Harness.Post(new SetKingdomGoldEvent(149));
 		Harness.Post(new UIShowBuildingPanelEvent(Building<AdventurersGuild_lvl0>()));
 		Assert.True(Harness.Find<BuildingBasePanel>().Visible);
-		Click(Button("BuildingPanel_upgrade"), MouseEventType.mouseRelease);
+		Harness.Click(Button("BuildingPanel_upgrade"), MouseEventType.mouseRelease);
 		Assert.NotNull(Building<AdventurersGuild_lvl0>());
 		Assert.Equal(149, KingdomManager.kingdom.Gold);
 		Harness.Post(new AddKingdomGoldEvent(1));
-		Click(Button("BuildingPanel_upgrade"), MouseEventType.mouseRelease);
+		Harness.Click(Button("BuildingPanel_upgrade"), MouseEventType.mouseRelease);
 		Assert.Null(Building<AdventurersGuild_lvl0>());
 		Assert.NotNull(Building<AdventurersGuild_lvl1>());
 		Assert.Equal(0, KingdomManager.kingdom.Gold);
 		Assert.Null(Harness.Find<BuildingBasePanel>());
-		foreach (string f in Harness.Faults()) output.WriteLine(f);
-		Assert.Empty(Harness.Faults());
+		Harness.AssertClean(output);
 	}
 
 	[Fact]
 	public void BuildingSlotsAreBoughtFromThePurchasePanel()
 	{
-		NewProfile("smith");
+		Harness.StartProfile("smith");
 		Harness.Post(new BuildingSpawnEvent(typeof(BlackSmith_lvl1)));
 		Harness.Post(new SetKingdomGoldEvent(99));
 		BuildingBase smith = Building<BlackSmith_lvl1>();
 		Harness.Post(new UIShowBuildingPanelEvent(smith));
 		// The unbought slot offers the smithy's slot types; the first is the sword.
-		Click(Harness.Find<PurchaseSlotPanel>().GetChildren.OfType<PrepOverlayButton>().First());
+		Harness.Click(Harness.Find<PurchaseSlotPanel>().GetChildren.OfType<PrepOverlayButton>().First());
 		Assert.Equal(new[] { typeof(EmptySlot), typeof(EmptySlot), typeof(BlackSmith_Sword) }, smith.Slots.Select(_s => _s.GetType()));
 		Assert.Null(Harness.Find<PurchaseSlotPanel>());
 		// An empty slot costs 100 to fill.
-		Click(SlotButton(Harness.Find<BuildingBasePanel>(), 0));
+		Harness.Click(SlotButton(Harness.Find<BuildingBasePanel>(), 0));
 		Assert.Null(Harness.Find<PurchaseSlotPanel>());
 		Assert.Equal(99, KingdomManager.kingdom.Gold);
 		Harness.Post(new AddKingdomGoldEvent(1));
-		Click(SlotButton(Harness.Find<BuildingBasePanel>(), 0));
+		Harness.Click(SlotButton(Harness.Find<BuildingBasePanel>(), 0));
 		Assert.Equal(0, KingdomManager.kingdom.Gold);
-		Click(Harness.Find<PurchaseSlotPanel>().GetChildren.OfType<PrepOverlayButton>().First());
+		Harness.Click(Harness.Find<PurchaseSlotPanel>().GetChildren.OfType<PrepOverlayButton>().First());
 		Assert.Equal(new[] { typeof(EmptySlot), typeof(BlackSmith_Sword), typeof(BlackSmith_Shield) }, smith.Slots.Select(_s => _s.GetType()));
-		foreach (string f in Harness.Faults()) output.WriteLine(f);
-		Assert.Empty(Harness.Faults());
+		Harness.AssertClean(output);
 	}
 
 	[Fact]
 	public void BankSellsLockerAndVetoSlotsForTheirPrice()
 	{
-		NewProfile("banker");
+		Harness.StartProfile("banker");
 		Harness.Post(new BuildingSpawnEvent(typeof(Bank_lvl3)));
 		Harness.Post(new BuildingSpawnEvent(typeof(AdventurersGuild_lvl3)));
 		Harness.Post(new BuildingSpawnEvent(typeof(Bazaar_lvl3)));
@@ -151,29 +132,28 @@ public class BuildingTests
 		Harness.Post(new SetKingdomGoldEvent(9998));
 		BuildingBase guild = Building<AdventurersGuild_lvl3>();
 		Harness.Post(new UIShowBuildingPanelEvent(Building<Bank_lvl3>()));
-		Click(Button("Bank_BuyLocker_Button"), MouseEventType.mouseRelease);
+		Harness.Click(Button("Bank_BuyLocker_Button"), MouseEventType.mouseRelease);
 		Assert.Equal(6, guild.Slots.Count);
 		Assert.Equal(9998, KingdomManager.kingdom.Gold);
 		Harness.Post(new AddKingdomGoldEvent(1));
 		Harness.Post(new UIShowBuildingPanelEvent(Building<Bank_lvl3>()));
-		Click(Button("Bank_BuyLocker_Button"), MouseEventType.mouseRelease);
+		Harness.Click(Button("Bank_BuyLocker_Button"), MouseEventType.mouseRelease);
 		Assert.Equal(7, guild.Slots.Count);
 		Assert.IsType<LockerSlot>(guild.Slots[6]);
 		Assert.Equal(0, KingdomManager.kingdom.Gold);
 		Assert.Null(Harness.Find<BankPanel>());
 		Harness.Post(new SetKingdomGoldEvent(19999));
 		Harness.Post(new UIShowBuildingPanelEvent(Building<Bank_lvl3>()));
-		Click(Button("Bank_BuyVeto_Button"), MouseEventType.mouseRelease);
+		Harness.Click(Button("Bank_BuyVeto_Button"), MouseEventType.mouseRelease);
 		Assert.Equal(5, KingdomManager.kingdom.VetoItems.Count);
 		Assert.Equal(0, KingdomManager.kingdom.Gold);
-		foreach (string f in Harness.Faults()) output.WriteLine(f);
-		Assert.Empty(Harness.Faults());
+		Harness.AssertClean(output);
 	}
 
 	[Fact]
 	public void AfterARunTheLootIsSoldLockeredAndVetoed()
 	{
-		NewProfile("seller");
+		Harness.StartProfile("seller");
 		Harness.Post(new BuildingSpawnEvent(typeof(AdventurersGuild_lvl2)));
 		Harness.Post(new BuildingSpawnEvent(typeof(Bazaar_lvl3)));
 		Harness.Post(new AddVetoSlotEvent());
@@ -188,28 +168,27 @@ public class BuildingTests
 		// A locker costs half the item's value.
 		BuildingBase guild = Building<AdventurersGuild_lvl2>();
 		Harness.Post(new UIShowBuildingPanelEvent(guild));
-		Click(Harness.Find<LootItemsPanel>().GetChildren.OfType<PrepOverlayButton>().First(), MouseEventType.mouseDrag);
-		Click(SlotButton(Harness.Find<BuildingBasePanel>(), 1), MouseEventType.mouseDragRelease);
+		Harness.Click(Harness.Find<LootItemsPanel>().GetChildren.OfType<PrepOverlayButton>().First(), MouseEventType.mouseDrag);
+		Harness.Click(SlotButton(Harness.Find<BuildingBasePanel>(), 1), MouseEventType.mouseDragRelease);
 		Assert.IsType<FineSwordItem>(guild.Slots[1].Item);
 		Assert.Equal(carried + 7, KingdomManager.kingdom.Gold);
 		Harness.Post(new UIClosePanelEvent(Harness.Find<BuildingBasePanel>()));
 		// The bank's veto slot takes the shield; clearing it asks first.
 		Harness.Post(new UIShowBuildingPanelEvent(Building<Bazaar_lvl3>()));
-		Click(Harness.Find<LootItemsPanel>().GetChildren.OfType<PrepOverlayButton>().First(), MouseEventType.mouseDrag);
-		Click(Harness.Find<BazaarPanel>().VetoButtons[4], MouseEventType.mouseDragRelease);
+		Harness.Click(Harness.Find<LootItemsPanel>().GetChildren.OfType<PrepOverlayButton>().First(), MouseEventType.mouseDrag);
+		Harness.Click(Harness.Find<BazaarPanel>().VetoButtons[4], MouseEventType.mouseDragRelease);
 		Assert.Equal(typeof(TowerShieldItem), KingdomManager.kingdom.VetoItems[4]);
 		Assert.Empty(InfoCarrier.GetInfoCarrier().LootData.loot);
-		Click(Harness.Find<BazaarPanel>().VetoButtons[4], MouseEventType.mouseRelease);
-		Click(Harness.Find<ConfirmationPanel>().YesButton, MouseEventType.mouseRelease);
+		Harness.Click(Harness.Find<BazaarPanel>().VetoButtons[4], MouseEventType.mouseRelease);
+		Harness.Click(Harness.Find<ConfirmationPanel>().YesButton, MouseEventType.mouseRelease);
 		Assert.Null(KingdomManager.kingdom.VetoItems[4]);
-		foreach (string f in Harness.Faults()) output.WriteLine(f);
-		Assert.Empty(Harness.Faults());
+		Harness.AssertClean(output);
 	}
 
 	[Fact]
 	public void ALockerItemLostInARunIsReclaimedForAFee()
 	{
-		NewProfile("reclaimer");
+		Harness.StartProfile("reclaimer");
 		Harness.Post(new BuildingSpawnEvent(typeof(AdventurersGuild_lvl2)));
 		Harness.Post(new SetKingdomGoldEvent(100));
 		Harness.Post(new LockerAddEvent(typeof(TowerShieldItem), 2));
@@ -221,12 +200,11 @@ public class BuildingTests
 		Assert.IsType<LockerSlot_reclaim>(guild.Slots[2]);
 		Assert.Equal(80 + carried, KingdomManager.kingdom.Gold);
 		Harness.Post(new UIShowBuildingPanelEvent(guild));
-		Click(SlotButton(Harness.Find<BuildingBasePanel>(), 2));
-		Click(Harness.Find<ConfirmationPanel>().YesButton, MouseEventType.mouseRelease);
+		Harness.Click(SlotButton(Harness.Find<BuildingBasePanel>(), 2));
+		Harness.Click(Harness.Find<ConfirmationPanel>().YesButton, MouseEventType.mouseRelease);
 		Assert.IsType<LockerSlot>(guild.Slots[2]);
 		Assert.IsType<TowerShieldItem>(guild.Slots[2].Item);
 		Assert.Equal(30 + carried, KingdomManager.kingdom.Gold);
-		foreach (string f in Harness.Faults()) output.WriteLine(f);
-		Assert.Empty(Harness.Faults());
+		Harness.AssertClean(output);
 	}
 }

@@ -17,48 +17,14 @@ public class CodexTests
 		output = _output;
 	}
 
-	/// <summary>
-	/// The full hub behind the login panel, with a new profile made and loaded as the profile
-	/// buttons do.
-	/// </summary>
-	private static void StartWithProfile(string _profile)
-	{
-		Harness.StartKingdom(false);
-		Harness.Run(30);
-		Harness.Post(new CreateNewProfileEvent(_profile), 60);
-		Harness.Post(new LoadProfileEvent(_profile), 60);
-	}
-
-	/// <summary>
-	/// The codex entries of the profile as the save server stand-in stored it.
-	/// </summary>
-	private static System.Collections.Generic.List<string> SavedEntries(string _profile)
-	{
-		WWWForm form = new WWWForm();
-		form.AddField("user", InfoCarrier.GetInfoCarrier().username);
-		form.AddField("action", "load");
-		form.AddField("profileName", _profile);
-		return new FileIO().DeserializeObject(new WWW("http://www.game-saves.example/SaveLoad.php", form).text).CodexEntries;
-	}
-
-	private void AssertClean()
-	{
-		foreach (string fault in Harness.Faults())
-		{
-			output.WriteLine(fault);
-		}
-		Assert.Empty(Harness.Faults());
-	}
-
 	[Fact]
 	public void MenuButtonOpensTheCodexWithTheProfilesEntriesAndItTurnsPages()
 	{
-		StartWithProfile("Codex");
+		Harness.StartProfile("Codex");
 		Harness.Post(new CodexAddItemEntryEvent(typeof(HealthPotionItem).ToString()));
 		Harness.Post(new CodexAddGlyphEntryEvent(typeof(FireballGlyph).ToString()));
 
-		KingdomManager.interfaceManager.GetCurrentCharPanel().menuButton.FireEvent(MouseEventType.mouseClick);
-		Harness.Run(3);
+		Harness.Click(KingdomManager.interfaceManager.GetCurrentCharPanel().menuButton);
 		CodexMainPanel codex = Harness.Find<CodexMainPanel>();
 		Assert.Equal(CodexCategoryEnum.contents, codex.currentCategory);
 
@@ -70,37 +36,35 @@ public class CodexTests
 
 		// Back to the menu page, whose "Back to game" closes the codex.
 		Harness.Post(new CodexSetPageEvent(codex, CodexCategoryEnum.contents, 0));
-		Harness.Find<CodexMenuPanel>().btnBackToGame.FireEvent(MouseEventType.mouseRelease);
-		Harness.Run(3);
+		Harness.Click(Harness.Find<CodexMenuPanel>().btnBackToGame, MouseEventType.mouseRelease);
 		Assert.True(codex == null);
 
 		Harness.Post(new SaveKingdomEvent("Codex"), 30);
-		Assert.Contains("9|HealthPotionItem", SavedEntries("Codex"));
-		AssertClean();
+		Assert.Contains("9|HealthPotionItem", Harness.Saved("Codex").CodexEntries);
+		Harness.AssertClean(output);
 	}
 
 	[Fact]
 	public void TutorialButtonOpensTheTutorialsWhoseButtonsStartATutorialRun()
 	{
-		StartWithProfile("Tutorial");
-		KingdomManager.interfaceManager.KingdomPanel.tutorialButton.FireEvent(MouseEventType.mouseClick);
-		Harness.Run(3);
+		Harness.StartProfile("Tutorial");
+		Harness.Click(KingdomManager.interfaceManager.KingdomPanel.tutorialButton);
 		Harness.Find<TutorialPanel>().btnTut1.FireEvent(MouseEventType.mouseClick);
-		Assert.True(Harness.RunUntil(() => Application.loadedLevelName == Scenes.Gameplay && GameManager.gridManager != null && GameManager.gridManager.CurrentGrid != null, 300));
+		Assert.True(Harness.RunUntil(Harness.InGameplay, 300));
 		Harness.Run(30);
 		Assert.IsType<TutorialDungeon01>(GameManager.gridManager.RootDungeon);
 		Assert.IsType<RaceHuman>(GameManager.player.Race);
 		Assert.IsType<ClassTutorialFighter>(GameManager.player.Class);
-		AssertClean();
+		Harness.AssertClean(output);
 	}
 
 	[Fact]
 	public void CodexEntriesOfADungeonRunComeBackToTheHubAndAreSaved()
 	{
-		StartWithProfile("Runner");
+		Harness.StartProfile("Runner");
 		Harness.Post(new UILoadTutorialPanelEvent());
 		Harness.Find<TutorialPanel>().btnTut4.FireEvent(MouseEventType.mouseClick);
-		Harness.RunUntil(() => Application.loadedLevelName == Scenes.Gameplay && GameManager.gridManager != null && GameManager.gridManager.CurrentGrid != null, 300);
+		Harness.RunUntil(Harness.InGameplay, 300);
 		Harness.Run(30);
 		Harness.Post(new CodexAddBossEntryEvent(typeof(TutorialGoatBoss).ToString()));
 
@@ -115,18 +79,18 @@ public class CodexTests
 		Harness.RunUntil(() => Application.loadedLevelName == Scenes.Kingdom, 300);
 		Harness.Run(30);
 		Harness.Post(new LoadProfileEvent("Runner"), 60);
-		Assert.Contains("2|TutorialGoatBoss", SavedEntries("Runner"));
+		Assert.Contains("2|TutorialGoatBoss", Harness.Saved("Runner").CodexEntries);
 
 		// Back in the hub the menu page is the hub's again.
 		Harness.Post(new UIShowMenuEvent());
 		Assert.Equal("Log out", Harness.Find<CodexMenuPanel>().btnRetire.Text);
-		AssertClean();
+		Harness.AssertClean(output);
 	}
 
 	[Fact]
 	public void CodexStillOpensAfterAHiddenEntryIsDroppedAndAfterAProfileSwitch()
 	{
-		StartWithProfile("Old");
+		Harness.StartProfile("Old");
 		// As the training guild's building posts: a class the codex does not show.
 		Harness.Post(new CodexAddClassEntryEvent(typeof(ClassTutorialFighter).ToString()));
 		Harness.Post(new CodexAddItemEntryEvent(typeof(HealthPotionItem).ToString()));
@@ -143,6 +107,6 @@ public class CodexTests
 		Harness.Post(new UIShowMenuEvent());
 		Assert.NotNull(Harness.Find<CodexMainPanel>());
 		Assert.Empty(InfoCarrier.GetInfoCarrier().CodexEntriesNew);
-		AssertClean();
+		Harness.AssertClean(output);
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Xunit;
 using UnityEngine;
 
@@ -9,29 +10,9 @@ public class DungeonTests
 		return (DungeonBuilderBase)InstanceBuilder.Build(_type);
 	}
 
-	/// <summary>
-	/// A click on a tile as InterfaceManager posts it: the mouse over it, then the release on it.
-	/// </summary>
-	private static void Click(GridPos _pos)
-	{
-		Harness.Post(new MouseOverGridEvent(_pos), 1);
-		Harness.Post(new GridClickEvent(_pos), 10);
-	}
-
 	private static int Count(GridLevel _grid, Func<int, int, bool> _test)
 	{
-		int count = 0;
-		for (int x = 0; x < _grid.xBlocks; x++)
-		{
-			for (int y = 0; y < _grid.yBlocks; y++)
-			{
-				if (_test(x, y))
-				{
-					count++;
-				}
-			}
-		}
-		return count;
+		return Harness.Cells(_grid).Count(_p => _test(_p.x, _p.y));
 	}
 
 	/// <summary>
@@ -56,20 +37,7 @@ public class DungeonTests
 
 	private static T PickupOn<T>(GridLevel _grid) where T : PickupBase
 	{
-		for (int x = 0; x < _grid.xBlocks; x++)
-		{
-			for (int y = 0; y < _grid.yBlocks; y++)
-			{
-				foreach (PickupBase pickup in _grid.GetPickupList(x, y))
-				{
-					if (pickup is T)
-					{
-						return (T)pickup;
-					}
-				}
-			}
-		}
-		return null;
+		return Harness.Cells(_grid).SelectMany(_p => _grid.GetPickupList(_p.x, _p.y)).OfType<T>().FirstOrDefault();
 	}
 
 	/// <summary>
@@ -131,7 +99,7 @@ public class DungeonTests
 
 		int revealed = Count(grid, (x, y) => grid.IsRevealed(x, y));
 		GridPos floor = Beside((x, y) => grid.IsClear(x, y));
-		Click(floor);
+		Harness.Click(floor);
 		Assert.Equal(floor.x, player.GridPosX);
 		Assert.Equal(floor.y, player.GridPosY);
 		int newlyRevealed = Count(grid, (x, y) => grid.IsRevealed(x, y)) - revealed;
@@ -141,7 +109,7 @@ public class DungeonTests
 		Assert.Equal(Math.Min(10, 4 + newlyRevealed), player.Mana);
 
 		// A wall beside the player refuses the move.
-		Click(Beside((x, y) => grid.IsWall(x, y)));
+		Harness.Click(Beside((x, y) => grid.IsWall(x, y)));
 		Assert.Equal(floor.x, player.GridPosX);
 		Assert.Equal(floor.y, player.GridPosY);
 
@@ -165,11 +133,11 @@ public class DungeonTests
 		int playerHealth = player.Health;
 
 		// Same level: the zombie strikes first, then takes the player's blow.
-		Click(at);
+		Harness.Click(at);
 		Assert.Equal(zombie.HealthMax - (int)player.Damage, zombie.Health);
 		Assert.Equal(playerHealth - zombie.Damage, player.Health);
 
-		Click(at);
+		Harness.Click(at);
 		Assert.Equal(0, zombie.Health);
 		Assert.False(GameManager.gridManager.CurrentGrid.IsEnemy(at.x, at.y));
 		Assert.Equal(playerHealth - 2 * zombie.Damage, player.Health);
@@ -204,9 +172,9 @@ public class DungeonTests
 		Harness.StartRun(typeof(RaceHuman), typeof(ClassFighter), Dungeon(typeof(HalflingDungeon)));
 		EnemyBase zombie = SpawnBeside(typeof(Zombie), 9, null);
 		// The first blow is taken by the fighter's death protection, the second kills.
-		Click(new GridPos(zombie.GridPosX, zombie.GridPosY));
+		Harness.Click(new GridPos(zombie.GridPosX, zombie.GridPosY));
 		Assert.Equal(1, GameManager.player.Health);
-		Click(new GridPos(zombie.GridPosX, zombie.GridPosY));
+		Harness.Click(new GridPos(zombie.GridPosX, zombie.GridPosY));
 		Assert.NotNull(Harness.Find<DeathPanel>());
 		Assert.Equal(0, GameManager.player.Health);
 		Harness.Find<DeathPanel>().pickButton.FireEvent(MouseEventType.mouseRelease);
@@ -216,8 +184,7 @@ public class DungeonTests
 
 		Harness.StartRun(typeof(RaceHuman), typeof(ClassFighter), Dungeon(typeof(HalflingDungeon)));
 		Harness.Post(new UIShowMenuEvent());
-		Harness.Find<MenuPanel>().btnRetire.FireEvent(MouseEventType.mouseRelease);
-		Harness.Run(3);
+		Harness.Click(Harness.Find<MenuPanel>().btnRetire, MouseEventType.mouseRelease);
 		Harness.Find<ConfirmationPanel>().YesButton.FireEvent(MouseEventType.mouseRelease);
 		Assert.True(Harness.RunUntil(() => Application.loadedLevelName == Scenes.Scoring, 300));
 		Assert.False(InfoCarrier.GetInfoCarrier().ScoreData.survival);
@@ -228,21 +195,13 @@ public class DungeonTests
 	public void RestartFromTheMenuStartsANewRunOfTheSameDungeon()
 	{
 		// Behind the login, in a profile: the restart saves the kingdom before the new run.
-		Harness.StartKingdom(false);
-		Harness.Post(new CreateNewProfileEvent("Restarter"), 60);
-		Harness.Post(new LoadProfileEvent("Restarter"), 60);
-		Harness.Post(new RaceChoiceEvent(typeof(RaceHuman), "Human"));
-		Harness.Post(new ClassChoiceEvent(typeof(ClassFighter), "Fighter"));
-		Harness.Post(new SetDungeonEvent(Dungeon(typeof(DesertDragonDungeon)), "DesertDragonDungeon", false));
-		Harness.Post(new GoPlayEvent());
-		Assert.True(Harness.RunUntil(() => GameManager.gridManager != null && GameManager.gridManager.CurrentGrid != null, 300));
-		Harness.Run(30);
+		Harness.StartProfile("Restarter");
+		Assert.True(Harness.Play(new RaceChoiceEvent(typeof(RaceHuman), "Human"), new ClassChoiceEvent(typeof(ClassFighter), "Fighter"), new SetDungeonEvent(Dungeon(typeof(DesertDragonDungeon)), "DesertDragonDungeon", false)));
 		GridLevel firstLevel = GameManager.gridManager.CurrentGrid;
 		Harness.Post(new PlayerNonCombatDamageEvent(GameManager.player, 3, false));
 
 		Harness.Post(new UIShowMenuEvent());
-		Harness.Find<CodexMenuPanel>().btnRestart.FireEvent(MouseEventType.mouseRelease);
-		Harness.Run(3);
+		Harness.Click(Harness.Find<CodexMenuPanel>().btnRestart, MouseEventType.mouseRelease);
 		Harness.Find<ConfirmationPanel>().YesButton.FireEvent(MouseEventType.mouseRelease);
 		Assert.True(Harness.RunUntil(() => firstLevel == null && GameManager.gridManager != null && GameManager.gridManager.CurrentGrid != null, 300));
 		Harness.Run(30);

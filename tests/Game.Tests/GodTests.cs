@@ -18,39 +18,15 @@ public class GodTests
 		output = _output;
 	}
 
-	private static PlayerObject Player
-	{
-		get { return GameManager.player; }
-	}
-
-	private static GridLevel Grid
-	{
-		get { return GameManager.gridManager.CurrentGrid; }
-	}
-
 	/// <summary>
 	/// Spawns an altar as the level builders do, on the revealed free cell nearest the player, and
 	/// steps onto it; returns its panel.
 	/// </summary>
 	private static AltarInfoPanel VisitAltar(GodBase _god)
 	{
-		GridPos best = new GridPos(-1, -1);
-		int bestDistance = int.MaxValue;
-		for (int x = 0; x < Grid.xBlocks; x++)
-		{
-			for (int y = 0; y < Grid.yBlocks; y++)
-			{
-				int distance = Math.Max(Math.Abs(x - Player.GridPosX), Math.Abs(y - Player.GridPosY));
-				if (distance < bestDistance && Grid.IsRevealed(x, y) && Grid.IsClear(x, y) && Grid.AllowsItems(x, y))
-				{
-					best = new GridPos(x, y);
-					bestDistance = distance;
-				}
-			}
-		}
-		Harness.Post(new AltarSpawnEvent(Grid, best, _god));
-		Harness.Post(new MouseOverGridEvent(best));
-		Harness.Post(new GridClickEvent(best));
+		GridPos cell = Harness.FreeCellNearPlayer();
+		Harness.Post(new AltarSpawnEvent(Harness.Grid, cell, _god));
+		Harness.Click(cell);
 		return Harness.Find<AltarInfoPanel>();
 	}
 
@@ -72,14 +48,6 @@ public class GodTests
 		return button is List<ButtonBase> ? ((List<ButtonBase>)button)[_index] : (ButtonBase)button;
 	}
 
-	private void Dump()
-	{
-		foreach (string f in Harness.Faults())
-		{
-			output.WriteLine(f);
-		}
-	}
-
 	[Fact]
 	public void WorshipThenBoonsForPiety()
 	{
@@ -92,7 +60,7 @@ public class GodTests
 		Assert.NotNull(EventManager.GetHandlerByType(typeof(GlowingGuardianHandler)));
 		Assert.True(altar.altar.isActive);
 		// Worship gives 5 piety a level.
-		Assert.Equal(5, Player.Piety);
+		Assert.Equal(5, Harness.Player.Piety);
 
 		// The protection boon costs 10: offered only once the piety is there.
 		ButtonBase protection = MenuButton(menu, "boonButtons", 3);
@@ -100,19 +68,17 @@ public class GodTests
 
 		// She likes converted items: 5 piety.
 		FireballGlyph glyph = new FireballGlyph();
-		Harness.Post(new InventoryAddItemEvent(Player, glyph));
-		Harness.Post(new InventoryBeginClickItemEvent(null, null, glyph));
-		Harness.Post(new ConvertButtonDragReleaseEvent(null));
-		Assert.Equal(10, Player.Piety);
+		Harness.Post(new InventoryAddItemEvent(Harness.Player, glyph));
+		Harness.Convert(glyph);
+		Assert.Equal(10, Harness.Player.Piety);
 
-		Harness.Post(new PlayerHealthEvent(Player, -6));
+		Harness.Post(new PlayerHealthEvent(Harness.Player, -6));
 		Harness.Post(new UIRefreshPanelEvent(menu));
 		Press(protection);
-		Assert.Equal(0, Player.Piety);
-		Assert.Equal(4 + 3, Player.Health);
-		Assert.True(Player.Inventory.HasItemType(typeof(PrayerBeadItem)));
-		Dump();
-		Assert.Empty(Harness.Faults());
+		Assert.Equal(0, Harness.Player.Piety);
+		Assert.Equal(4 + 3, Harness.Player.Health);
+		Assert.True(Harness.Player.Inventory.HasItemType(typeof(PrayerBeadItem)));
+		Harness.AssertClean(output);
 	}
 
 	[Fact]
@@ -122,17 +88,16 @@ public class GodTests
 		GodGlowingGuardian god = new GodGlowingGuardian();
 		VisitAltar(god);
 		Harness.Post(new WorshipGodEvent(god.HandlerType, god));
-		Assert.Equal(5, Player.Piety);
+		Assert.Equal(5, Harness.Player.Piety);
 
 		// She dislikes potions: 10 piety off. Below zero she punishes by taking the items.
 		HealthPotionItem potion = new HealthPotionItem();
-		Harness.Post(new InventoryAddItemEvent(Player, potion));
-		Harness.Post(new InventoryAddItemEvent(Player, new SpiderAmuletItem()));
+		Harness.Post(new InventoryAddItemEvent(Harness.Player, potion));
+		Harness.Post(new InventoryAddItemEvent(Harness.Player, new SpiderAmuletItem()));
 		Harness.Post(new InventoryTryUseItemEvent(null, potion));
-		Assert.Equal(0, Player.Piety);
-		Assert.Empty(Player.Inventory.GetAllItems());
-		Dump();
-		Assert.Empty(Harness.Faults());
+		Assert.Equal(0, Harness.Player.Piety);
+		Assert.Empty(Harness.Player.Inventory.GetAllItems());
+		Harness.AssertClean(output);
 	}
 
 	[Fact]
@@ -145,18 +110,18 @@ public class GodTests
 
 		// Smashing a rival's altar, through its confirmation: his punishment, 30 piety and 3
 		// charges of protection; one charge takes a dislike whole.
-		int bonusDamage = Player.BonusDamagePercentage;
+		int bonusDamage = Harness.Player.BonusDamagePercentage;
 		AltarInfoPanel rival = VisitAltar(new GodTaurog());
 		Press(rival.destroyButton);
 		Press(Harness.Find<ConfirmationPanel>().YesButton);
 		Assert.True(rival.altar.isDesecrated);
-		Assert.Equal(bonusDamage - 40, Player.BonusDamagePercentage);
-		Assert.Equal(35, Player.Piety);
+		Assert.Equal(bonusDamage - 40, Harness.Player.BonusDamagePercentage);
+		Assert.Equal(35, Harness.Player.Piety);
 		HealthPotionItem potion = new HealthPotionItem();
-		Harness.Post(new InventoryAddItemEvent(Player, potion));
+		Harness.Post(new InventoryAddItemEvent(Harness.Player, potion));
 		Harness.Post(new InventoryTryUseItemEvent(null, potion));
-		Assert.Equal(35, Player.Piety);
-		Assert.Equal(2, Player.Effects.GetEffectInstance(typeof(GodProtectionEffect)).EffectCount);
+		Assert.Equal(35, Harness.Player.Piety);
+		Assert.Equal(2, Harness.Player.Effects.GetEffectInstance(typeof(GodProtectionEffect)).EffectCount);
 
 		// Converting to another god takes 50 piety: refused at 35; a second smash gives 20 more.
 		GodBinlor binlor = new GodBinlor();
@@ -166,15 +131,14 @@ public class GodTests
 		Harness.Post(new UIClosePanelEvent(menu));
 		Press(VisitAltar(new GodTaurog()).destroyButton);
 		Press(Harness.Find<ConfirmationPanel>().YesButton);
-		Assert.Equal(55, Player.Piety);
+		Assert.Equal(55, Harness.Player.Piety);
 		// At another of his altars the convert button (cost: half the piety, 25 at least) takes it.
 		Press(VisitAltar(binlor).pickButton);
 		Press(MenuButton(Harness.Find<GodMenuPanel>(), "worshipButton"));
-		Assert.Equal(55 - 27, Player.Piety);
+		Assert.Equal(55 - 27, Harness.Player.Piety);
 		Assert.NotNull(EventManager.GetHandlerByType(typeof(BinlorHandler)));
 		Assert.Null(EventManager.GetHandlerByType(typeof(GlowingGuardianHandler)));
 		Assert.False(own.altar.isActive);
-		Dump();
-		Assert.Empty(Harness.Faults());
+		Harness.AssertClean(output);
 	}
 }

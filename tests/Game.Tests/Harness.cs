@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
+using Xunit;
+using Xunit.Abstractions;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -65,12 +67,48 @@ public static class Harness
 		StartKingdom(true);
 		PlayerRace race = (PlayerRace)InstanceBuilder.Build(_race);
 		PlayerClass playerClass = (PlayerClass)InstanceBuilder.Build(_class);
-		Post(new RaceChoiceEvent(_race, race.Name));
-		Post(new ClassChoiceEvent(_class, playerClass.Name));
-		Post(new SetDungeonEvent(_dungeon, _dungeon.GetType().Name, false));
+		Play(new RaceChoiceEvent(_race, race.Name), new ClassChoiceEvent(_class, playerClass.Name), new SetDungeonEvent(_dungeon, _dungeon.GetType().Name, false));
+	}
+
+	/// <summary>
+	/// The normal hub behind the login panel, on a save server stand-in that keeps nothing yet: new
+	/// profiles made as the profile panel's Create posts them, then the last one loaded as its Load
+	/// button posts it.
+	/// </summary>
+	public static void StartProfile(params string[] _names)
+	{
+		StopSaveServer();
+		StartSaveServer();
+		StartKingdom(false);
+		foreach (string name in _names)
+		{
+			Post(new CreateNewProfileEvent(name), 60);
+		}
+		Post(new LoadProfileEvent(_names.Last()), 60);
+	}
+
+	/// <summary>
+	/// Posts the choices as the hub's buttons do, then GoPlayEvent, and runs up to the generated
+	/// level; false if it never came.
+	/// </summary>
+	public static bool Play(params GameEvent[] _choices)
+	{
+		foreach (GameEvent choice in _choices)
+		{
+			Post(choice);
+		}
 		Post(new GoPlayEvent());
-		RunUntil(() => Application.loadedLevelName == Scenes.Gameplay && GameManager.gridManager != null && GameManager.gridManager.CurrentGrid != null, 300);
+		bool reached = RunUntil(InGameplay, 300);
 		Run(30);
+		return reached;
+	}
+
+	/// <summary>
+	/// GameplayScene with its level generated.
+	/// </summary>
+	public static bool InGameplay()
+	{
+		return Application.loadedLevelName == Scenes.Gameplay && GameManager.gridManager != null && GameManager.gridManager.CurrentGrid != null;
 	}
 
 	public static void Run(int _frames)
@@ -122,8 +160,129 @@ public static class Harness
 		return faults;
 	}
 
+	/// <summary>
+	/// Prints the faults to the test's output, then asserts there are none.
+	/// </summary>
+	public static void AssertClean(ITestOutputHelper _output)
+	{
+		foreach (string fault in Faults())
+		{
+			_output.WriteLine(fault);
+		}
+		Assert.Empty(Faults());
+	}
+
 	public static T Find<T>() where T : Component
 	{
 		return PlayerLoop.FindAll<T>().LastOrDefault();
+	}
+
+	/// <summary>
+	/// The last live text button showing the text.
+	/// </summary>
+	public static TextButton Button(string _text)
+	{
+		return PlayerLoop.FindAll<TextButton>().Last(_b => _b.Text == _text);
+	}
+
+	/// <summary>
+	/// A mouse event on a button as the game passes it on, then a few frames.
+	/// </summary>
+	public static void Click(ButtonBase _button, MouseEventType _mouseEvent = MouseEventType.mouseClick, int _frames = 3)
+	{
+		_button.FireEvent(_mouseEvent);
+		Run(_frames);
+	}
+
+	/// <summary>
+	/// A click on a cell as InterfaceManager posts it: the mouse over it, then the click on it.
+	/// </summary>
+	public static void Click(GridPos _pos)
+	{
+		Post(new MouseOverGridEvent(_pos));
+		Post(new GridClickEvent(_pos), 10);
+	}
+
+	public static PlayerObject Player
+	{
+		get { return GameManager.player; }
+	}
+
+	public static GridLevel Grid
+	{
+		get { return GameManager.gridManager.CurrentGrid; }
+	}
+
+	public static IEnumerable<GridPos> Cells(GridLevel _grid)
+	{
+		for (int x = 0; x < _grid.xBlocks; x++)
+		{
+			for (int y = 0; y < _grid.yBlocks; y++)
+			{
+				yield return new GridPos(x, y);
+			}
+		}
+	}
+
+	/// <summary>
+	/// The revealed cell nearest the player where an item or enemy may go.
+	/// </summary>
+	public static GridPos FreeCellNearPlayer()
+	{
+		GridPos best = new GridPos(-1, -1);
+		int bestDistance = int.MaxValue;
+		foreach (GridPos cell in Cells(Grid))
+		{
+			int distance = Math.Max(Math.Abs(cell.x - Player.GridPosX), Math.Abs(cell.y - Player.GridPosY));
+			if (distance < bestDistance && Grid.IsRevealed(cell.x, cell.y) && Grid.IsClear(cell.x, cell.y) && Grid.AllowsItems(cell.x, cell.y))
+			{
+				best = cell;
+				bestDistance = distance;
+			}
+		}
+		return best;
+	}
+
+	/// <summary>
+	/// The current level's boss, left at one health and below the player's level, then attacked as
+	/// a click on it does.
+	/// </summary>
+	public static void BeatTheBoss()
+	{
+		GridPos at = Cells(Grid).First(_p => Grid.IsEnemy(_p.x, _p.y) && Grid.GetEnemy(_p.x, _p.y).IsBoss);
+		EnemyBase boss = Grid.GetEnemy(at.x, at.y);
+		boss.Health = 1;
+		boss.Level = 0;
+		Post(new AttackEvent(Player, boss), 10);
+	}
+
+	/// <summary>
+	/// As a drag from the inventory onto the convert bag does.
+	/// </summary>
+	public static void Convert(InventoryItem _item)
+	{
+		Post(new InventoryBeginClickItemEvent(null, null, _item));
+		Post(new ConvertButtonDragReleaseEvent(null));
+	}
+
+	/// <summary>
+	/// The save server stand-in's answer to a form, asked as the game asks it (user "": nobody is
+	/// logged in).
+	/// </summary>
+	public static string Ask(string _page, string _action, string _profileName)
+	{
+		WWWForm form = new WWWForm();
+		form.AddField("user", "");
+		form.AddField("action", _action);
+		form.AddField("profileName", _profileName);
+		return new WWW("http://www.game-saves.example/" + _page, form).text;
+	}
+
+	/// <summary>
+	/// The profile's kingdom as the save server stand-in stored it.
+	/// </summary>
+	public static SaveData Saved(string _profile)
+	{
+		return new FileIO().DeserializeObject(Ask("SaveLoad.php", "load", _profile));
 	}
 }

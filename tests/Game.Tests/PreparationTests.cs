@@ -18,14 +18,7 @@ public class PreparationTests
 	/// </summary>
 	private static void Click(Func<PrepOverlayToggleButton, bool> _which)
 	{
-		PlayerLoop.FindAll<PrepOverlayToggleButton>().First(_which).FireEvent(MouseEventType.mouseClick);
-		Harness.Run(3);
-	}
-
-	private static void Click(ButtonBase _button, MouseEventType _mouseEvent)
-	{
-		_button.FireEvent(_mouseEvent);
-		Harness.Run(3);
+		Harness.Click(PlayerLoop.FindAll<PrepOverlayToggleButton>().First(_which));
 	}
 
 	/// <summary>
@@ -38,15 +31,6 @@ public class PreparationTests
 		Harness.Post(new ClassChoiceEvent(typeof(ClassFighter), new ClassFighter().Name));
 		Harness.Post(new SetDungeonEvent(dungeon.Dungeon, dungeon.Name, false));
 		Harness.Post(new SetStateEvent(KingdomState.Preparation));
-	}
-
-	private void AssertClean()
-	{
-		foreach (string fault in Harness.Faults())
-		{
-			output.WriteLine(fault);
-		}
-		Assert.Empty(Harness.Faults());
 	}
 
 	[Fact]
@@ -68,7 +52,7 @@ public class PreparationTests
 		Click(_b => _b.raceClassType == typeof(RaceElf));
 		Assert.Equal(typeof(RaceElf), carrier.RaceChoice);
 		Assert.Null(carrier.ClassChoice);
-		AssertClean();
+		Harness.AssertClean(output);
 	}
 
 	[Fact]
@@ -88,12 +72,10 @@ public class PreparationTests
 		Click(_b => _b.slotType == typeof(GlyphMagnet_Fireball));
 		Harness.Post(new UIShowBuildingPanelEvent(KingdomManager.kingdom.Buildings.First(_b => _b is Church_lvl2)));
 		Harness.Post(new UIShowBuildingPanelEvent(KingdomManager.kingdom.Buildings.First(_b => _b is Witch_lvl1)));
-		Click(PlayerLoop.FindAll<PrepToggleButton>().First(_b => _b.child is Church_ChooseGod_GlowingGuardian), MouseEventType.mouseClick);
-		Click(PlayerLoop.FindAll<PrepToggleButton>().First(_b => _b.child is Witch_Antidote), MouseEventType.mouseClick);
+		Harness.Click(PlayerLoop.FindAll<PrepToggleButton>().First(_b => _b.child is Church_ChooseGod_GlowingGuardian), MouseEventType.mouseClick);
+		Harness.Click(PlayerLoop.FindAll<PrepToggleButton>().First(_b => _b.child is Witch_Antidote), MouseEventType.mouseClick);
 		Assert.Equal(63, KingdomManager.kingdom.PreparationCost);
-		Harness.Post(new GoPlayEvent());
-		Assert.True(Harness.RunUntil(() => Application.loadedLevelName == Scenes.Gameplay && GameManager.gridManager != null && GameManager.gridManager.CurrentGrid != null, 300));
-		Harness.Run(30);
+		Assert.True(Harness.Play());
 		Assert.Equal(37, KingdomManager.kingdom.Gold);
 		Type[] items = GameManager.player.Inventory.GetAllItems().Select(_i => _i.GetType()).ToArray();
 		Assert.Equal(new Type[] { typeof(FineSwordItem), typeof(HealthPotionItem), typeof(ManaPotionItem), typeof(AntidotePotionItem), typeof(FireballGlyph) }, items);
@@ -103,7 +85,7 @@ public class PreparationTests
 		int y = GameManager.player.GridPosY;
 		Assert.Contains(Enumerable.Range(-2, 5).SelectMany(_dx => Enumerable.Range(-2, 5).Where(_dy => grid.InBounds(new GridPos(x + _dx, y + _dy))).SelectMany(_dy => grid.GetPickupList(x + _dx, y + _dy))),
 			_p => _p is AltarInteraction && ((AltarInteraction)_p).god is GodGlowingGuardian);
-		AssertClean();
+		Harness.AssertClean(output);
 	}
 
 	[Fact]
@@ -120,10 +102,10 @@ public class PreparationTests
 		Assert.Equal(string.Format(TextManager.getTextManager().GetText("Kingdom_prepoverload"), 5), message.message);
 		// The preparation list's button takes the sword off again.
 		BuildingBase guild = KingdomManager.kingdom.Buildings.First(_b => _b is AdventurersGuild_lvl2);
-		Click(PlayerLoop.FindAll<TextButton>().Last(_b => _b.Text == guild.CurrentPrep.ListText), MouseEventType.mouseClick);
+		Harness.Click(Harness.Button(guild.CurrentPrep.ListText), MouseEventType.mouseClick);
 		Assert.Null(guild.CurrentPrep);
 		Assert.Equal(0, KingdomManager.kingdom.PreparationCost);
-		AssertClean();
+		Harness.AssertClean(output);
 	}
 
 	[Fact]
@@ -139,41 +121,41 @@ public class PreparationTests
 		// On the map: a dungeon's info panel and its select button, then a double click on another.
 		Harness.Post(new SetStateEvent(KingdomState.Map));
 		DungeonBuildingBase halfling = KingdomManager.kingdom.Dungeons.First(_d => _d is HalflingDungeon_Building);
-		Click(halfling.BuildingButton, MouseEventType.mouseClick);
-		Click(KingdomManager.interfaceManager.DungeonInfoPanel.selectButton, MouseEventType.mouseRelease);
+		Harness.Click(halfling.BuildingButton, MouseEventType.mouseClick);
+		Harness.Click(KingdomManager.interfaceManager.DungeonInfoPanel.selectButton, MouseEventType.mouseRelease);
 		Assert.Equal(typeof(HalflingDungeon), carrier.Dungeon);
 		Assert.Equal(halfling.Name, Harness.Find<CurrentCharPanel>().dungeonText.Text);
 		DungeonBuildingBase troll = KingdomManager.kingdom.Dungeons.First(_d => _d is BridgeTrollDungeon_Building);
-		Click(troll.BuildingButton, MouseEventType.mouseDoubleClick);
+		Harness.Click(troll.BuildingButton, MouseEventType.mouseDoubleClick);
 		Assert.Equal(typeof(BridgeTrollDungeon), carrier.Dungeon);
 		Assert.Equal(troll.Name, carrier.DungeonName);
-		AssertClean();
+		Harness.AssertClean(output);
 	}
 
 	[Fact]
 	public void MenuSetsVolumeAndFullscreen()
 	{
 		Harness.StartKingdom(true);
-		Click(Harness.Find<CurrentCharPanel>().menuButton, MouseEventType.mouseClick);
+		Harness.Click(Harness.Find<CurrentCharPanel>().menuButton, MouseEventType.mouseClick);
 		MenuPanel menu = Harness.Find<MenuPanel>();
 		// The demo starts at full volume; each click takes a quarter off, and below nothing it wraps to full.
-		Click(menu.btnVolume, MouseEventType.mouseRelease);
+		Harness.Click(menu.btnVolume, MouseEventType.mouseRelease);
 		Assert.Equal(0.75f, AudioListener.volume);
 		Assert.Equal(0.75f, InfoCarrier.GetInfoCarrier().VolumeMaster);
 		Assert.Equal(string.Format(TextManager.getTextManager().GetText("System_Volume"), 75), menu.btnVolume.Text);
 		Harness.Post(new VolumeSetEvent(0.25f));
-		Click(menu.btnVolume, MouseEventType.mouseRelease);
+		Harness.Click(menu.btnVolume, MouseEventType.mouseRelease);
 		Assert.Equal(0f, AudioListener.volume);
 		Assert.Equal(TextManager.getTextManager().GetText("System_Volume_mute"), menu.btnVolume.Text);
-		Click(menu.btnVolume, MouseEventType.mouseRelease);
+		Harness.Click(menu.btnVolume, MouseEventType.mouseRelease);
 		Assert.Equal(1f, InfoCarrier.GetInfoCarrier().VolumeMaster);
 		// Fullscreen flips the screen's mode (and closes the menu); again from a new menu, back.
 		bool fullScreen = Screen.fullScreen;
-		Click(menu.btnFullscreen, MouseEventType.mouseRelease);
+		Harness.Click(menu.btnFullscreen, MouseEventType.mouseRelease);
 		Assert.Equal(!fullScreen, Screen.fullScreen);
-		Click(Harness.Find<CurrentCharPanel>().menuButton, MouseEventType.mouseClick);
-		Click(Harness.Find<MenuPanel>().btnFullscreen, MouseEventType.mouseRelease);
+		Harness.Click(Harness.Find<CurrentCharPanel>().menuButton, MouseEventType.mouseClick);
+		Harness.Click(Harness.Find<MenuPanel>().btnFullscreen, MouseEventType.mouseRelease);
 		Assert.Equal(fullScreen, Screen.fullScreen);
-		AssertClean();
+		Harness.AssertClean(output);
 	}
 }

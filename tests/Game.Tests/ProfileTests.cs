@@ -20,49 +20,6 @@ public class ProfileTests
 		output = _output;
 	}
 
-	/// <summary>
-	/// The stand-in's answer to a form, asked as the game asks it (user "": nobody is logged in).
-	/// </summary>
-	private static string Ask(string _page, string _action, string _profileName)
-	{
-		WWWForm form = new WWWForm();
-		form.AddField("user", "");
-		form.AddField("action", _action);
-		form.AddField("profileName", _profileName);
-		return new WWW("http://www.game-saves.example/" + _page, form).text;
-	}
-
-	/// <summary>
-	/// The hub with new profiles made as the profile panel's Create posts them, then loaded as a
-	/// login would load: the "default" slot, which names the last one.
-	/// </summary>
-	private static void StartWithProfiles(params string[] _names)
-	{
-		// A save server that keeps nothing yet.
-		Harness.StopSaveServer();
-		Harness.StartSaveServer();
-		Harness.StartKingdom(false);
-		foreach (string name in _names)
-		{
-			Harness.Post(new CreateNewProfileEvent(name), 10);
-		}
-		Harness.Post(new LoadProfileEvent("default"), 20);
-	}
-
-	private static TextButton Button(string _text)
-	{
-		return PlayerLoop.FindAll<TextButton>().Last(_b => _b.Text == _text);
-	}
-
-	private void AssertClean()
-	{
-		foreach (string fault in Harness.Faults())
-		{
-			output.WriteLine(fault);
-		}
-		Assert.Empty(Harness.Faults());
-	}
-
 	[Fact]
 	public void LoginAttemptIsRefused()
 	{
@@ -71,42 +28,41 @@ public class ProfileTests
 		Assert.Equal(TextManager.getTextManager().GetText("System_ServerConnectionError"), Harness.Find<ChoicePanel>().message);
 		Assert.Equal("", InfoCarrier.GetInfoCarrier().username);
 		Assert.Null(InfoCarrier.GetInfoCarrier().SaveData);
-		AssertClean();
+		Harness.AssertClean(output);
 	}
 
 	[Fact]
 	public void NewProfileIsStored()
 	{
-		StartWithProfiles("Alice");
-		Assert.Equal("Alice", Ask("SaveLoad.php", "load", "default"));
-		Assert.Equal("newProfile", Ask("SaveLoad.php", "load", "Alice"));
+		Harness.StartProfile("Alice");
+		Assert.Equal("Alice", Harness.Ask("SaveLoad.php", "load", "default"));
+		Assert.Equal("newProfile", Harness.Ask("SaveLoad.php", "load", "Alice"));
 		Assert.Equal("Alice", InfoCarrier.GetInfoCarrier().SaveData.profileName);
 		Assert.NotNull(Harness.Find<TutorialChoicePanel>());
-		AssertClean();
+		Harness.AssertClean(output);
 	}
 
 	[Fact]
 	public void ProfileListAndSwitch()
 	{
-		StartWithProfiles("Bob", "Alice");
+		Harness.StartProfile("Bob", "Alice");
 		Harness.Post(new UILoadProfilePanelEvent(), 10);
 		Assert.Equal(new List<string> { "Alice", "Bob" }, Harness.Find<ProfilePanel>().profileNames);
-		Button("Bob").FireEvent(MouseEventType.mouseClick);
-		Harness.Run(10);
+		Harness.Click(Harness.Button("Bob"), MouseEventType.mouseClick, 10);
 		// The scene starts again on Bob; a kept login then loads the carrier's profile.
 		Harness.Post(new LoadProfileEvent(InfoCarrier.GetInfoCarrier().ProfileName), 20);
 		Assert.Equal("Bob", InfoCarrier.GetInfoCarrier().SaveData.profileName);
-		AssertClean();
+		Harness.AssertClean(output);
 	}
 
 	[Fact]
 	public void SavedKingdomLoadsBack()
 	{
-		StartWithProfiles("Alice");
+		Harness.StartProfile("Alice");
 		Harness.Post(new SetKingdomGoldEvent(300));
 		Harness.Post(new BuildingSpawnEvent(typeof(Tavern)));
 		Harness.Post(new SaveKingdomEvent("Alice"), 20);
-		SaveData stored = new FileIO().DeserializeObject(Ask("SaveLoad.php", "load", "Alice"));
+		SaveData stored = Harness.Saved("Alice");
 		Assert.Equal(300, stored.KingdomGold);
 		Assert.Contains(stored.KingdomBuilderList, _e => _e is BuildingSpawnEvent && ((BuildingSpawnEvent)_e).BuildingType.Type == typeof(Tavern));
 		Harness.Post(new RestartWithProfileEvent("Alice"), 10);
@@ -114,28 +70,26 @@ public class ProfileTests
 		Harness.Post(new LoadProfileEvent("default"), 20);
 		Assert.Equal(300, KingdomManager.kingdom.Gold);
 		Assert.NotNull(KingdomManager.kingdom.Buildings.Find(_b => _b is Tavern));
-		AssertClean();
+		Harness.AssertClean(output);
 	}
 
 	[Fact]
 	public void DeletedProfileIsGone()
 	{
-		StartWithProfiles("Bob", "Alice");
+		Harness.StartProfile("Bob", "Alice");
 		Harness.Post(new UILoadProfilePanelEvent(), 10);
-		TextButton alice = Button("Alice");
-		PlayerLoop.FindAll<TextButton>().Single(_b => _b.Text == "X" && _b.transform.parent == alice.transform).FireEvent(MouseEventType.mouseClick);
-		Harness.Run(3);
-		Harness.Find<ConfirmationPanel>().YesButton.FireEvent(MouseEventType.mouseRelease);
-		Harness.Run(10);
+		TextButton alice = Harness.Button("Alice");
+		Harness.Click(PlayerLoop.FindAll<TextButton>().Single(_b => _b.Text == "X" && _b.transform.parent == alice.transform));
+		Harness.Click(Harness.Find<ConfirmationPanel>().YesButton, MouseEventType.mouseRelease, 10);
 		Assert.Equal(1, Harness.Find<ProfilePanel>().scrollGroup.Count);
-		Assert.Equal("Bob", Ask("SaveLoad.php", "profileList", ""));
-		AssertClean();
+		Assert.Equal("Bob", Harness.Ask("SaveLoad.php", "profileList", ""));
+		Harness.AssertClean(output);
 	}
 
 	[Fact]
 	public void RunHistoryIsUploadedAndComesBack()
 	{
-		StartWithProfiles("Alice");
+		Harness.StartProfile("Alice");
 		// The guild's quest done, as the quest completes it: the kingdom gets its starting dungeons.
 		Harness.Post(new QuestAddEvent(typeof(AdventureGuildQuestAlt)));
 		Harness.Post(new QuestCompleteEvent(typeof(AdventureGuildQuestAlt)));
@@ -153,20 +107,20 @@ public class ProfileTests
 		carrier.ReturnedFromDungeon = true;
 		Harness.Post(new SwitchSceneEvent("KingdomScene"), 10);
 		Harness.Post(new LoadProfileEvent("Alice"), 40);
-		Assert.Contains("RUNGUID:run-1", Ask("SaveLoadRunData.php", "load_runs", "Alice"));
+		Assert.Contains("RUNGUID:run-1", Harness.Ask("SaveLoadRunData.php", "load_runs", "Alice"));
 		// A new start of the profile has no runs but the server's.
 		Harness.Post(new RestartWithProfileEvent("Alice"), 10);
 		Harness.Post(new LoadProfileEvent("Alice"), 20);
 		DungeonRunSaveData back = KingdomManager.kingdom.Dungeons.Find(_d => _d.DungeonType == typeof(StartingDungeon01)).DungeonRuns.Single();
 		Assert.Equal("run-1", back.RunGuid);
 		Assert.Equal(321, back.Time);
-		AssertClean();
+		Harness.AssertClean(output);
 	}
 
 	[Fact]
 	public void LogoutAndQuit()
 	{
-		StartWithProfiles("Alice");
+		Harness.StartProfile("Alice");
 		InfoCarrier before = InfoCarrier.GetInfoCarrier();
 		// What the menu's Logout (its retire button out of the dungeon) posts.
 		Harness.Post(new LogoutGameEvent(), 30);
@@ -176,13 +130,13 @@ public class ProfileTests
 		Assert.NotNull(((SystemHandler)EventManager.GetHandlerByType(typeof(SystemHandler))).loginPanel);
 		Harness.Post(new QuitGameEvent());
 		Assert.True(PlayerLoop.QuitRequested);
-		AssertClean();
+		Harness.AssertClean(output);
 	}
 
 	[Fact]
 	public void ServerFailuresGiveRetryPanels()
 	{
-		StartWithProfiles("Alice");
+		Harness.StartProfile("Alice");
 		string saveError = TextManager.getTextManager().GetText("System_SaveError_Msg");
 		Harness.StopSaveServer();
 		WebApplication refusing = null;
@@ -200,8 +154,7 @@ public class ProfileTests
 			refusing.Urls.Add("http://127.0.0.1:" + Harness.SaveServerPort);
 			refusing.MapPost("/SaveLoad.php", () => "error: not saved");
 			refusing.StartAsync().Wait();
-			failed.buttons[0].FireEvent(MouseEventType.mouseClick);
-			Harness.Run(20);
+			Harness.Click(failed.buttons[0], MouseEventType.mouseClick, 20);
 			Assert.NotSame(failed, Harness.Find<ChoicePanel>());
 			Assert.Equal(saveError, Harness.Find<ChoicePanel>().message);
 			Assert.False(InfoCarrier.GetInfoCarrier().Online);
@@ -214,6 +167,6 @@ public class ProfileTests
 			}
 			Harness.StartSaveServer();
 		}
-		AssertClean();
+		Harness.AssertClean(output);
 	}
 }

@@ -13,32 +13,12 @@ public class QuestTests
 		output = _output;
 	}
 
-	private static void Click(ButtonBase _button, MouseEventType _mouseEvent)
-	{
-		_button.FireEvent(_mouseEvent);
-		Harness.Run(3);
-	}
-
 	/// <summary>
 	/// The live list button (quest list, puzzle list) that shows this text.
 	/// </summary>
 	private static TextToggleButton Toggle(string _text)
 	{
 		return PlayerLoop.FindAll<TextToggleButton>().Last(_b => _b.Text == _text);
-	}
-
-	private static bool InGameplay()
-	{
-		return Application.loadedLevelName == Scenes.Gameplay && GameManager.gridManager != null && GameManager.gridManager.CurrentGrid != null;
-	}
-
-	private void AssertClean()
-	{
-		foreach (string fault in Harness.Faults())
-		{
-			output.WriteLine(fault);
-		}
-		Assert.Empty(Harness.Faults());
 	}
 
 	[Fact]
@@ -52,9 +32,9 @@ public class QuestTests
 		Harness.Post(new ClassChoiceEvent(typeof(ClassBerserker), new ClassBerserker().Name));
 		Harness.Post(new SetStateEvent(KingdomState.Map));
 		// The quest list's toggle, then a double click on the quest's building on the map.
-		Click(Toggle(quest.Name), MouseEventType.mouseClick);
+		Harness.Click(Toggle(quest.Name), MouseEventType.mouseClick);
 		Assert.False(quest.Selected);
-		Click(quest.QuestBuilding.BuildingButton, MouseEventType.mouseDoubleClick);
+		Harness.Click(quest.QuestBuilding.BuildingButton, MouseEventType.mouseDoubleClick);
 		InfoCarrier carrier = InfoCarrier.GetInfoCarrier();
 		Assert.Same(quest, carrier.ActiveQuest);
 		DungeonBuildingBase halfling = KingdomManager.kingdom.Dungeons.First(_d => _d is HalflingDungeon_Building);
@@ -65,18 +45,15 @@ public class QuestTests
 		Assert.Equal(typeof(RaceHuman), carrier.RaceChoice);
 		// A dungeon the quest doesn't go to drops the quest.
 		DungeonBuildingBase troll = KingdomManager.kingdom.Dungeons.First(_d => _d is BridgeTrollDungeon_Building);
-		Click(troll.BuildingButton, MouseEventType.mouseDoubleClick);
+		Harness.Click(troll.BuildingButton, MouseEventType.mouseDoubleClick);
 		Assert.Null(carrier.ActiveQuest);
-		AssertClean();
+		Harness.AssertClean(output);
 	}
 
 	[Fact]
 	public void AFinishedRunCompletesTheQuestAndGivesItsRewards()
 	{
-		// The normal hub, behind the login: a new profile as the profile panel makes and loads it.
-		Harness.StartKingdom(false);
-		Harness.Post(new CreateNewProfileEvent("Quester"), 60);
-		Harness.Post(new LoadProfileEvent("Quester"), 60);
+		Harness.StartProfile("Quester");
 		Harness.Post(new QuestAddEvent(typeof(EasyWizardQuest)));
 		QuestBase quest = KingdomManager.questManager.CurrentQuests.Single(_q => _q is EasyWizardQuest);
 		int gold = KingdomManager.kingdom.Gold;
@@ -86,17 +63,9 @@ public class QuestTests
 		InfoCarrier carrier = InfoCarrier.GetInfoCarrier();
 		Assert.Equal(typeof(ClassWizard), carrier.ClassChoice);
 		Assert.Equal(typeof(EasyWizardDungeon), carrier.Dungeon);
-		Harness.Post(new RaceChoiceEvent(typeof(RaceHuman), new RaceHuman().Name));
-		Harness.Post(new GoPlayEvent());
-		Assert.True(Harness.RunUntil(InGameplay, 300));
-		Harness.Run(30);
+		Assert.True(Harness.Play(new RaceChoiceEvent(typeof(RaceHuman), new RaceHuman().Name)));
 		// The boss, left at one health below the player's level, falls to a blow; the run then leaves.
-		GridLevel grid = GameManager.gridManager.CurrentGrid;
-		EnemyBase boss = Enumerable.Range(0, grid.xBlocks * grid.yBlocks).Select(_i => new GridPos(_i % grid.xBlocks, _i / grid.xBlocks))
-			.Where(_p => grid.IsEnemy(_p.x, _p.y)).Select(_p => grid.GetEnemy(_p.x, _p.y)).First(_e => _e.IsBoss);
-		boss.Health = 1;
-		boss.Level = 0;
-		Harness.Post(new AttackEvent(GameManager.player, boss), 10);
+		Harness.BeatTheBoss();
 		Harness.Post(new DungeonExitEvent());
 		Assert.True(Harness.RunUntil(() => Application.loadedLevelName == Scenes.Scoring, 300));
 		Harness.Post(new LeaveScoreScreenEvent());
@@ -108,7 +77,7 @@ public class QuestTests
 		Assert.DoesNotContain(KingdomManager.questManager.CurrentQuests, _q => _q is EasyWizardQuest);
 		Assert.Contains(KingdomManager.questManager.CurrentQuests, _q => _q is WizardQuest_02);
 		Assert.Equal(gold + 150, KingdomManager.kingdom.Gold);
-		AssertClean();
+		Harness.AssertClean(output);
 	}
 
 	[Fact]
@@ -126,15 +95,15 @@ public class QuestTests
 		Harness.Post(new UIShowBuildingPanelEvent(KingdomManager.kingdom.Buildings.First(_b => _b is ExplorerGuild)));
 		Assert.False(carrier.NewPuzzles);
 		// The pack's button opens its list; a puzzle's button starts it.
-		Click(Toggle(carrier.Puzzles[0].Name), MouseEventType.mouseClick);
+		Harness.Click(Toggle(carrier.Puzzles[0].Name), MouseEventType.mouseClick);
 		PuzzleBase puzzle = carrier.Puzzles[0].PuzzleList.Last();
-		Click(Toggle(puzzle.Name), MouseEventType.mouseClick);
-		Assert.True(Harness.RunUntil(InGameplay, 300));
+		Harness.Click(Toggle(puzzle.Name), MouseEventType.mouseClick);
+		Assert.True(Harness.RunUntil(Harness.InGameplay, 300));
 		Harness.Run(30);
 		Assert.True(carrier.IsPuzzleDungeon);
 		Assert.Same(carrier.Puzzles[0].PuzzleList, carrier.CurrentPuzzleList);
 		Assert.IsType(puzzle.Dungeon.GetType(), GameManager.gridManager.RootDungeon);
 		Assert.IsType(puzzle.ClassChoice, GameManager.player.Class);
-		AssertClean();
+		Harness.AssertClean(output);
 	}
 }

@@ -1,76 +1,17 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 using UnityEngine;
 
 public class ScoringTests
 {
-	internal static IEnumerable<GridPos> Cells(GridLevel _grid)
-	{
-		for (int x = 0; x < _grid.xBlocks; x++)
-		{
-			for (int y = 0; y < _grid.yBlocks; y++)
-			{
-				yield return new GridPos(x, y);
-			}
-		}
-	}
-
-	/// <summary>
-	/// The current level's boss, left at one health and below the player's level, then attacked as
-	/// a click on it does.
-	/// </summary>
-	internal static void BeatTheBoss()
-	{
-		GridLevel grid = GameManager.gridManager.CurrentGrid;
-		GridPos at = Cells(grid).First(_p => grid.IsEnemy(_p.x, _p.y) && grid.GetEnemy(_p.x, _p.y).IsBoss);
-		EnemyBase boss = grid.GetEnemy(at.x, at.y);
-		boss.Health = 1;
-		boss.Level = 0;
-		Harness.Post(new AttackEvent(GameManager.player, boss), 10);
-	}
-
-	/// <summary>
-	/// In the normal hub, behind the login: a new profile made and loaded as the profile panel does.
-	/// </summary>
-	internal static void StartProfile(string _name)
-	{
-		Harness.StartKingdom(false);
-		Harness.Post(new CreateNewProfileEvent(_name), 60);
-		Harness.Post(new LoadProfileEvent(_name), 60);
-	}
-
-	/// <summary>
-	/// Posts the choices as the hub's buttons do, then GoPlayEvent, up to the generated level.
-	/// </summary>
-	internal static void Play(params GameEvent[] _choices)
-	{
-		foreach (GameEvent choice in _choices)
-		{
-			Harness.Post(choice);
-		}
-		Harness.Post(new GoPlayEvent());
-		Assert.True(Harness.RunUntil(() => Application.loadedLevelName == Scenes.Gameplay && GameManager.gridManager != null && GameManager.gridManager.CurrentGrid != null, 300));
-		Harness.Run(30);
-	}
-
-	private static string Saved(string _profile)
-	{
-		WWWForm form = new WWWForm();
-		form.AddField("user", "");
-		form.AddField("action", "load");
-		form.AddField("profileName", _profile);
-		return new WWW("http://www.game-saves.example/SaveLoad.php", form).text;
-	}
-
 	[Fact]
 	public void VictoryExitScoresTheRunAndTheDemoHubStartsAfresh()
 	{
 		Harness.StartKingdom(true);
 		Harness.StartRun(typeof(RaceHuman), typeof(ClassFighter), KingdomManager.kingdom.Dungeons.First(_d => _d is HalflingDungeon_Building).Dungeon);
 		GameManager.player.Gold = 60;
-		BeatTheBoss();
+		Harness.BeatTheBoss();
 		// Waiting on the exit, where the run starts, opens its panel.
 		Harness.Post(new MoveEvent(GameManager.player.GridPosX, GameManager.player.GridPosY));
 		Harness.Find<DungeonExitPanel>().pickButton.FireEvent(MouseEventType.mouseRelease);
@@ -108,7 +49,7 @@ public class ScoringTests
 		Assert.Equal(0, carrier.LootData.gold);
 		Assert.Empty(carrier.LootData.loot);
 		Harness.Post(new RestartRunEvent(true, false));
-		Assert.True(Harness.RunUntil(() => Application.loadedLevelName == Scenes.Gameplay && GameManager.gridManager != null && GameManager.gridManager.CurrentGrid != null, 300));
+		Assert.True(Harness.RunUntil(Harness.InGameplay, 300));
 		Assert.Equal(typeof(BridgeTrollDungeon), GameManager.dungeon.GetType());
 		Assert.IsType<RaceElf>(GameManager.player.Race);
 		Assert.IsType<ClassWizard>(GameManager.player.Class);
@@ -119,9 +60,9 @@ public class ScoringTests
 	[Fact]
 	public void NormalHubRunComesHomeThroughTheLoginAndIsSaved()
 	{
-		StartProfile("Sam");
+		Harness.StartProfile("Sam");
 		DungeonBuildingBase tutorial = KingdomManager.kingdom.Dungeons[0];
-		Play(new RaceChoiceEvent(typeof(RaceHuman), "Human"), new ClassChoiceEvent(typeof(ClassFighter), "Fighter"), new SetDungeonEvent(tutorial.Dungeon, tutorial.Name, false));
+		Assert.True(Harness.Play(new RaceChoiceEvent(typeof(RaceHuman), "Human"), new ClassChoiceEvent(typeof(ClassFighter), "Fighter"), new SetDungeonEvent(tutorial.Dungeon, tutorial.Name, false)));
 		GameManager.player.Gold = 50;
 		Harness.Post(new DungeonExitEvent());
 		Assert.True(Harness.RunUntil(() => Harness.Find<ScoreScreenManager>() != null));
@@ -131,23 +72,23 @@ public class ScoringTests
 		Assert.NotNull(((SystemHandler)EventManager.GetHandlerByType(typeof(SystemHandler))).loginPanel);
 		Harness.Post(new LoadProfileEvent("Sam"), 60);
 		Assert.Equal(50, KingdomManager.kingdom.Gold);
-		Assert.Equal(50, new FileIO().DeserializeObject(Saved("Sam")).KingdomGold);
+		Assert.Equal(50, Harness.Saved("Sam").KingdomGold);
 		Assert.Empty(Harness.Faults());
 	}
 
 	[Fact]
 	public void NormalHubRestartSavesThenReplaysTheRun()
 	{
-		StartProfile("Ria");
+		Harness.StartProfile("Ria");
 		DungeonBuildingBase tutorial = KingdomManager.kingdom.Dungeons[0];
-		Play(new RaceChoiceEvent(typeof(RaceHuman), "Human"), new ClassChoiceEvent(typeof(ClassFighter), "Fighter"), new SetDungeonEvent(tutorial.Dungeon, tutorial.Name, false));
+		Assert.True(Harness.Play(new RaceChoiceEvent(typeof(RaceHuman), "Human"), new ClassChoiceEvent(typeof(ClassFighter), "Fighter"), new SetDungeonEvent(tutorial.Dungeon, tutorial.Name, false)));
 		int stamp = InfoCarrier.GetInfoCarrier().SaveData.orderStamp;
 		Harness.Post(new DungeonExitEvent());
 		Assert.True(Harness.RunUntil(() => Harness.Find<ScoreScreenManager>() != null));
 		Harness.Post(new RestartRunEvent(true, false));
-		Assert.True(Harness.RunUntil(() => Application.loadedLevelName == Scenes.Gameplay && GameManager.gridManager != null && GameManager.gridManager.CurrentGrid != null, 300));
+		Assert.True(Harness.RunUntil(Harness.InGameplay, 300));
 		Assert.Equal(tutorial.Dungeon.GetType(), GameManager.dungeon.GetType());
-		Assert.Equal(stamp + 1, new FileIO().DeserializeObject(Saved("Ria")).orderStamp);
+		Assert.Equal(stamp + 1, Harness.Saved("Ria").orderStamp);
 		Assert.Empty(Harness.Faults());
 	}
 }

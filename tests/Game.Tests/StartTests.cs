@@ -17,10 +17,9 @@ public class StartTests
 	{
 		Harness.StartKingdom(false);
 		Harness.Run(600);
-		foreach (string f in Harness.Faults()) output.WriteLine(f);
 		SystemHandler system = (SystemHandler)EventManager.GetHandlerByType(typeof(SystemHandler));
 		Assert.NotNull(system.loginPanel);
-		Assert.Empty(Harness.Faults());
+		Harness.AssertClean(output);
 	}
 
 	[Fact]
@@ -32,7 +31,16 @@ public class StartTests
 		Assert.Equal(Scenes.Gameplay, Application.loadedLevelName);
 		Assert.NotNull(GameManager.gridManager.CurrentGrid);
 		Assert.NotNull(GameManager.player);
-		foreach (string f in Harness.Faults()) output.WriteLine(f);
-		Assert.Empty(Harness.Faults());
+		Harness.AssertClean(output);
+	}
+
+	[Fact]
+	public void TextsComeFromTheDataFileAndAMissingKeyIsEmpty()
+	{
+		TextManager text = TextManager.getTextManager();
+		Assert.Equal("", text.GetText("No_Such_Key"));
+		Assert.NotEqual("", text.GetText("System_Button_Retry"));
+		string[] shopName = text.GetShopName().Split(' ');
+		Assert.True(shopName.Length >= 2 && shopName[0] != "" && shopName[shopName.Length - 1] != "");
 	}
 }
