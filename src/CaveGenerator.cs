@@ -310,9 +310,9 @@ public class CaveGenerator : GeneratorBase
 			}
 			else
 			{
-				// The else-if branch only runs when Passable is unset, so the inner Passable test
-				// is always true there.
-				if((gridLevel.GetGridFlags(new GridPos(x, y)) & GridFlags.Passable) > 0)
+				// A wall at an edge becomes chasm and a chasm becomes wall; floor is left as it is,
+				// so the cave stays one region, and the inner test spares the Flyable bridges.
+				if((gridLevel.GetGridFlags(new GridPos(x, y)) & GridFlags.Destructible) > 0)
 				{
 					gridLevel.SetGridFlags(new GridPos(x, y), GridFlags.Flyable);
 				}

@@ -113,9 +113,9 @@ public class DemonLibraryHandler : GameEventHandler {
 		    	{
 		      		for (int y = 0; y < _event.enemy.ParentLevel.yBlocks; y++)
 		      		{
-						// Every Mergeable cell is reset to Destructible only, then removed as a
-						// wall.
-						if ( (((int)(_event.enemy.ParentLevel.GetGridFlags(new GridPos(x,y))) & (int)GridFlags.Mergeable )) > 0)
+						// Every Flyable cell (the chasm ring PentagramGenerator leaves round the
+						// centre) is reset to Destructible only, then removed as a wall.
+						if ( (((int)(_event.enemy.ParentLevel.GetGridFlags(new GridPos(x,y))) & (int)GridFlags.Flyable )) > 0)
 						{
 							_event.enemy.ParentLevel.SetGridFlags(new GridPos(x,y), GridFlags.Destructible);
 							EventManager.AddEvent(new WallRemoveEvent(_event.enemy.ParentLevel, new GridPos(x, y)) );

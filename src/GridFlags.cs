@@ -27,7 +27,6 @@ public enum GridFlags{					//powers of 2 , "easily" testable by Bit Mask
 	DestructOnEnter	= 1 << 19,
 	OneWayBlock		= 1 << 20,
 	Alterable		= 1 << 21,
-	Mergeable		= 1 << 22,
 	Player			= 1 << 23,		// only tested by the tileset's debug lines
 	TrapFlags		= Passable | Trap,	// a trap cell: walkable and marked Trap
 	
