@@ -16,5 +16,7 @@ public class BerserkerEnragedEffect : AppliedEffect {//If the character remains 
         Description = TextManager.getTextManager().GetText("EffectDescription_BerserkerEnragedEffect");
         ShortDescription = TextManager.getTextManager().GetText("EffectDescription_BerserkerEnragedEffect");
         spriteNum = 6167;
+        // Kept out of the codex, whose pages build an effect from an EffectManager alone.
+        showCodex = false;
     }
 }

@@ -268,6 +268,8 @@ public class PacifistEffect : AppliedEffect
 		ShortDescription = TextManager.getTextManager().GetText("EffectShortDescription_PacifistEffect");
 		spriteNum = 6145;
 		visible = false;
+		// Kept out of the codex, whose pages build an effect from an EffectManager alone.
+		showCodex = false;
 		clickEvents = new List<GameEvent>();
 		// A null click event is skipped, so FireEvents never enqueues null.
 		if (_clickEvent != null)

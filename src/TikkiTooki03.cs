@@ -11,7 +11,7 @@ public class TikkiTooki03 : EnemyBase
 		this.name = base.textManager.GetText("EnemyName_TikkiTooki_Avatar");
 		this.spriteNumber = 5121;
 		this.Effects.AddEffect(typeof(UndeadEffect));
-		this.Effects.AddEffectInstance(typeof(ReviveEffect), new ReviveEffect(this.Effects, new EnemySpawnEvent(typeof(TikkiTooki04), GameManager.player.Level, null, default(GridPos), null)));
+		this.Effects.AddEffectInstance(typeof(ReviveEffect), new ReviveEffect(this.Effects, new EnemySpawnEvent(typeof(TikkiTooki04), GameManager.player.Level, null, new GridPos(), null)));
 	}
 
 	protected override void SetupLife()

@@ -12,6 +12,6 @@ public class TikkiTooki04 : EnemyBase
 		this.hueShift = 0.34f;
 		this.Effects.AddEffect(typeof(DeathProtectionEffect));
 		// Spawn level is read from the player when this form is built, not when it dies.
-		this.Effects.AddEffectInstance(typeof(ReviveEffect), new ReviveEffect(this.Effects, new EnemySpawnEvent(typeof(TikkiTooki05), GameManager.player.Level, null, default(GridPos), null)));
+		this.Effects.AddEffectInstance(typeof(ReviveEffect), new ReviveEffect(this.Effects, new EnemySpawnEvent(typeof(TikkiTooki05), GameManager.player.Level, null, new GridPos(), null)));
 	}
 }

@@ -11,6 +11,6 @@ public class Transformer01 : EnemyBase
 		this.spriteNumber = 5124;
 		this.hueShift = 0.5f;
 		this.Effects.AddEffect(typeof(MagicRetaliationEffect));
-		this.Effects.AddEffectInstance(typeof(ReviveEffect), new ReviveEffect(this.Effects, new EnemySpawnEvent(typeof(Transformer02), 5, null, default(GridPos), new ManaPotionItem())));
+		this.Effects.AddEffectInstance(typeof(ReviveEffect), new ReviveEffect(this.Effects, new EnemySpawnEvent(typeof(Transformer02), 5, null, new GridPos(), new ManaPotionItem())));
 	}
 }

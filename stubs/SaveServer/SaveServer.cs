@@ -43,6 +43,7 @@ public class SaveServer
 	public void Stop()
 	{
 		app.StopAsync().Wait();
+		((IDisposable)app).Dispose();
 	}
 
 	private string SaveLoad(IFormCollection _form)

@@ -109,4 +109,42 @@ public class CodexTests
 		Assert.Empty(InfoCarrier.GetInfoCarrier().CodexEntriesNew);
 		Harness.AssertClean(output);
 	}
+
+	/// <summary>
+	/// Every boss page fits the codex (a page too tall never fits and the page walk never ends), and
+	/// the monster effects page builds each effect recorded from an EffectManager alone.
+	/// </summary>
+	[Fact]
+	public void CodexShowsEveryBossAndTheMonsterEffectsOfARevealedPacifistAndBerserker()
+	{
+		Harness.StartProfile("Bestiary");
+		// Every boss as its first speech records it; the guardian has spoken before it is met.
+		Type[] bosses = typeof(EnemyBoss).Assembly.GetTypes().Where(_t => _t.IsSubclassOf(typeof(EnemyBoss)) && !_t.IsAbstract && _t != typeof(DraculGuardian)).ToArray();
+		foreach (Type boss in bosses)
+		{
+			EventManager.AddEvent(new CodexAddBossEntryEvent(boss.ToString()));
+		}
+		// A poisoned monster, then a pacifist also given the rage a berserker's trigger gives, its
+		// effects recorded as a reveal (GridBlock.Reveal) records them.
+		Harness.Post(new CodexAddEffectEnemyEntryEvent(typeof(PoisonEnemyEffect).ToString()));
+		EnemyBase patrol = new VenusPatrol(1);
+		patrol.Effects.AddEffectInstance(typeof(BerserkerEnragedEffect), new BerserkerEnragedEffect(patrol.Effects, 0.1f));
+		foreach (Type effect in patrol.Effects.GetEffectTypeList().Where(patrol.Effects.ShowCodex))
+		{
+			EventManager.AddEvent(new CodexAddEffectEnemyEntryEvent(effect.ToString()));
+		}
+		Harness.Run(3);
+
+		Harness.Click(KingdomManager.interfaceManager.GetCurrentCharPanel().menuButton);
+		CodexMainPanel codex = Harness.Find<CodexMainPanel>();
+		// The last spread of the bosses, as the page buttons reach it: the walk passes every page.
+		int shown = InfoCarrier.GetInfoCarrier().CodexEntries.Count(_e => _e.StartsWith("2|"));
+		Harness.Post(new CodexSetPageEvent(codex, CodexCategoryEnum.bosses, shown - 1));
+		Assert.Equal(CodexCategoryEnum.bosses, codex.currentCategory);
+		Assert.NotNull(Harness.Find<CodexBossPanel>());
+		Harness.Post(new CodexSetPageEvent(codex, CodexCategoryEnum.effects_enemy, 0));
+		Assert.Equal(CodexCategoryEnum.effects_enemy, codex.currentCategory);
+		Assert.Equal(new[] { "7|PoisonEnemyEffect" }, InfoCarrier.GetInfoCarrier().CodexEntries.Where(_e => _e.StartsWith("7|")));
+		Harness.AssertClean(output);
+	}
 }

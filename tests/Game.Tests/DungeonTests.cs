@@ -210,4 +210,43 @@ public class DungeonTests
 		Assert.Equal(GameManager.player.HealthMax, GameManager.player.Health);
 		Assert.Empty(Harness.Faults());
 	}
+
+	/// <summary>
+	/// Blows as an attack deals them, the enemy left at one health and below the player's level,
+	/// until it leaves the cell (a death protection takes one); returns what stands there then.
+	/// </summary>
+	private static EnemyBase Beat(GridPos _at)
+	{
+		EnemyBase enemy = Harness.Grid.GetEnemy(_at.x, _at.y);
+		for (int i = 0; i < 3 && Harness.Grid.GetEnemy(_at.x, _at.y) == enemy; i++)
+		{
+			enemy.Health = 1;
+			enemy.Level = 0;
+			Harness.Post(new PlayerHealthEvent(Harness.Player, Harness.Player.HealthMax));
+			Harness.Post(new AttackEvent(Harness.Player, enemy), 10);
+		}
+		return Harness.Grid.GetEnemy(_at.x, _at.y);
+	}
+
+	[Fact]
+	public void RevivingEnemiesComeBackInTheirNextForm()
+	{
+		Harness.StartRun(typeof(RaceHuman), typeof(ClassFighter), new StartingDungeon02());
+
+		// Tikki Tooki's avatar: each form killed rises on its cell as the next one.
+		GridPos at = Harness.FreeCellNearPlayer();
+		Harness.Post(new EnemySpawnEvent(typeof(TikkiTooki02), 1, Harness.Grid, at));
+		Assert.IsType<TikkiTooki03>(Beat(at));
+		Assert.IsType<TikkiTooki04>(Beat(at));
+		Assert.IsType<TikkiTooki05>(Beat(at));
+
+		// The shade rises at level 5, carrying a mana potion.
+		at = Harness.FreeCellNearPlayer();
+		Harness.Post(new EnemySpawnEvent(typeof(Transformer01), 1, Harness.Grid, at));
+		EnemyBase shade = Beat(at);
+		Assert.IsType<Transformer02>(shade);
+		Assert.Equal(5, shade.Level);
+		Assert.IsType<ManaPotionItem>(shade.DropItem);
+		Assert.Empty(Harness.Faults());
+	}
 }

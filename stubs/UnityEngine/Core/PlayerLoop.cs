@@ -147,7 +147,7 @@ namespace UnityEngine
 			return found;
 		}
 
-		// Tests: destroys every object at once (OnDestroy called) and clears all state; time goes back to 0.
+		// Tests: destroys every object at once (OnDestroy called) and clears all state, as a new run of the program has it.
 		public static void Reset()
 		{
 			foreach (GameObject go in liveObjects.ToArray())
@@ -169,6 +169,10 @@ namespace UnityEngine
 			time = 0.0;
 			levelLoadTime = 0.0;
 			Application.loadedLevelName = "";
+			// As a new run of the program finds them: the window, the listener and the prefs.
+			Screen.SetResolution(800, 600, false);
+			AudioListener.volume = 1f;
+			PlayerPrefs.strings.Clear();
 		}
 
 		private static bool Runs(MonoBehaviour _behaviour)

@@ -5,7 +5,7 @@ namespace UnityEngine
 {
 	public sealed class PlayerPrefs
 	{
-		private static readonly Dictionary<string, string> strings = new Dictionary<string, string>();
+		internal static readonly Dictionary<string, string> strings = new Dictionary<string, string>();
 
 		public static string GetString(string _key)
 		{
