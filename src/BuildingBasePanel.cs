@@ -380,15 +380,11 @@ public class BuildingBasePanel : InfoPanelBase
                 questButts[i].Visible = true;
                 questButts[i].ToolTip = TextManager.getTextManager().GetText("ClassChallenge_" + (i + 1).ToString()) + "\n" + tips[i];
 
-                // Only current or completed quests can be started, and only during Preparation;
-                // clicking also closes this panel.
+                // Only current or completed quests can be started; clicking also closes this panel.
                 if (spriteLocs[i].x > 0)
                 {
-                    if (KingdomManager.kingdom.CurrentState == KingdomState.Preparation)
-                    {
-                        questButts[i].AddEvent(MouseEventType.mouseRelease, typeof(SetQuestEvent), new object[] { toInstall[i], toInstall[i].Name });
-                        questButts[i].AddEvent(MouseEventType.mouseRelease, typeof(UIClosePanelEvent), new object[] { this });
-                    }
+                    questButts[i].AddEvent(MouseEventType.mouseRelease, typeof(SetQuestEvent), new object[] { toInstall[i], toInstall[i].Name });
+                    questButts[i].AddEvent(MouseEventType.mouseRelease, typeof(UIClosePanelEvent), new object[] { this });
                 }
             }
 

@@ -204,6 +204,11 @@ public class BuildingHandler : GameEventHandler
 		{
 			building.Demolish();
 			KingdomManager.kingdom.Dungeons.Remove(building);
+			// Its runs are kept unattached, as a load keeps the runs of a building it lacks.
+			foreach (DungeonRunSaveData run in building.DungeonRuns)
+			{
+				EventManager.AddEvent(new DungeonRunAttachEvent(run));
+			}
 			if (KingdomManager.kingdom.RandomDungeons.Contains(building))
 			{
 				KingdomManager.kingdom.RandomDungeons.Remove(building);

@@ -16,6 +16,9 @@ public class FindGlowingGuardianQuestHandler : QuestHandlerBase {
 	{
 		typeList.Add(typeof(FindGlowingGuardianStartEvent));
 		typeList.Add(typeof(DungeonStairsEvent));
+		typeList.Add(typeof(GoldPickupEvent));
+		typeList.Add(typeof(EnemyDeathEvent));
+		typeList.Add(typeof(FindGlowingGuardianEndEvent));
 	}
 	
 	public virtual void ProcessGameEvent(FindGlowingGuardianStartEvent _event) 

@@ -76,6 +76,7 @@ public class GameManager : MonoBehaviour
 
         //Game events for scene
         EventManager.AddHandler(new StatsHandler());
+        EventManager.AddHandler(new ThoughtBubbleHandler());
 
         EventManager.AddHandler(new CodexHandler());
         if (!infoCarrier.DemoMode)

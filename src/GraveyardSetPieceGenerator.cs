@@ -23,7 +23,7 @@ public class GraveyardSetPieceGenerator : GeneratorBase {
 		// The base call binds the gridLevel field that every SetGridFlags call below goes through,
 		// so it has to come first. Its returned position is thrown away.
 		GridPos mapCenter = base.Generate (_gridLevel);
-		// The anchor (12,11) is one of the Destructible|OneWayBlock cells. If the layout is
+		// The anchor (12,11) is one of the walkable OneWayBlock cells. If the layout is
 		// edited, this position has to stay inside the 15 by 15 bounds.
 		mapCenter = new GridPos (12, 11);
 
@@ -65,19 +65,19 @@ public class GraveyardSetPieceGenerator : GeneratorBase {
 		gridLevel.SetGridFlags (new GridPos (14, 1), GridFlags.Destructible);
 		gridLevel.SetGridFlags (new GridPos (0, 2), GridFlags.Destructible);
 		gridLevel.SetGridFlags (new GridPos (1, 2), GridFlags.Passable);
-		// The Destructible|OneWayBlock cells sit in pairs with a plain Destructible cell between
+		// The walkable OneWayBlock cells sit in pairs with a plain Destructible cell between
 		// them, at x=2..4 and x=9..11 on rows 2 and 4. Rows 2 to 4 mirror each other around row 3.
 		// Keep this symmetry when editing.
-		gridLevel.SetGridFlags (new GridPos (2, 2), GridFlags.Destructible|GridFlags.OneWayBlock);
+		gridLevel.SetGridFlags (new GridPos (2, 2), GridFlags.OneWayBlock);
 		gridLevel.SetGridFlags (new GridPos (3, 2), GridFlags.Destructible);
-		gridLevel.SetGridFlags (new GridPos (4, 2), GridFlags.Destructible|GridFlags.OneWayBlock);
+		gridLevel.SetGridFlags (new GridPos (4, 2), GridFlags.OneWayBlock);
 		gridLevel.SetGridFlags (new GridPos (5, 2), GridFlags.Passable);
 		gridLevel.SetGridFlags (new GridPos (6, 2), GridFlags.Destructible);
 		gridLevel.SetGridFlags (new GridPos (7, 2), GridFlags.Destructible);
 		gridLevel.SetGridFlags (new GridPos (8, 2), GridFlags.Passable);
-		gridLevel.SetGridFlags (new GridPos (9, 2), GridFlags.Destructible|GridFlags.OneWayBlock);
+		gridLevel.SetGridFlags (new GridPos (9, 2), GridFlags.OneWayBlock);
 		gridLevel.SetGridFlags (new GridPos (10, 2), GridFlags.Destructible);
-		gridLevel.SetGridFlags (new GridPos (11, 2), GridFlags.Destructible|GridFlags.OneWayBlock);
+		gridLevel.SetGridFlags (new GridPos (11, 2), GridFlags.OneWayBlock);
 		gridLevel.SetGridFlags (new GridPos (12, 2), GridFlags.Passable);
 		gridLevel.SetGridFlags (new GridPos (13, 2), GridFlags.Passable);
 		gridLevel.SetGridFlags (new GridPos (14, 2), GridFlags.Destructible);
@@ -98,16 +98,16 @@ public class GraveyardSetPieceGenerator : GeneratorBase {
 		gridLevel.SetGridFlags (new GridPos (14, 3), GridFlags.Destructible);
 		gridLevel.SetGridFlags (new GridPos (0, 4), GridFlags.Destructible);
 		gridLevel.SetGridFlags (new GridPos (1, 4), GridFlags.Passable);
-		gridLevel.SetGridFlags (new GridPos (2, 4), GridFlags.Destructible|GridFlags.OneWayBlock);
+		gridLevel.SetGridFlags (new GridPos (2, 4), GridFlags.OneWayBlock);
 		gridLevel.SetGridFlags (new GridPos (3, 4), GridFlags.Destructible);
-		gridLevel.SetGridFlags (new GridPos (4, 4), GridFlags.Destructible|GridFlags.OneWayBlock);
+		gridLevel.SetGridFlags (new GridPos (4, 4), GridFlags.OneWayBlock);
 		gridLevel.SetGridFlags (new GridPos (5, 4), GridFlags.Passable);
 		gridLevel.SetGridFlags (new GridPos (6, 4), GridFlags.Passable);
 		gridLevel.SetGridFlags (new GridPos (7, 4), GridFlags.Passable);
 		gridLevel.SetGridFlags (new GridPos (8, 4), GridFlags.Passable);
-		gridLevel.SetGridFlags (new GridPos (9, 4), GridFlags.Destructible|GridFlags.OneWayBlock);
+		gridLevel.SetGridFlags (new GridPos (9, 4), GridFlags.OneWayBlock);
 		gridLevel.SetGridFlags (new GridPos (10, 4), GridFlags.Destructible);
-		gridLevel.SetGridFlags (new GridPos (11, 4), GridFlags.Destructible|GridFlags.OneWayBlock);
+		gridLevel.SetGridFlags (new GridPos (11, 4), GridFlags.OneWayBlock);
 		gridLevel.SetGridFlags (new GridPos (12, 4), GridFlags.Passable);
 		gridLevel.SetGridFlags (new GridPos (13, 4), GridFlags.Destructible);
 		gridLevel.SetGridFlags (new GridPos (14, 4), GridFlags.Destructible);
@@ -184,10 +184,10 @@ public class GraveyardSetPieceGenerator : GeneratorBase {
 		gridLevel.SetGridFlags (new GridPos (8, 9), GridFlags.Passable);
 		gridLevel.SetGridFlags (new GridPos (9, 9), GridFlags.Passable);
 		gridLevel.SetGridFlags (new GridPos (10, 9), GridFlags.Passable);
-		// This 2 by 2 block of Destructible|OneWayBlock at x=11..12, rows 9 and 10, continues up
-		// to the anchor cell (12,11). Together they form the one-way barrier around the anchor.
-		gridLevel.SetGridFlags (new GridPos (11, 9), GridFlags.Destructible|GridFlags.OneWayBlock);
-		gridLevel.SetGridFlags (new GridPos (12, 9), GridFlags.Destructible|GridFlags.OneWayBlock);
+		// This 2 by 2 block of walkable OneWayBlock cells at x=11..12, rows 9 and 10, continues up
+		// to the anchor cell (12,11). Together they form the way out of the anchor.
+		gridLevel.SetGridFlags (new GridPos (11, 9), GridFlags.OneWayBlock);
+		gridLevel.SetGridFlags (new GridPos (12, 9), GridFlags.OneWayBlock);
 		gridLevel.SetGridFlags (new GridPos (13, 9), GridFlags.Flyable);
 		gridLevel.SetGridFlags (new GridPos (14, 9), GridFlags.Flyable);
 		gridLevel.SetGridFlags (new GridPos (0, 10), GridFlags.Flyable);
@@ -201,8 +201,8 @@ public class GraveyardSetPieceGenerator : GeneratorBase {
 		gridLevel.SetGridFlags (new GridPos (8, 10), GridFlags.Destructible);
 		gridLevel.SetGridFlags (new GridPos (9, 10), GridFlags.Destructible);
 		gridLevel.SetGridFlags (new GridPos (10, 10), GridFlags.Destructible);
-		gridLevel.SetGridFlags (new GridPos (11, 10), GridFlags.Destructible|GridFlags.OneWayBlock);
-		gridLevel.SetGridFlags (new GridPos (12, 10), GridFlags.Destructible|GridFlags.OneWayBlock);
+		gridLevel.SetGridFlags (new GridPos (11, 10), GridFlags.OneWayBlock);
+		gridLevel.SetGridFlags (new GridPos (12, 10), GridFlags.OneWayBlock);
 		gridLevel.SetGridFlags (new GridPos (13, 10), GridFlags.Flyable);
 		gridLevel.SetGridFlags (new GridPos (14, 10), GridFlags.Flyable);
 		gridLevel.SetGridFlags (new GridPos (0, 11), GridFlags.Flyable);
@@ -217,7 +217,7 @@ public class GraveyardSetPieceGenerator : GeneratorBase {
 		gridLevel.SetGridFlags (new GridPos (9, 11), GridFlags.Flyable);
 		gridLevel.SetGridFlags (new GridPos (10, 11), GridFlags.Flyable);
 		gridLevel.SetGridFlags (new GridPos (11, 11), GridFlags.Flyable);
-		gridLevel.SetGridFlags (new GridPos (12, 11), GridFlags.Destructible|GridFlags.OneWayBlock);
+		gridLevel.SetGridFlags (new GridPos (12, 11), GridFlags.OneWayBlock);
 		gridLevel.SetGridFlags (new GridPos (13, 11), GridFlags.Flyable);
 		gridLevel.SetGridFlags (new GridPos (14, 11), GridFlags.Flyable);
 		gridLevel.SetGridFlags (new GridPos (0, 12), GridFlags.Flyable);

@@ -25,7 +25,7 @@ public enum GridFlags{					//powers of 2 , "easily" testable by Bit Mask
 	Trap			= 1 << 17,
 	NeverChange		= 1 << 18,
 	DestructOnEnter	= 1 << 19,
-	OneWayBlock		= 1 << 20,
+	OneWayBlock		= Passable,		// not a marker: the graveyard's ways through, walkable cells
 	Alterable		= 1 << 21,
 	Player			= 1 << 23,		// only tested by the tileset's debug lines
 	TrapFlags		= Passable | Trap,	// a trap cell: walkable and marked Trap

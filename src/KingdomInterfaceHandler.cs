@@ -150,8 +150,13 @@ public class KingdomInterfaceHandler : GameEventHandler
     public void ProcessGameEvent(UIShowMapEvent _event)
     {
         // The map is shown before quest buttons are set up, so the buttons bind to the visible
-        // map. Quests with no building are skipped.
+        // map. Quests with no building are skipped. The map shows the quests, so they count as seen,
+        // but not when a load's replayed buildings show it.
         KingdomManager.interfaceManager.ShowMap();
+        if (!InfoCarrier.GetInfoCarrier().IsLoading)
+        {
+            InfoCarrier.GetInfoCarrier().NewQuests = false;
+        }
 
         foreach (QuestBase q in KingdomManager.questManager.CurrentQuests)
         {

@@ -239,5 +239,7 @@ public class KingdomManager_demo : MonoBehaviour
 
         // Queued last so it follows every setup event above.
         EventManager.AddEvent(new LoadRunsCompleteEvent());
+        // No SaveLoadHandler ends the demo's load, so it ends here once its setup is queued.
+        infoCarrier.IsLoading = false;
     }
 }

@@ -4,7 +4,8 @@ using System;
 /// <summary>
 /// While the pierce wand is carried the player's spells pierce: SpellPierceEffect, which the
 /// fireball and the Sorcerer's spell damage read, is on the player from pickup until the wand
-/// leaves the inventory.
+/// leaves the inventory. Fireballs cost 1 less mana: the wand changes those held when it comes and
+/// goes, this handler those that come and go meanwhile.
 /// </summary>
 public class PierceWandHandler : GameEventHandler
 {
@@ -13,8 +14,17 @@ public class PierceWandHandler : GameEventHandler
 	public PierceWandHandler(PierceWandItem _item) : base(5)
 	{
 		item = _item;
+		typeList.Add(typeof(InventoryAddItemEvent));
 		typeList.Add(typeof(InventoryRemoveItemEvent));
 		GameManager.player.Effects.AddEffect(typeof(SpellPierceEffect));
+	}
+
+	public virtual void ProcessGameEvent(InventoryAddItemEvent _event)
+	{
+		if (_event.item.GetType() == typeof(FireballGlyph))
+		{
+			(_event.item as FireballGlyph).ManaCost -= 1;
+		}
 	}
 
 	/// <summary>
@@ -26,6 +36,10 @@ public class PierceWandHandler : GameEventHandler
 		if (_event.item == item)
 		{
 			_event.player.Effects.RemoveEffect(typeof(SpellPierceEffect));
+		}
+		else if (_event.item.GetType() == typeof(FireballGlyph))
+		{
+			(_event.item as FireballGlyph).ManaCost += 1;
 		}
 	}
 }

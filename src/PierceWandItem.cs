@@ -18,12 +18,14 @@ public class PierceWandItem : InventoryItem
 	{
 		this.handler = new PierceWandHandler(this);
 		EventManager.AddHandler(this.handler);
+		this.ChangeFireballCost(-1);
 		base.AddedToInventory(_player);
 	}
 
 	public override void RemovedFromInventory(PlayerObject _player)
 	{
 		EventManager.RemoveHandler(this.handler);
+		this.ChangeFireballCost(1);
 		base.RemovedFromInventory(_player);
 	}
 

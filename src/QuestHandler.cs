@@ -65,9 +65,10 @@ public class QuestHandler : GameEventHandler {
 			QuestBase newQuest=(QuestBase)InstanceBuilder.Build(_event.QuestType.Type);
 			manager.CurrentQuests.Add(newQuest);
 			newQuest.AddHandler();
-			// No toast while a save is being replayed, so restored quests appear silently.
+			// No toast or new-quests badge while a save is being replayed, so restored quests appear silently.
 			if(!InfoCarrier.GetInfoCarrier().IsLoading) {
 				newQuest.DoAdditionToast();
+				InfoCarrier.GetInfoCarrier().NewQuests = true;
 			}
 			// Hidden quests get no building; the building sits at z -0.1 in front of the map.
 			if(!newQuest.Hidden) {

@@ -148,39 +148,42 @@ public class QuestManager : MonoBehaviour
             // Each escaped victory that passes the race and class filters uses up one of that
             // dungeon's required count; for example, a required count of 2 with one matching win
             // leaves 1, so the dungeon is still viable.
+            // Runs of a building removed from the map are kept unattached and count as well.
+            List<DungeonRunSaveData> runs = new List<DungeonRunSaveData>(KingdomManager.kingdom.UnattachedRuns);
             foreach (DungeonBuildingBase dungeon in KingdomManager.kingdom.Dungeons)
             {
-                if (dungeons.ContainsKey(dungeon.Dungeon.GetType()))
+                runs.AddRange(dungeon.DungeonRuns);
+            }
+            foreach (DungeonRunSaveData run in runs)
+            {
+                if (run.DungeonType.Type != null && dungeons.ContainsKey(run.DungeonType.Type))
                 {
-                    foreach (DungeonRunSaveData run in dungeon.DungeonRuns)
+                    if (run.Escape && run.Victory)
                     {
-                        if (run.Escape && run.Victory)
+                        bool raceCheck = true;
+                        bool classCheck = true;
+                        bool accoladeCheck = true;
+                        if (quest.raceList.Count > 0)
                         {
-                            bool raceCheck = true;
-                            bool classCheck = true;
-                            bool accoladeCheck = true;
-                            if (quest.raceList.Count > 0)
-                            {
-                                raceCheck = false;
-                                if (quest.raceList.Contains(run.Race.Type))
-                                    raceCheck = true;
-                            }
-                            if (quest.classList.Count > 0)
-                            {
-                                classCheck = false;
-                                if (quest.classList.Contains(run.Class.Type))
-                                    classCheck = true;
-                            }
-                            // Any quest with an accolade set fails this check, so none of its runs
-                            // reduce the counts.
-                            if (quest.Accolade != null)
-                            {
-                                accoladeCheck = false;
-                            }
-                            if (raceCheck && classCheck && accoladeCheck)
-                            {
-                                dungeons[dungeon.Dungeon.GetType()] -= 1;
-                            }
+                            raceCheck = false;
+                            if (quest.raceList.Contains(run.Race.Type))
+                                raceCheck = true;
+                        }
+                        if (quest.classList.Count > 0)
+                        {
+                            classCheck = false;
+                            if (quest.classList.Contains(run.Class.Type))
+                                classCheck = true;
+                        }
+                        // Any quest with an accolade set fails this check, so none of its runs
+                        // reduce the counts.
+                        if (quest.Accolade != null)
+                        {
+                            accoladeCheck = false;
+                        }
+                        if (raceCheck && classCheck && accoladeCheck)
+                        {
+                            dungeons[run.DungeonType.Type] -= 1;
                         }
                     }
                 }

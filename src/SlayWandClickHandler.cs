@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Click mode of the slay items (armour wand, whistle): the next enemy clicked that is below the
-/// player's level is slain outright, as the assassin kills such enemies, and the item is used up.
+/// Click mode of the slay items (armour wand, whistle): the next enemy clicked is slain outright,
+/// and the item is used up.
 /// Right-click, a drag or using the item again hands control back to the previous handler.
 /// </summary>
 public class SlayWandClickHandler : ClickHandler
@@ -26,7 +26,7 @@ public class SlayWandClickHandler : ClickHandler
 
     protected bool CanSlay(EnemyBase _enemy)
     {
-        return _enemy.Level < GameManager.player.Level && !_enemy.Effects.CheckEffect(typeof(PacifistEffect));
+        return !_enemy.Effects.CheckEffect(typeof(PacifistEffect));
     }
 
     public override void ProcessGameEvent(GridClickEvent _event)

@@ -2,7 +2,7 @@ using UnityEngine;
 using System;
 
 /// <summary>
-/// The spider's bite: an enemy that hurts the player in melee is poisoned. EnemyPoisonEvent skips
+/// The spider's bite: an enemy the player hits in melee is poisoned. EnemyPoisonEvent skips
 /// enemies already poisoned, undead or dead.
 /// </summary>
 public class SpiderAmuletHandler : GameEventHandler
@@ -10,14 +10,11 @@ public class SpiderAmuletHandler : GameEventHandler
 
 	public SpiderAmuletHandler() : base(5)
 	{
-		typeList.Add(typeof(EnemyDealMeleeDamageEvent));
+		typeList.Add(typeof(PlayerDealMeleeDamageEvent));
 	}
 
-	public virtual void ProcessGameEvent(EnemyDealMeleeDamageEvent _event)
+	public virtual void ProcessGameEvent(PlayerDealMeleeDamageEvent _event)
 	{
-		if (_event.dealsDamage)
-		{
-			EventManager.AddEvent(new EnemyPoisonEvent(_event.player, _event.enemy));
-		}
+		EventManager.AddEvent(new EnemyPoisonEvent(_event.player, _event.enemy));
 	}
 }

@@ -94,6 +94,13 @@ public class BuildingTests
 		Assert.NotNull(Building<AdventurersGuild_lvl1>());
 		Assert.Equal(0, KingdomManager.kingdom.Gold);
 		Assert.Null(Harness.Find<BuildingBasePanel>());
+		// A current class challenge's trophy sets its quest, class and dungeon.
+		Harness.Post(new QuestAddEvent(typeof(EasyFighterQuest)));
+		Harness.Post(new UIShowBuildingPanelEvent(Building<AdventurersGuild_lvl1>()));
+		Harness.Click(Harness.Find<BuildingBasePanel>().GetChildren.OfType<ButtonBase>().First(_b => _b.ToolTip.EndsWith(TextManager.getTextManager().GetText("ClassChallenge_ClickToPlay"))), MouseEventType.mouseRelease);
+		Assert.IsType<EasyFighterQuest>(InfoCarrier.GetInfoCarrier().ActiveQuest);
+		Assert.Equal(typeof(ClassFighter), InfoCarrier.GetInfoCarrier().ClassChoice);
+		Assert.Equal(typeof(EasyFighterDungeon), InfoCarrier.GetInfoCarrier().Dungeon);
 		Harness.AssertClean(output);
 	}
 

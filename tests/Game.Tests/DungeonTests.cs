@@ -174,8 +174,11 @@ public class DungeonTests
 		// The first blow is taken by the fighter's death protection, the second kills.
 		Harness.Click(new GridPos(zombie.GridPosX, zombie.GridPosY));
 		Assert.Equal(1, GameManager.player.Health);
+		// The mouse over the enemy shows the fight's outcome in the bubble over the player; death takes it away.
+		Assert.True(Harness.Find<ThoughtBubble>().Visible);
 		Harness.Click(new GridPos(zombie.GridPosX, zombie.GridPosY));
 		Assert.NotNull(Harness.Find<DeathPanel>());
+		Assert.False(Harness.Find<ThoughtBubble>().Visible);
 		Assert.Equal(0, GameManager.player.Health);
 		Harness.Find<DeathPanel>().pickButton.FireEvent(MouseEventType.mouseRelease);
 		Assert.True(Harness.RunUntil(() => Application.loadedLevelName == Scenes.Scoring, 300));
@@ -247,6 +250,47 @@ public class DungeonTests
 		Assert.IsType<Transformer02>(shade);
 		Assert.Equal(5, shade.Level);
 		Assert.IsType<ManaPotionItem>(shade.DropItem);
+		Assert.Empty(Harness.Faults());
+	}
+
+	[Fact]
+	public void GraveyardIsWalkedFromItsAnchorToBothGraves()
+	{
+		Harness.StartRun(typeof(RaceHuman), typeof(ClassFighter), Dungeon(typeof(GraveyardSetPiece)));
+		Assert.Equal(12, Harness.Player.GridPosX);
+		Assert.Equal(11, Harness.Player.GridPosY);
+		// Its OneWayBlock cells are the ways off the anchor and into the fenced graves.
+		foreach (GridPos cell in new GridPos[] { new GridPos(12, 10), new GridPos(3, 3), new GridPos(10, 3) })
+		{
+			Harness.Click(cell);
+			Assert.True(Harness.RunUntil(() => Harness.Player.GridPosX == cell.x && Harness.Player.GridPosY == cell.y, 300));
+		}
+		Assert.Empty(Harness.Faults());
+	}
+
+	[Fact]
+	public void GlowingGuardiansTrialIsDecidedOnceStarted()
+	{
+		Harness.StartKingdom(true);
+		Harness.Post(new QuestAddEvent(typeof(FindGlowingGuardianQuest)));
+		DungeonBuildingBase gateway = KingdomManager.kingdom.Dungeons.First(_d => _d is PriestGatewayDungeon_Building);
+		Assert.True(Harness.Play(new RaceChoiceEvent(typeof(RaceHuman), "Human"), new ClassChoiceEvent(typeof(ClassFighter), "Fighter"), new SetDungeonEvent(gateway.Dungeon, gateway.Name, false)));
+		QuestBase quest = InfoCarrier.GetInfoCarrier().QuestData.Single();
+		GridLevel root = Harness.Grid;
+		DungeonStairsInteraction down = Harness.Cells(root).SelectMany(_p => root.GetPickupList(_p.x, _p.y)).OfType<DungeonStairsInteraction>().Single(_s => PickupOn<QuestTrigger>(_s.destination) != null);
+		QuestTrigger trigger = PickupOn<QuestTrigger>(down.destination);
+		// Released as its trigger posts it, then back up the stairs: the gold taken fails the trial.
+		Harness.Post(new DungeonStairsEvent(down), 10);
+		Harness.Post(new FindGlowingGuardianStartEvent(trigger));
+		Assert.Equal(5, Count(root, (x, y) => root.IsEnemy(x, y) && root.GetEnemy(x, y) is GGVampire));
+		Harness.Post(new DungeonStairsEvent(PickupOn<DungeonStairsInteraction>(down.destination)), 10);
+		Harness.Post(new GoldPickupEvent(new GoldPickup(3)));
+		Assert.Contains(PlayerLoop.FindAll<SpeechBubblePanel>(), _b => _b.messages[0] == TextManager.getTextManager().GetText("Quest_FindGlowingGuardian_Failure_TookGold"));
+		Assert.False(quest.Complete);
+		// Released again, the trial's end passes it.
+		Harness.Post(new FindGlowingGuardianStartEvent(trigger));
+		Harness.Post(new FindGlowingGuardianEndEvent(trigger), 10);
+		Assert.True(quest.Complete);
 		Assert.Empty(Harness.Faults());
 	}
 }

@@ -62,6 +62,14 @@ public class ItemTests
 		Use(heal);
 		Assert.Equal(9, Harness.Player.Health);
 		Assert.Equal(0, Harness.Player.Mana);
+
+		// Petrify takes a monster of the player's own level too.
+		PetrifyGlyph petrify = new PetrifyGlyph();
+		Harness.Post(new InventoryAddItemEvent(Harness.Player, petrify));
+		Harness.Post(new PlayerManaEvent(Harness.Player, 5));
+		Use(petrify);
+		Harness.Click(cell);
+		Assert.False(Harness.Grid.IsEnemy(cell.x, cell.y));
 		Harness.AssertClean(output);
 	}
 
@@ -112,6 +120,12 @@ public class ItemTests
 	public void ItemHandlersComeWithTheItemAndGoWithIt()
 	{
 		Harness.StartRun(typeof(RaceHuman), typeof(ClassFighter), new StartingDungeon02());
+		GridPos cell = Harness.FreeCellNearPlayer();
+		Harness.Post(new EnemySpawnEvent(typeof(Goblin), 2, Harness.Grid, cell));
+		EnemyBase goblin = Harness.Grid.GetEnemy(cell.x, cell.y);
+		FireballGlyph fireball = new FireballGlyph();
+		Harness.Post(new InventoryAddItemEvent(Harness.Player, fireball));
+		FireballGlyph later = new FireballGlyph();
 		InventoryItem[] items = { new PlatemailItem(), new SpiderAmuletItem(), new RockHeartItem(), new PierceWandItem(), new StoneSigilItem(), new TeddyBearItem() };
 		Type[] handlers = { typeof(PlatemailHandler), typeof(SpiderAmuletHandler), typeof(RockHeartHandler), typeof(PierceWandHandler), typeof(StoneSigilHandler), typeof(TeddyBearHandler) };
 		int healthMax = Harness.Player.HealthMax;
@@ -126,10 +140,33 @@ public class ItemTests
 			if (items[i] is SpiderAmuletItem)
 			{
 				Assert.Equal(healthMax + 10, Harness.Player.HealthMax);
+				// The player's blow poisons.
+				Harness.Post(new AttackEvent(Harness.Player, goblin), 10);
+				Assert.True(goblin.Effects.CheckEffect(typeof(PoisonEnemyEffect)));
+			}
+			if (items[i] is RockHeartItem)
+			{
+				GridPos wall = Harness.Cells(Harness.Grid).First(_p => Harness.Grid.IsWall(_p.x, _p.y));
+				Harness.Post(new WallRemoveEvent(Harness.Grid, wall));
+				Assert.True(Harness.Player.Effects.CheckEffect(typeof(StoneSkinEffect)));
+				// It lasts until a blow lands.
+				Harness.Post(new AttackEvent(Harness.Player, goblin), 10);
+				Assert.False(Harness.Player.Effects.CheckEffect(typeof(StoneSkinEffect)));
 			}
 			if (items[i] is PierceWandItem)
 			{
 				Assert.True(Harness.Player.Effects.CheckEffect(typeof(SpellPierceEffect)));
+				// Fireballs held and picked up cost 1 less.
+				Harness.Post(new InventoryAddItemEvent(Harness.Player, later));
+				Assert.Equal(5, Harness.Player.CalcManaCost(fireball.ManaCost));
+				Assert.Equal(5, Harness.Player.CalcManaCost(later.ManaCost));
+			}
+			if (items[i] is StoneSigilItem)
+			{
+				// A level up gives 10 piety (and 10 more maximum health).
+				Harness.Post(new ExperienceEvent(Harness.Player, null, Harness.Player.ExpNextLevel), 10);
+				Assert.Equal(10, Harness.Player.Piety);
+				healthMax += 10;
 			}
 			Harness.Convert(items[i]);
 			Assert.Null(EventManager.GetHandlerByType(handlers[i]));
@@ -137,6 +174,8 @@ public class ItemTests
 		Assert.Equal(healthMax, Harness.Player.HealthMax);
 		Assert.False(Harness.Player.Effects.CheckEffect(typeof(PhysicalResistEffect)));
 		Assert.False(Harness.Player.Effects.CheckEffect(typeof(SpellPierceEffect)));
+		Assert.Equal(6, Harness.Player.CalcManaCost(fireball.ManaCost));
+		Assert.Equal(6, Harness.Player.CalcManaCost(later.ManaCost));
 
 		// The armour wand arms a slay click in place of the normal one; a right click disarms it.
 		ArmourWandItem wand = new ArmourWandItem();
@@ -146,6 +185,11 @@ public class ItemTests
 		Harness.Post(new GridRightClickEvent(new GridPos()));
 		Assert.Null(EventManager.GetHandlerByType(typeof(SlayWandClickHandler)));
 		Assert.NotNull(EventManager.GetHandlerByType(typeof(ClickHandler)));
+		// Armed again, it slays a monster of the player's level, and is used up.
+		Use(wand);
+		Harness.Click(cell);
+		Assert.False(Harness.Grid.IsEnemy(cell.x, cell.y));
+		Assert.False(Harness.Player.Inventory.HasItemType(typeof(ArmourWandItem)));
 		Harness.AssertClean(output);
 	}
 

@@ -62,6 +62,8 @@ public class PreparationTests
 		// Buildings that offer gods, glyphs and potions, as a saved kingdom replays them.
 		Harness.Post(new SetKingdomGoldEvent(1000));
 		Harness.Post(new BuildingUpgradeEvent(typeof(Church_lvl1)), 10);
+		// The demo charges the upgrade (1000) as any hub does.
+		Assert.Equal(0, KingdomManager.kingdom.Gold);
 		Harness.Post(new BuildingSpawnEvent(typeof(WizardsTower_Demo)));
 		Harness.Post(new BuildingSpawnEvent(typeof(PotionBuilding)));
 		Harness.Post(new BuildingSpawnEvent(typeof(Witch_lvl1)));

@@ -57,6 +57,10 @@ public class QuestTests
 		Harness.Post(new QuestAddEvent(typeof(EasyWizardQuest)));
 		QuestBase quest = KingdomManager.questManager.CurrentQuests.Single(_q => _q is EasyWizardQuest);
 		int gold = KingdomManager.kingdom.Gold;
+		// A quest added outside a load lights the Tavern's badge; the map, as the Tavern's click shows it, clears it.
+		Assert.True(InfoCarrier.GetInfoCarrier().NewQuests);
+		Harness.Post(new UIShowMapEvent());
+		Assert.False(InfoCarrier.GetInfoCarrier().NewQuests);
 		// The class challenge as the guild panel's trophy button posts it: it sets the class and the dungeon.
 		Harness.Post(new SetStateEvent(KingdomState.Preparation));
 		Harness.Post(new SetQuestEvent(quest, quest.Name));
@@ -76,7 +80,37 @@ public class QuestTests
 		Assert.Contains(typeof(EasyWizardQuest), KingdomManager.questManager.CompleteQuests);
 		Assert.DoesNotContain(KingdomManager.questManager.CurrentQuests, _q => _q is EasyWizardQuest);
 		Assert.Contains(KingdomManager.questManager.CurrentQuests, _q => _q is WizardQuest_02);
+		Assert.True(InfoCarrier.GetInfoCarrier().NewQuests);
 		Assert.Equal(gold + 150, KingdomManager.kingdom.Gold);
+		Harness.AssertClean(output);
+	}
+
+	[Fact]
+	public void TheCityQuestSelectsADungeonStillOnTheMap()
+	{
+		Harness.StartProfile("Mayor");
+		// Its completion brings the three starting dungeons, the city quest (a win in each) and a quest for each.
+		Harness.Post(new QuestAddEvent(typeof(TaxidermistQuestAlt)));
+		Harness.Post(new QuestCompleteEvent(typeof(TaxidermistQuestAlt)), 10);
+		// The quest's building on the map shows its panel, whose Select chooses the dungeon.
+		Harness.Post(new SetStateEvent(KingdomState.Map));
+		Harness.Click(KingdomManager.questManager.CurrentQuests.Single(_q => _q is CityExpansionQuest).QuestBuilding.BuildingButton);
+		Harness.Click(KingdomManager.interfaceManager.QuestInfoPanel.selectButton);
+		Assert.Equal(typeof(StartingDungeon01), InfoCarrier.GetInfoCarrier().Dungeon);
+		Assert.True(Harness.Play(new RaceChoiceEvent(typeof(RaceHuman), new RaceHuman().Name), new ClassChoiceEvent(typeof(ClassFighter), new ClassFighter().Name)));
+		Harness.BeatTheBoss();
+		Harness.Post(new DungeonExitEvent());
+		Assert.True(Harness.RunUntil(() => Application.loadedLevelName == Scenes.Scoring, 300));
+		Harness.Post(new LeaveScoreScreenEvent());
+		Assert.True(Harness.RunUntil(() => Application.loadedLevelName == Scenes.Kingdom, 300));
+		Harness.Run(10);
+		Harness.Post(new LoadProfileEvent("Mayor"), 120);
+		// Won, 01's building is gone with its quest; its win still counts, so Select gives 02.
+		Assert.DoesNotContain(KingdomManager.kingdom.Dungeons, _d => _d is StartingDungeon01_Building);
+		Harness.Post(new SetStateEvent(KingdomState.Map));
+		Harness.Click(KingdomManager.questManager.CurrentQuests.Single(_q => _q is CityExpansionQuest).QuestBuilding.BuildingButton);
+		Harness.Click(KingdomManager.interfaceManager.QuestInfoPanel.selectButton);
+		Assert.Equal(typeof(StartingDungeon02), InfoCarrier.GetInfoCarrier().Dungeon);
 		Harness.AssertClean(output);
 	}
 
