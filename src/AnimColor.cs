@@ -93,7 +93,7 @@ public class AnimColor : AnimBase {
 
                 // Once the end colour is reached the anim ends or, if looping, Stop resets
                 // totalTime so it fades again from the start.
-                if (transition >= 1f) AnimEnds();
+                if (transition >= 1f && !hasEnded) AnimEnds();
             }
         }
     }

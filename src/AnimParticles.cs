@@ -181,7 +181,7 @@ public class AnimParticles : AnimBase {
                 {
                     changeTime = 0.0f;
 
-                    if (pEmitter.particleCount <= 0)
+                    if (pEmitter.particleCount <= 0 && !hasEnded)
                     {
                         AnimEnds();
                     }

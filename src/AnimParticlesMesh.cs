@@ -150,7 +150,7 @@ public class AnimParticlesMesh : AnimBase {
                 {
                     changeTime = 0.0f;
 
-                    if (pEmitter.particleCount <= 0)
+                    if (pEmitter.particleCount <= 0 && !hasEnded)
                     {
                         AnimEnds();
                     }

@@ -74,7 +74,7 @@ public class AnimSprite : AnimBase {
                     // frames 0 to 4 are ever shown.
                     if (currentFrame >= numFrames)
                     {
-                        AnimEnds();
+                        if (!hasEnded) AnimEnds();
                         if (!loops)
                         {
                             animatedSprite.Visible = false;

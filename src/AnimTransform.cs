@@ -56,7 +56,7 @@ public class AnimTransform : AnimBase {
 
                 // Checked on the same frame the clip starts; this relies on isPlaying already
                 // being true right after Play.
-                if (started && !animation.isPlaying) {
+                if (started && !animation.isPlaying && !hasEnded) {
                     AnimEnds ();
                 }
             }
