@@ -236,7 +236,7 @@ public class AnimParticles : AnimBase {
                         pRotation = Random.Range(0, 360);
                     }
 
-                    pEmitter.Emit(particlePos, transform.rotation * transform.localRotation * (pEmitter.localVelocity + pEmitter.worldVelocity + rndVelocity), Random.Range(pEmitter.minSize, pEmitter.maxSize), Random.Range(pEmitter.minEnergy, pEmitter.maxEnergy), pAnimator.colorAnimation[0], pRotation, pAngularRotation);
+                    pEmitter.Emit(particlePos, transform.rotation * (pEmitter.localVelocity + rndVelocity) + pEmitter.worldVelocity, Random.Range(pEmitter.minSize, pEmitter.maxSize), Random.Range(pEmitter.minEnergy, pEmitter.maxEnergy), pAnimator.colorAnimation[0], pRotation, pAngularRotation);
                     changeTime -= 1.0f / (Random.Range(pEmitter.minEmission, pEmitter.maxEmission));
                 }
             }
