@@ -53,9 +53,9 @@ public class AnimParticlesMesh : AnimBase {
         newAnim.pRenderer = go.GetComponent(typeof(ParticleRenderer)) as ParticleRenderer;
         newAnim.pAnimator = go.GetComponent(typeof(ParticleAnimator)) as ParticleAnimator;
 
-        // emit is left on here, unlike AnimParticles, so the emitter's automatic emission runs
-        // alongside the explicit Emit calls.
-        newAnim.pEmitter.emit = true;
+        // emit is turned off here, as in AnimParticles, so only the explicit Emit calls spawn
+        // particles.
+        newAnim.pEmitter.emit = false;
 
         newAnim.pRenderer.material.mainTexture = SpriteLoader.GetSpriteLoader().GetTexture(_spritePath);
         newAnim.pRenderer.material.mainTexture.mipMapBias = -1.0f;
