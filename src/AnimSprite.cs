@@ -31,8 +31,8 @@ public class AnimSprite : AnimBase {
         newAnim.xFrameOffset = (_startingFrameUVs.z - _startingFrameUVs.x) / (newAnim.animatedSprite.renderer.material.mainTexture.width);
         newAnim.FPS = _FPS;
         newAnim.numFrames = _numFrames;
-        // Starts at 1 because the texture already shows frame 0; the first tick moves to frame 1.
-        newAnim.currentFrame = 1;
+        // Starts at 0 because the texture already shows frame 0; the first tick moves to frame 1.
+        newAnim.currentFrame = 0;
 
         newAnim.name = "AnimatedSprite_" + _animStripTex;
         newAnim.RegWithManager(_regWithManager);
@@ -101,7 +101,7 @@ public class AnimSprite : AnimBase {
     public override void Stop()
     {
         base.Stop();
-        // Reset to 0, not 1 as at creation, so after Stop the first tick shows frame 1 again.
+        // Reset to 0, as at creation, so after Stop the first tick shows frame 1 again.
         currentFrame = 0;
     }
     public override void Pause()
