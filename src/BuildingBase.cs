@@ -106,6 +106,7 @@ public class BuildingBase
 			{
 				buildingButton.RemoveChild (button);
 				KingdomManager.kingdom.ClassGroup.RemoveButton (button);
+				KingdomManager.kingdom.RaceGroup.RemoveButton (button);
 				button.Destroy ();
 			}
 		}
