@@ -413,14 +413,16 @@ public class BuildingHandler : GameEventHandler
 			return;
 		}
 
+		int slotIndex = building.Slots.IndexOf(newSlot);
 		newSlot = new BuildingSlot();
 		if (newSlot == null)
 		{
 			return;
 		}
+		building.Slots[slotIndex] = newSlot;
 		
-		// Gold is charged with no balance check, and the located slot is not removed from the
-		// list.
+		// Gold is charged with no balance check; the located slot is replaced in place by a plain
+		// BuildingSlot.
 		EventManager.AddEvent(new AddKingdomGoldEvent(-_event.cost));
 
 		if(!InfoCarrier.GetInfoCarrier().IsLoading)

@@ -123,6 +123,7 @@ public class BuildingTests
 		Harness.Post(new AddKingdomGoldEvent(1));
 		Harness.Click(SlotButton(Harness.Find<BuildingBasePanel>(), 0));
 		Assert.Equal(0, KingdomManager.kingdom.Gold);
+		Assert.Equal(new[] { typeof(BuildingSlot), typeof(EmptySlot), typeof(BlackSmith_Sword) }, smith.Slots.Select(_s => _s.GetType()));
 		Harness.Click(Harness.Find<PurchaseSlotPanel>().GetChildren.OfType<PrepOverlayButton>().First());
 		Assert.Equal(new[] { typeof(EmptySlot), typeof(BlackSmith_Sword), typeof(BlackSmith_Shield) }, smith.Slots.Select(_s => _s.GetType()));
 		Harness.AssertClean(output);
