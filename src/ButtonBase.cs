@@ -359,6 +359,7 @@ public class ButtonBase : DDGameObject
 			buttonBase.AddChild(buttonBase.disabledSprite);
 			
 			buttonBase.disabledSprite.transform.localPosition = new Vector3(0, 0, 0);
+			buttonBase.disabledSprite.Visible = false;
 		}
 
 		
@@ -484,6 +485,11 @@ public class ButtonBase : DDGameObject
 				// Each new sprite takes on the visibility of the sprite it replaces; a sprite
 				// filling an empty slot starts hidden.
 				visible = mouseOverSprite.Visible;
+				if (currentSprite == mouseOverSprite)
+				{
+					currentSprite = _mouseOverSprite != null ? _mouseOverSprite : normalSprite;
+					currentSprite.Visible = visible;
+				}
 				RemoveChild(mouseOverSprite);
 				mouseOverSprite.Destroy();
 			}
@@ -503,6 +509,11 @@ public class ButtonBase : DDGameObject
 			if (clickedSprite != null)
 			{
 				visible = clickedSprite.Visible;
+				if (currentSprite == clickedSprite)
+				{
+					currentSprite = _clickedSprite != null ? _clickedSprite : normalSprite;
+					currentSprite.Visible = visible;
+				}
 				RemoveChild(clickedSprite);
 				clickedSprite.Destroy();
 			}
@@ -522,6 +533,11 @@ public class ButtonBase : DDGameObject
 			if (disabledSprite != null)
 			{
 				visible = disabledSprite.Visible;
+				if (currentSprite == disabledSprite)
+				{
+					currentSprite = _disabledSprite != null ? _disabledSprite : normalSprite;
+					currentSprite.Visible = visible;
+				}
 				RemoveChild(disabledSprite);
 				disabledSprite.Destroy();
 			}
