@@ -91,14 +91,14 @@ public class CentralPoolGenerator : GeneratorBase
 					
 					overlapping = false;
 					// Scans one extra row and column beyond the room, so a room is rejected if
-					// that margin touches a Passable cell.
+					// that margin touches a Destructible cell.
 					for(int i = x; i < x + roomSize + 1; i++)
 					{
 						for(int j = y; j < y + roomSize + 1; j++)
 						{
 							if(gridLevel.InBounds(new GridPos(i,j)))
 							{
-								if((gridLevel.GetGridFlags(new GridPos(i,j)) & GridFlags.Passable) > 0)
+								if((gridLevel.GetGridFlags(new GridPos(i,j)) & GridFlags.Destructible) > 0)
 								{
 									overlapping = true;
 								}

@@ -99,7 +99,7 @@ public class SwampGenerator02 : GeneratorBase
 					{
 						for(int k = startingYPos; k < startingYPos + roomSize + 1; k++)
 						{
-							if((gridLevel.GetGridFlags(new GridPos(j, k)) & GridFlags.Passable) > 0 ||
+							if((gridLevel.GetGridFlags(new GridPos(j, k)) & GridFlags.Destructible) > 0 ||
 							   (gridLevel.GetGridFlags(new GridPos(j, k)) & GridFlags.Flyable) > 0)
 							{
 								overlapping = true; 
