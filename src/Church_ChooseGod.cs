@@ -94,13 +94,22 @@ public class Church_ChooseGod : OccupiedSlot
                     int y = UnityEngine.Random.Range(0, 2);
                     y = UnityEngine.Mathf.FloorToInt((y - 0.5f) * 4);
 
-                    // Only checks bounds here, not whether the tile allows items.
-                    while (!_builder.MyGrid.InBounds(GameManager.player.GridPosX + x, GameManager.player.GridPosY + y))
+                    int it = 0;
+
+                    // Always stays in bounds, and tries up to 25 times for a tile that allows items.
+                    while (!_builder.MyGrid.InBounds(GameManager.player.GridPosX + x, GameManager.player.GridPosY + y)
+                        || (!_builder.MyGrid.AllowsItems(GameManager.player.GridPosX + x, GameManager.player.GridPosY + y) && it < 25))
                     {
+                        it++;
+
                         x = UnityEngine.Random.Range(0, 2);
                         x = UnityEngine.Mathf.FloorToInt((x - 0.5f) * 4);
                         y = UnityEngine.Random.Range(0, 2);
                         y = UnityEngine.Mathf.FloorToInt((y - 0.5f) * 4);
+                        if (!_builder.MyGrid.InBounds(GameManager.player.GridPosX + x, GameManager.player.GridPosY + y))
+                        {
+                            it--;
+                        }
                     }
 
                     altar.gridX = GameManager.player.GridPosX + x;
