@@ -18,7 +18,7 @@ public class ClassCrusaderHandler : GameEventHandler
     {
         // The immunity handlers below act only while this flag is false. Each one sets it to true,
         // so at most one immunity is granted until something clears the flag.
-        immunityTriggered = true;
+        immunityTriggered = false;
         momentumBonus = 0;
 
         typeList.Add(typeof(ItemGenerationEvent));
