@@ -203,10 +203,10 @@ public class CodexMainPanel : InfoPanelBase
 		// then from the page start (breakFlag) again with writtenToPage set, placing panels on the
 		// left then right page.
 		while(tpt < entryLists[currentCategory].Count) {
-			// An entry goes on the current page only if it fits strictly under the page height;
-			// otherwise rowNum moves on to the next page, so an entry taller than a page never
-			// fits and only advances rowNum.
-			if(heightSoFar + entryData[entryLists[currentCategory][tpt]].height < pageHeight) {
+			// An entry goes on the current page only if it fits strictly under the page height
+			// or the page is still empty; otherwise rowNum moves on to the next page, so an entry
+			// taller than a page takes a page to itself.
+			if(heightSoFar == 0 || heightSoFar + entryData[entryLists[currentCategory][tpt]].height < pageHeight) {
 				//if we've started writing, then this is a page-worthy entry
 				if(writtenToPage) {
 					CodexBasePanel newPanel = GetCodexPanel(entryLists[currentCategory][tpt]);

@@ -94,9 +94,12 @@ public class CodexTests
 		// As the training guild's building posts: a class the codex does not show.
 		Harness.Post(new CodexAddClassEntryEvent(typeof(ClassTutorialFighter).ToString()));
 		Harness.Post(new CodexAddItemEntryEvent(typeof(HealthPotionItem).ToString()));
+		// As its quest's completion posts it: a class whose page is taller than a codex page.
+		Harness.Post(new CodexAddClassEntryEvent(typeof(ClassHalfDragon).ToString()));
 		Harness.Post(new UIShowMenuEvent());
 		CodexMainPanel codex = Harness.Find<CodexMainPanel>();
 		Harness.Post(new CodexSetPageEvent(codex, CodexCategoryEnum.classes, 0));
+		Assert.NotNull(Harness.Find<CodexClassPanel>());
 		Harness.Post(new UIClosePanelEvent(codex));
 		Harness.Post(new UIShowMenuEvent());
 		Assert.NotNull(Harness.Find<CodexMainPanel>());
@@ -111,8 +114,8 @@ public class CodexTests
 	}
 
 	/// <summary>
-	/// Every boss page fits the codex (a page too tall never fits and the page walk never ends), and
-	/// the monster effects page builds each effect recorded from an EffectManager alone.
+	/// The page walk reaches the last spread of every boss, and the monster effects page builds each
+	/// effect recorded from an EffectManager alone.
 	/// </summary>
 	[Fact]
 	public void CodexShowsEveryBossAndTheMonsterEffectsOfARevealedPacifistAndBerserker()
