@@ -286,10 +286,8 @@ public class CurrentCharPanel : InfoPanelBase
 		else if(!hasRace || !hasClass)
 			prevRunButton.AddEvent(MouseEventType.mouseClick, typeof(SetStateEvent), KingdomState.RaceClassChoice);
 		
-		// The button is only turned off, never turned back on here, so it stays off after it has
-		// once been disabled.
-		if (!hasDungeon && !hasRace && !hasClass)
-			prevRunButton.ButtonEnabled = false;
+		// The button is on only when something from the previous run can be repeated.
+		prevRunButton.ButtonEnabled = hasDungeon || hasRace || hasClass;
 		
 		randomRunButton.ClearAllEvents();
 		randomRunButton.AddEvent(MouseEventType.mouseClick, typeof(RandomRunEvent));		
