@@ -25,9 +25,9 @@ public class CursedSwordItem : InventoryItem
 
     public override void RemovedFromInventory(PlayerObject _player)
     {
-        // The amounts subtracted here are set separately from the ones added at pickup.
-        _player.BaseDamage -= 3;
-        _player.ManaMax -= 2;
+        // The amounts subtracted here match the ones added at pickup.
+        _player.BaseDamage -= 2;
+        _player.ManaMax -= 1;
 
         // Caps current mana so it does not exceed the lowered maximum.
         if( _player.Mana > _player.ManaMax )

@@ -176,6 +176,14 @@ public class ItemTests
 		Assert.False(Harness.Player.Effects.CheckEffect(typeof(SpellPierceEffect)));
 		Assert.Equal(6, Harness.Player.CalcManaCost(fireball.ManaCost));
 		Assert.Equal(6, Harness.Player.CalcManaCost(later.ManaCost));
+		// The cursed sword's +2 damage and +1 maximum mana go with it, no more.
+		int baseDamage = Harness.Player.BaseDamage;
+		int manaMax = Harness.Player.ManaMax;
+		CursedSwordItem sword = new CursedSwordItem();
+		Harness.Post(new InventoryAddItemEvent(Harness.Player, sword));
+		Harness.Convert(sword);
+		Assert.Equal(baseDamage, Harness.Player.BaseDamage);
+		Assert.Equal(manaMax, Harness.Player.ManaMax);
 
 		// The armour wand arms a slay click in place of the normal one; a right click disarms it.
 		ArmourWandItem wand = new ArmourWandItem();
