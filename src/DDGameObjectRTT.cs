@@ -159,7 +159,7 @@ public class DDGameObjectRTT : DDGameObject
         stapleParent.CalcExtents(_recursive);
     }
     
-    public virtual void Destroy()
+    public override void Destroy()
     {
         if (stapleParent != null)
         {
