@@ -39,11 +39,12 @@ public class DungeonRunHandler : GameEventHandler
                     {
                         _dungeon.AddDungeonRun(_event.dungeonRun);
                     }
+                    attach = true;
                     break;
                 }
             }
 
-            // Also reached when a matching dungeon already held the run. Such a run goes into the
+            // Reached only when no dungeon of a matching type exists. Such a run goes into the
             // unattached list unless that list already has the same guid.
             if (!attach)
             {

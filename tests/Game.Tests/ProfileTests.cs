@@ -114,6 +114,9 @@ public class ProfileTests
 		DungeonRunSaveData back = KingdomManager.kingdom.Dungeons.Find(_d => _d.DungeonType == typeof(StartingDungeon01)).DungeonRuns.Single();
 		Assert.Equal("run-1", back.RunGuid);
 		Assert.Equal(321, back.Time);
+		// Attached again, as a run its dungeon already holds, it is not also kept unattached.
+		Harness.Post(new DungeonRunAttachEvent(back));
+		Assert.Empty(KingdomManager.kingdom.UnattachedRuns);
 		Harness.AssertClean(output);
 	}
 
