@@ -71,12 +71,12 @@ public class EnemyGuardSetPieceGenerator : GeneratorBase
 		gridLevel.SetGridFlags(new GridPos(0,4), GridFlags.Flyable);
 		gridLevel.SetGridFlags(new GridPos(1,4), GridFlags.Flyable);
 		gridLevel.SetGridFlags(new GridPos(2,4), GridFlags.Flyable);
-		gridLevel.SetGridFlags(new GridPos(3,4), GridFlags.Flyable);
+		gridLevel.SetGridFlags(new GridPos(3,4), GridFlags.Passable);
 		// (4,4) is the only Indestructible cell and splits the column; walkers must step round it
-		// through the Flyable cells at (3,4) and (5,4), which they cannot use, so the lower half
-		// (rows 1..3) and the upper half (rows 5..7) are not joined on foot.
+		// through the Passable cells at (3,4) and (5,4), so the lower half
+		// (rows 1..3) and the upper half (rows 5..7) are joined on foot.
 		gridLevel.SetGridFlags(new GridPos(4,4), GridFlags.Indestructible);
-		gridLevel.SetGridFlags(new GridPos(5,4), GridFlags.Flyable);
+		gridLevel.SetGridFlags(new GridPos(5,4), GridFlags.Passable);
 		gridLevel.SetGridFlags(new GridPos(6,4), GridFlags.Flyable);
 		gridLevel.SetGridFlags(new GridPos(7,4), GridFlags.Flyable);
 		gridLevel.SetGridFlags(new GridPos(8,4), GridFlags.Flyable);
