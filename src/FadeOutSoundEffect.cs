@@ -23,8 +23,8 @@ public class FadeOutSoundEffect : SoundEffectBase
 	{
 		base.SetupEffect(_soundBase);
 
-		// fadeOutTimer is the playback time at which the fade begins.
-		fadeOutTimer = soundBase.SoundObject.clip.length - soundBase.SoundObject.time;
+		// fadeOutTimer is the playback time at which the fade begins, or now if less time is left.
+		fadeOutTimer = System.Math.Max(soundBase.SoundObject.time, soundBase.SoundObject.clip.length - fadeOutLength);
 		if (immediate)
 		{
 			fadeOutTimer = soundBase.SoundObject.time;
