@@ -9,7 +9,7 @@ public class FireballGlyph : GlyphItem
         spendManaImmediately = false;
         description = TextManager.getTextManager().GetText("InvItemDescription_FireballGlyph");
         explanation = TextManager.getTextManager().GetText("InvItemExplanation_FireballGlyph");
-        longDescription = TextManager.getTextManager().GetText("InvItemLongDesc_BloodPowerGlyph");
+        longDescription = TextManager.getTextManager().GetText("InvItemLongDesc_FireballGlyph");
         spriteNumber = 1034;
     }
 
