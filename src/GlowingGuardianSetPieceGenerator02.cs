@@ -78,7 +78,7 @@ public class GlowingGuardianSetPieceGenerator02 : GeneratorBase
 		gridLevel.SetGridFlags(new GridPos(2,4), GridFlags.Passable);
 		gridLevel.SetGridFlags(new GridPos(3,4), GridFlags.Indestructible);
 		gridLevel.SetGridFlags(new GridPos(4,4), GridFlags.Indestructible);
-		gridLevel.SetGridFlags(new GridPos(5,4), GridFlags.Indestructible);
+		gridLevel.SetGridFlags(new GridPos(5,4), GridFlags.Passable);
 		gridLevel.SetGridFlags(new GridPos(6,4), GridFlags.Indestructible);
 		gridLevel.SetGridFlags(new GridPos(7,4), GridFlags.Indestructible);
 		gridLevel.SetGridFlags(new GridPos(8,4), GridFlags.Passable);
@@ -102,7 +102,7 @@ public class GlowingGuardianSetPieceGenerator02 : GeneratorBase
 		gridLevel.SetGridFlags(new GridPos(2,6), GridFlags.Passable);
 		gridLevel.SetGridFlags(new GridPos(3,6), GridFlags.Indestructible);
 		gridLevel.SetGridFlags(new GridPos(4,6), GridFlags.Indestructible);
-		gridLevel.SetGridFlags(new GridPos(5,6), GridFlags.Indestructible);
+		gridLevel.SetGridFlags(new GridPos(5,6), GridFlags.Passable);
 		gridLevel.SetGridFlags(new GridPos(6,6), GridFlags.Indestructible);
 		gridLevel.SetGridFlags(new GridPos(7,6), GridFlags.Indestructible);
 		gridLevel.SetGridFlags(new GridPos(8,6), GridFlags.Passable);

@@ -281,6 +281,9 @@ public class DungeonTests
 		QuestTrigger trigger = PickupOn<QuestTrigger>(down.destination);
 		// Released as its trigger posts it, then back up the stairs: the gold taken fails the trial.
 		Harness.Post(new DungeonStairsEvent(down), 10);
+		// The arm from the stairs leads on foot to the cell below the trigger.
+		Harness.Click(new GridPos(5, 4));
+		Assert.True(Harness.RunUntil(() => Harness.Player.GridPosX == 5 && Harness.Player.GridPosY == 4, 300));
 		Harness.Post(new FindGlowingGuardianStartEvent(trigger));
 		Assert.Equal(5, Count(root, (x, y) => root.IsEnemy(x, y) && root.GetEnemy(x, y) is GGVampire));
 		Harness.Post(new DungeonStairsEvent(PickupOn<DungeonStairsInteraction>(down.destination)), 10);
