@@ -181,8 +181,8 @@ public class GoatTowerHandler : GameEventHandler
 		GridPos _pos = new GridPos(x, y);
 		if (!grid.AllowsItems(x, y))
 		{
-			// The search result is stored in x and y, but every AltarSpawnEvent below still uses
-			// 8, 5.
+			// The search result is stored in _pos, x and y, and every AltarSpawnEvent below uses
+			// _pos.
 			_pos = grid.FindRandomSuitableItemPos(new GridPos(x, y));
 			x = _pos.x;
 			y = _pos.y;
@@ -190,35 +190,35 @@ public class GoatTowerHandler : GameEventHandler
 			//put new altar in here
 		if(_god.GetType() == typeof(GodGlowingGuardian))
 		{
-			EventManager.AddEvent(new AltarSpawnEvent(grid, new GridPos(8, 5), new GodGlowingGuardian()));
+			EventManager.AddEvent(new AltarSpawnEvent(grid, _pos, new GodGlowingGuardian()));
 		}
 		if (_god.GetType() == typeof(GodEarthmother))
 		{
-			EventManager.AddEvent(new AltarSpawnEvent(grid, new GridPos(8, 5), new GodEarthmother()));
+			EventManager.AddEvent(new AltarSpawnEvent(grid, _pos, new GodEarthmother()));
 		}
 		if (_god.GetType() == typeof(GodBinlor))
 		{
-			EventManager.AddEvent(new AltarSpawnEvent(grid, new GridPos(8, 5), new GodBinlor()));
+			EventManager.AddEvent(new AltarSpawnEvent(grid, _pos, new GodBinlor()));
 		}
 		if (_god.GetType() == typeof(GodTikkiTooki))
 		{
-			EventManager.AddEvent(new AltarSpawnEvent(grid, new GridPos(8, 5), new GodTikkiTooki()));
+			EventManager.AddEvent(new AltarSpawnEvent(grid, _pos, new GodTikkiTooki()));
 		}
 		if (_god.GetType() == typeof(GodMysteraAnnur))
 		{
-			EventManager.AddEvent(new AltarSpawnEvent(grid, new GridPos(8, 5), new GodMysteraAnnur()));
+			EventManager.AddEvent(new AltarSpawnEvent(grid, _pos, new GodMysteraAnnur()));
 		}
 		if (_god.GetType() == typeof(GodTaurog))
 		{
-			EventManager.AddEvent(new AltarSpawnEvent(grid, new GridPos(8, 5), new GodTaurog()));
+			EventManager.AddEvent(new AltarSpawnEvent(grid, _pos, new GodTaurog()));
 		}
 		if (_god.GetType() == typeof(GodDracul))
 		{
-			EventManager.AddEvent(new AltarSpawnEvent(grid, new GridPos(8, 5), new GodDracul()));
+			EventManager.AddEvent(new AltarSpawnEvent(grid, _pos, new GodDracul()));
 		}
 		if (_god.GetType() == typeof(GodJehoraJeheyu))
 		{
-			EventManager.AddEvent(new AltarSpawnEvent(grid, new GridPos(8, 5), new GodJehoraJeheyu()));
+			EventManager.AddEvent(new AltarSpawnEvent(grid, _pos, new GodJehoraJeheyu()));
 		}
 		// The next AltarSpawnEvent's altar is recorded as residentAltar so a later worship or
 		// conversion can remove it.
