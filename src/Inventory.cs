@@ -408,7 +408,11 @@ public class Inventory
 		if(items.Contains(_item))
 		{
 			RemoveItem(_item, false);
-			AddItem(_item, true, false);
+			if(!AddItem(_item, true, false))
+			{
+				_item.RemovedFromInventory(owner);
+				return false;
+			}
 
 			return true;
 		}
@@ -548,6 +552,7 @@ public class Inventory
 				for(int i=0; i<numSlots; i++)
 				{
 					string keyCode = "" + (i+1);
+					if(keyCode.Length > 1) { break; }
 					if(hotKeyTable.ContainsKey(keyCode)) { continue; }
 					if(GetSlot(i).MaxItems == 1 && GetSlot(i).ContainsItem() && GetSlot(i).GetItem().Usable)
 					{
