@@ -465,6 +465,11 @@ public class InventoryHandler : GameEventHandler
                 draggedSlot = null;
                 EventManager.AddEvent(new UIRefreshPanelsEvent());
             }
+            else
+            {
+                draggedItem = null;
+                draggedSlot = null;
+            }
         }
     }
 
