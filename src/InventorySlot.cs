@@ -52,7 +52,7 @@ public class InventorySlot
 		{
 			if(maxItems == 1)
 			{
-				if(items.Count == 0)
+				if(items.Count == 0 && (_item.ItemType & itemTypes) > 0)
 				{
 					return true;
 				}
