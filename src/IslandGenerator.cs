@@ -38,7 +38,12 @@ public class IslandGenerator : GeneratorBase
 
         //build the first centre
         GridPos startPos = new GridPos(xBlocks / 2, yBlocks / 2);
-        islands.Add(BuildIsland(startPos, minIslandRadius, maxIslandRadius));
+        List<GridPos> startIsland = BuildIsland(startPos, minIslandRadius, maxIslandRadius);
+        if (startIsland == null)
+        {
+            startIsland = BuildIsland(startPos, maxIslandRadius, maxIslandRadius);
+        }
+        islands.Add(startIsland);
         islandCenters.Add(startPos);
 
         // Stop once the ground count reaches the target, e.g. 20x20 = 400 tiles / 1.7 gives 235.
@@ -77,7 +82,12 @@ public class IslandGenerator : GeneratorBase
                 islandCenters.Clear();
                 islands.Clear();
 
-                islands.Add(BuildIsland(startPos, minIslandRadius, maxIslandRadius));
+                startIsland = BuildIsland(startPos, minIslandRadius, maxIslandRadius);
+                if (startIsland == null)
+                {
+                    startIsland = BuildIsland(startPos, maxIslandRadius, maxIslandRadius);
+                }
+                islands.Add(startIsland);
                 islandCenters.Add(startPos);
             }
             // Inside walkable areas, tiles that have no plain air neighbour become breakable.
