@@ -168,8 +168,8 @@ public class JehoraLabyrinthGenerator : GeneratorBase
 
         if (centrePoint)
         {
-            int centreX = 10 + result.x % 2;
-            int centreY = 10 + result.y % 2;
+            int centreX = this.xBlocks / 2 - 1 + result.x % 2;
+            int centreY = this.yBlocks / 2 - 1 + result.y % 2;
 
             result.x = centreX;
             result.y = centreY;
