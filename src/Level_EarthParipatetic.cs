@@ -67,11 +67,11 @@ public class EarthPuzzleGenerator01 : GeneratorBase {
 		gridLevel.SetGridFlags(new GridPos(3, 5), GridFlags.Destructible);
 		gridLevel.SetGridFlags(new GridPos(4, 5), GridFlags.Passable);
 		
-		// Sets every cell in rows 5 to yBlocks-1 to Passable, across all columns. With yBlocks = 8
-		// that is rows 5, 6 and 7, so 5 x 3 = 15 cells. It runs last, so its flags are the ones
+		// Sets every cell in rows 6 to yBlocks-1 to Passable, across all columns. With yBlocks = 8
+		// that is rows 6 and 7, so 5 x 2 = 10 cells. It runs last, so its flags are the ones
 		// that stay for those rows.
 		for(int i = 0; i < xBlocks; i++) {
-			for(int j = 5; j < yBlocks; j++) {
+			for(int j = 6; j < yBlocks; j++) {
 				gridLevel.SetGridFlags(new GridPos(i, j), GridFlags.Passable);
 			}
 		}
