@@ -18,9 +18,9 @@ public class MinotaurDungeonHandler : GameEventHandler
 		EnemyBoss minos = _event.minos;
 		EventManager.AddEvent( new AnimRetreatEvent(new GridPos(minos.GridPosX, minos.GridPosY), _event.pos, 0.35f));
 				minos.MoveTo(_event.pos.x, _event.pos.y);
-		// killNum is 20 once the minotaur has spoken or twenty clue kills passed; only then is a
-		// talk check queued after each move.
-		if (killNum == 20)
+		// killNum reaches 20 once the minotaur has spoken or twenty clue kills passed; from then on a
+		// talk check is queued after each move.
+		if (killNum >= 20)
 		{
 			EventManager.AddEvent(new EnemyCheckTalkEvent(minos.ParentLevel, minos.GridPosX, minos.GridPosY));
 		}
