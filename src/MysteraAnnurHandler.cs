@@ -19,6 +19,7 @@ public class MysteraAnnurHandler : BaseGodHandler
         typeList.Add(typeof(SpendManaSuccessEvent));
         typeList.Add(typeof(EnemyDeathEvent));
         typeList.Add(typeof(PlayerTryManaBurnEvent));
+        typeList.Add(typeof(PlayerManaBurnCureEvent));
         typeList.Add(typeof(PlayerConvertItemEvent));
 
         typeList.Add(typeof(BoonGlyphMagnetEvent));
@@ -103,7 +104,7 @@ public class MysteraAnnurHandler : BaseGodHandler
     }
 
     /// <summary>
-    /// PlayerManaBurnCureEvent is not added to typeList in the constructor.
+    /// Clears the flag so that the next mana burn is charged again.
     /// </summary>
     public virtual void ProcessGameEvent(PlayerManaBurnCureEvent _event)
     {

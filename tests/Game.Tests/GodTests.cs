@@ -101,6 +101,26 @@ public class GodTests
 	}
 
 	[Fact]
+	public void EachManaBurnAfterACureAngersMysteraAnnur()
+	{
+		Harness.StartRun(typeof(RaceHuman), typeof(ClassFighter), new StartingDungeon02());
+		GodMysteraAnnur god = new GodMysteraAnnur();
+		VisitAltar(god);
+		Harness.Post(new WorshipGodEvent(god.HandlerType, god));
+		Harness.Post(new PlayerPietyEvent(Harness.Player, 20));
+
+		// A burn costs piety; a cure, as a mana potion posts it, makes the next burn cost again.
+		int piety = Harness.Player.Piety;
+		Harness.Post(new PlayerTryManaBurnEvent(Harness.Player, null));
+		Assert.True(Harness.Player.Piety < piety);
+		Harness.Post(new PlayerManaBurnCureEvent(Harness.Player));
+		piety = Harness.Player.Piety;
+		Harness.Post(new PlayerTryManaBurnEvent(Harness.Player, null));
+		Assert.True(Harness.Player.Piety < piety);
+		Harness.AssertClean(output);
+	}
+
+	[Fact]
 	public void DesecratingRivalsThenConverting()
 	{
 		Harness.StartRun(typeof(RaceHuman), typeof(ClassFighter), new StartingDungeon02());
