@@ -41,10 +41,17 @@ public class PaperTextButton : ButtonBase {
         	base.Width=value;
             // Changing the size rebuilds the frame from normalTexture. The per-state sprites made
             // in CreateNew keep their original size.
+            bool wasNormal=currentSprite==normalSprite;
             currentSprite.Destroy();
 			currentSprite = SpriteLoader.GetSpriteLoader().CreateBorderedSprite (normalTexture, new Vector4 (0, 0, 50, 50), value, Height, 10, 10, true);
 			AddChild(currentSprite);
 			currentSprite.transform.localPosition=new Vector3(0, 0, 0);
+			if (wasNormal) {
+				normalSprite=currentSprite;
+				ButtonAttach ba=(ButtonAttach) currentSprite.gameObject.AddComponent(typeof(ButtonAttach));
+				currentSprite.gameObject.AddComponent(typeof(BoxCollider));
+				ba.Button=this;
+			}
 			
 			PositionText();
         }
@@ -56,10 +63,17 @@ public class PaperTextButton : ButtonBase {
 		set 
         {
         	base.Height=value;
+            bool wasNormal=currentSprite==normalSprite;
             currentSprite.Destroy();
 			currentSprite = SpriteLoader.GetSpriteLoader ().CreateBorderedSprite (normalTexture, new Vector4 (0, 0, 50, 50), Width, value, 10, 10, true);
 			AddChild(currentSprite);
 			currentSprite.transform.localPosition=new Vector3(0, 0, 0);
+			if (wasNormal) {
+				normalSprite=currentSprite;
+				ButtonAttach ba=(ButtonAttach) currentSprite.gameObject.AddComponent(typeof(ButtonAttach));
+				currentSprite.gameObject.AddComponent(typeof(BoxCollider));
+				ba.Button=this;
+			}
 			
 			PositionText();
         }
