@@ -42,7 +42,7 @@ public class PentagramGenerator : GeneratorBase {
 		}
 		gridLevel.ResetGrid(defaultFlag);
 		GridPos firstIslandPos = new GridPos(xBlocks/2,yBlocks/2);
-		allIslands.Add(BuildIsland(firstIslandPos,minIslandRadius,maxIslandRadius));
+		allIslands.Add(BuildFirstIsland(firstIslandPos));
 		centres.Add(firstIslandPos);
 
 		// Island coverage target, e.g. 400/1.7 floors to 235 tiles, or 190 when isles are filled.
@@ -69,7 +69,7 @@ public class PentagramGenerator : GeneratorBase {
 				timeOut = 0;
 				centres.Clear();
 				allIslands.Clear();
-				allIslands.Add(BuildIsland(firstIslandPos,minIslandRadius,maxIslandRadius));
+				allIslands.Add(BuildFirstIsland(firstIslandPos));
 				centres.Add(firstIslandPos);
 			}
 			if (fillIsles) {
@@ -187,6 +187,14 @@ public class PentagramGenerator : GeneratorBase {
 		// the isle filler.
 		gridPos.y = centres[0].y + 2;
 		return gridPos;
+	}
+
+	private List<GridPos> BuildFirstIsland(GridPos _centre) {
+		List<GridPos> island = BuildIsland(_centre,minIslandRadius,maxIslandRadius);
+		if (island == null) {
+			island = BuildIsland(_centre,maxIslandRadius,maxIslandRadius);
+		}
+		return island;
 	}
 
 	float GetDistance(GridPos _pos1, GridPos _pos2) {
