@@ -746,7 +746,7 @@ public class PlayerObject : DDGameObject
 		{
 			if(Health + _health >= HealthMax)
 			{
-				_health = HealthMax - Health;
+				_health = Mathf.Max(HealthMax - Health, 0);
 			}
 		}
 		// A negative _health passes this cap unchanged and works as damage without raising a death

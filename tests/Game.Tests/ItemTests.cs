@@ -96,6 +96,13 @@ public class ItemTests
 		Use(potion);
 		Assert.Equal(8, Harness.Player.Health);
 		Assert.False(Harness.Player.Inventory.HasItemType(typeof(HealthPotionItem)));
+		// Over the maximum, a potion's heal leaves the overheal as it is.
+		Harness.Post(new PlayerHealthEvent(Harness.Player, 20, true));
+		int overhealed = Harness.Player.Health;
+		HealthPotionItem second = new HealthPotionItem();
+		Harness.Post(new InventoryAddItemEvent(Harness.Player, second));
+		Use(second);
+		Assert.Equal(overhealed, Harness.Player.Health);
 
 		// Converted from the floor (the pickup panel's bag), then from the inventory (dragged onto
 		// the bag): the conversion points grow by the items' values, a full bar is a conversion.
