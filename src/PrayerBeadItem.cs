@@ -16,11 +16,14 @@ public class PrayerBeadItem : InventoryItem
     }
 
     /// <summary>
-    /// Enchant does not check whether the bead is already enchanted, so each call stacks its
-    /// bonuses again, while removal undoes only one set.
+    /// Enchant applies its bonuses only once; a call on an already enchanted bead does nothing.
     /// </summary>
     public void Enchant()
     {
+        if (enchanted)
+        {
+            return;
+        }
         GameManager.player.HealthMax = GameManager.player.HealthMax+1;
         GameManager.player.BonusDamagePercentage++;
         MagicResistEffect mag = new MagicResistEffect(GameManager.player.Effects, 1f, GameManager.player.MaxResistance);
