@@ -1,11 +1,12 @@
 /// <summary>
-/// Gives corrosion to enemies below the player's level on every grid in the stack. The constructor
-/// registers no event types here.
+/// Gives corrosion to enemies below the player's level on every grid in the stack.
 /// </summary>
 public class EarthmotherCorrodeHandler : GameEventHandler
 {
 	public EarthmotherCorrodeHandler() : base(10)
 	{
+		typeList.Add(typeof(LevelUpEvent));
+		typeList.Add(typeof(ChangeLevelNumberEvent));
 	}
 
 	private void ApplyCorrosion()

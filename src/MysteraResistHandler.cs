@@ -13,7 +13,7 @@ public class MysteraResistHandler : GameEventHandler
 {
     public MysteraResistHandler() : base(10)
     {
-
+        typeList.Add(typeof(EnemySpawnEvent));
     }
 
     public virtual void ProcessGameEvent(EnemySpawnEvent _event)

@@ -652,6 +652,7 @@ public class GlowingGuardianPietyHandler : GameEventHandler
 	/// </summary>
 	public GlowingGuardianPietyHandler() : base(10)
 	{
+		this.typeList.Add(typeof(EnemySpawnEvent));
 	}
 
 	public virtual void ProcessGameEvent(EnemySpawnEvent _event)
