@@ -403,10 +403,10 @@ public class SalesHandler : GameEventHandler {
 				EventManager.AddEventAtEndOfQueue(new ResetRandomQuestEvent(true));
 			}
 		}
-		if (InfoCarrier.GetInfoCarrier ().GoldenMultiplierDungeonType.Type == null) {
+		if (InfoCarrier.GetInfoCarrier ().GoldenMultiplierDungeonType.Type == null && HasBonusDungeonCandidate()) {
 			int index = UnityEngine.Random.Range(0, KingdomManager.kingdom.Dungeons.Count);
-			// The reroll excludes Easy and Vicious dungeons. It never ends if every dungeon is one
-			// of those, or if the list is empty.
+			// The reroll excludes Easy and Vicious dungeons. No bonus dungeon is picked while every
+			// dungeon is one of those, or while the list is empty.
 			while (KingdomManager.kingdom.Dungeons[index].Dungeon.DifficultyRating == Difficulty.Vicious || KingdomManager.kingdom.Dungeons[index].Dungeon.DifficultyRating == Difficulty.Easy)
 				index = UnityEngine.Random.Range(0, KingdomManager.kingdom.Dungeons.Count);
 				InfoCarrier.GetInfoCarrier ().GoldenMultiplierDungeonType = new TypeWrapper(KingdomManager.kingdom.Dungeons[index].Dungeon.GetType());
@@ -421,6 +421,13 @@ public class SalesHandler : GameEventHandler {
 			}
 		}
     }
+	private bool HasBonusDungeonCandidate() {
+		foreach (DungeonBuildingBase dungeon in KingdomManager.kingdom.Dungeons) {
+			if (dungeon.Dungeon.DifficultyRating != Difficulty.Vicious && dungeon.Dungeon.DifficultyRating != Difficulty.Easy)
+				return true;
+		}
+		return false;
+	}
     /// <summary>
     /// The keys are copied first, because assigning through the indexer while iterating the
     /// dictionary itself would throw.
