@@ -104,6 +104,7 @@ public class ScrollingGroup : InfoPanelBase
 	{
 		scrollables.Remove(_scrollable);
 		RemoveChild(_scrollable);
+		scrollIndex = Mathf.Clamp(scrollIndex, 0, Mathf.Max(0, scrollables.Count - visibleItems));
 		Scroll(0);
 	}
 	// scroll up or down

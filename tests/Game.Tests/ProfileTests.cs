@@ -87,6 +87,21 @@ public class ProfileTests
 	}
 
 	[Fact]
+	public void DeletingAProfileAfterScrollingKeepsTheListReachable()
+	{
+		string[] names = { "P1", "P2", "P3", "P4", "P5", "P6", "P7", "P8" };
+		Harness.StartProfile(names);
+		Harness.Post(new UILoadProfilePanelEvent(), 10);
+		ScrollingGroup group = Harness.Find<ProfilePanel>().scrollGroup;
+		Harness.Post(new UIScrollEvent(group, 1));
+		TextButton last = Harness.Button("P8");
+		Harness.Click(PlayerLoop.FindAll<TextButton>().Single(_b => _b.Text == "X" && _b.transform.parent == last.transform));
+		Harness.Click(Harness.Find<ConfirmationPanel>().YesButton, MouseEventType.mouseRelease, 10);
+		Assert.All(names.Take(7), _n => Assert.True(Harness.Button(_n).Visible, _n));
+		Harness.AssertClean(output);
+	}
+
+	[Fact]
 	public void RunHistoryIsUploadedAndComesBack()
 	{
 		Harness.StartProfile("Alice");

@@ -27,6 +27,7 @@ namespace UnityEngine
 
 		public static float Max(float _a, float _b) { return _a > _b ? _a : _b; }
 		public static int Max(int _a, int _b) { return _a > _b ? _a : _b; }
+		public static int Clamp(int _value, int _min, int _max) { return _value < _min ? _min : (_value > _max ? _max : _value); }
 
 		public static float Floor(float _f) { return (float)Math.Floor(_f); }
 		public static int FloorToInt(float _f) { return (int)Math.Floor(_f); }
