@@ -34,14 +34,16 @@ public class LedgerItem : InventoryItem {
 
 			EventManager.AddEvent(new SpendGoldEvent(GameManager.player, 1));
 			// Scans every cell of the level by its xBlocks by yBlocks size.
+			System.Collections.Generic.List<EnemyBase> moved = new System.Collections.Generic.List<EnemyBase>();
 			for (int x = 0; x < rootLevel.xBlocks; x++) {
 				for (int y = 0; y < rootLevel.yBlocks; y++) {
 					
 					EnemyBase enemy = rootLevel.GetEnemy(x, y);
 					
-					if (enemy == null) {
+					if (enemy == null || moved.Contains(enemy)) {
 						continue;
 					}
+					moved.Add(enemy);
 					
 					// Each enemy is moved to its own random clear cell; the blink animation is
 					// queued while the move happens at once.

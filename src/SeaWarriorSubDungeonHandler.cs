@@ -54,13 +54,15 @@ public class SeaWarriorSubDungeonHandler : GameEventHandler
 	/// </summary>
 	public virtual void EnemiesReact(EnemyBase _boss)
 	{
+		System.Collections.Generic.List<EnemyBase> moved = new System.Collections.Generic.List<EnemyBase>();
 		for (int i = 0; i < myGrid.xBlocks; i++)
 		{
 			for (int j = 0; j < myGrid.yBlocks; j++)
 			{
 				EnemyBase enemy = GameManager.gridManager.CurrentGrid.GetEnemy(i, j);
-				if (!(enemy == null))
+				if (!(enemy == null) && !moved.Contains(enemy))
 				{
+					moved.Add(enemy);
 					// Slowed enemies keep their place, so slowing is the way to stop an enemy from
 					// being moved.
 					if (!enemy.Effects.CheckEffect(typeof(SlowedEffect)))

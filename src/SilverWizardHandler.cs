@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections.Generic;
 
 public class SilverWizardHandler : GameEventHandler {
 	public SilverWizardHandler() : base(5) {
@@ -16,14 +17,16 @@ public class SilverWizardHandler : GameEventHandler {
 	/// </summary>
 	public virtual void EnemiesReact(EnemyBase _boss)
 	{
+		List<EnemyBase> visited = new List<EnemyBase>();
 		for (int x = 0; x < GameManager.gridManager.CurrentGrid.xBlocks; x++)
 		{
 			for (int y = 0; y < GameManager.gridManager.CurrentGrid.yBlocks; y++)
 			{
 				EnemyBase test = GameManager.gridManager.CurrentGrid.GetEnemy(x, y);
 				
-				if (test == null)
+				if (test == null || visited.Contains(test))
 					continue;
+				visited.Add(test);
 				
 				if (test.IsBoss == false && !test.Effects.CheckEffect(typeof(SlowedEffect)))
 				{
