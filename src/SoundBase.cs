@@ -162,7 +162,7 @@ public class SoundBase : DDGameObject {
         }
 
         // A child only sets this flag. Only a root sound acts on it below.
-        if( !soundObject.isPlaying && remainingDelay <= 0 )
+        if( !soundObject.isPlaying && remainingDelay <= 0 && !isPaused )
         {
             hasEnded = true;
         }
