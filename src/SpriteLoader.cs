@@ -843,9 +843,8 @@ public class SpriteLoader
 			tempSpriteUVs = new Vector4(_middleUVs.x, _middleUVs.y, _middleUVs.z, _middleUVs.w);
 			if (currentHeight<middleSpriteHeight)
 			{
-				// This changes only the local copy after tempSpriteUVs was taken, so the shortened
-				// piece still samples the full middle rectangle, squeezed into its smaller height.
-				_middleUVs.w = _middleUVs.y+currentHeight;
+				// The shortened piece samples only as much of the middle rectangle as it shows.
+				tempSpriteUVs.w = _middleUVs.y+currentHeight;
 			}
 			sprite = CreateSprite(textureName, tempSpriteUVs, Mathf.Abs(_middleUVs.x-_middleUVs.z)/30.0f, Mathf.Min(middleSpriteHeight, currentHeight)/30.0f);
 			mainSprite.AddChild(sprite);
