@@ -209,8 +209,8 @@ public class StatBarDisplay : DDGameObject
                 float percentageCheck = 0;
 				int markerNum = 0;
 				// Markers are placed every previewDiff units down from the current value toward 0.
-				// Sprites are only ever added, never destroyed, and leftover markers from an
-				// earlier call stay visible.
+				// Sprites are only ever added, never destroyed; leftover markers from an
+				// earlier call are hidden.
 				while( tempPreview > 0 )
                 {
                     if (markers.Count <= markerNum)
@@ -230,6 +230,10 @@ public class StatBarDisplay : DDGameObject
 					markerNum++;
 					tempPreview -= previewDiff;
                     
+                }
+                for (int i = markerNum; i < markers.Count; i++)
+                {
+                    markers[i].Visible = false;
                 }
             }
             else//hide all of the markers
