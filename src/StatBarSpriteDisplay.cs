@@ -206,10 +206,10 @@ public class StatBarSpriteDisplay : StatBarDisplay
             percentPreview = 1;
         }
         // These widths are fractions, unlike the base class which multiplies by Width; the
-        // background is set to 0 width.
+        // background keeps its full width.
         statusBar.Width = percent;
         previewBar.Width = percentPreview;
-        backgroundBar.Width = 0;
+        backgroundBar.Width = 1;
 
         if (fillerBar != null)
         {
@@ -260,6 +260,10 @@ public class StatBarSpriteDisplay : StatBarDisplay
                     markers[markerNum].LocalPosition = new Vector3(Width * (percentageCheck), 0, -0.55f) + markerOffset;
                     markerNum++;
                     tempPreview -= previewDiff;
+                }
+                for (int i = markerNum; i < markers.Count; i++)
+                {
+                    markers[i].Visible = false;
                 }
             }
             else//hide all of the markers
