@@ -173,8 +173,8 @@ public class TabbedPanelStack : DDGameObject
 
         }
         // Falls back to index 0 if the last chosen panel is gone. If the stack is now empty,
-        // ShowPanel throws.
-        ShowPanel(lastChosenPanel, false);
+        // no panel is shown.
+        if (panelStack.Count > 0) ShowPanel(lastChosenPanel, false);
         PositionTabs();
     }
 
