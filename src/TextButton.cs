@@ -43,13 +43,8 @@ public class TextButton : ButtonBase
 		set
 		{
 			base.Width = value;
-			// Resizing rebuilds only currentSprite, using the normal texture with a 50-pixel
-			// source rect and a 10-pixel border. The other state sprites keep their old size.
-			currentSprite.Destroy();
-			// The new sprite gets no ButtonAttach or collider here.
-			currentSprite = SpriteLoader.GetSpriteLoader().CreateBorderedSprite(normalTexture, new Vector4(0, 0, 50, 50), value, Height, 10, 10, true);
-			AddChild(currentSprite);
-			currentSprite.transform.localPosition = new Vector3(0, 0, 0f);
+			// Resizing rebuilds every state sprite with a 50-pixel source rect and a 10-pixel border.
+			RebuildSprites(value, Height);
 			PositionText();
 		}
 	}
@@ -62,12 +57,34 @@ public class TextButton : ButtonBase
 		set
 		{
 			base.Height = value;
-			currentSprite.Destroy();
-			currentSprite = SpriteLoader.GetSpriteLoader().CreateBorderedSprite(normalTexture, new Vector4(0, 0, 50, 50), Width, value, 10, 10, true);
-			AddChild(currentSprite);
-			currentSprite.transform.localPosition = new Vector3(0, 0, 0f);
+			RebuildSprites(Width, value);
 			PositionText();
 		}
+	}
+	private void RebuildSprites(float _width, float _height)
+	{
+		bool visible = currentSprite.Visible;
+		foreach (var oSprite in new[] { normalSprite, mouseOverSprite, clickedSprite, disabledSprite })
+		{
+			oSprite.Destroy();
+		}
+		normalSprite = SpriteLoader.GetSpriteLoader().CreateBorderedSprite(normalTexture, new Vector4(0, 0, 50, 50), _width, _height, 10, 10, true);
+		mouseOverSprite = SpriteLoader.GetSpriteLoader().CreateBorderedSprite(mouseOverTexture, new Vector4(0, 0, 50, 50), _width, _height, 10, 10, true);
+		clickedSprite = SpriteLoader.GetSpriteLoader().CreateBorderedSprite(clickedTexture, new Vector4(0, 0, 50, 50), _width, _height, 10, 10, true);
+		disabledSprite = SpriteLoader.GetSpriteLoader().CreateBorderedSprite(disabledTexture, new Vector4(0, 0, 50, 50), _width, _height, 10, 10, true);
+		foreach (var oSprite in new[] { normalSprite, mouseOverSprite, clickedSprite, disabledSprite })
+		{
+			AddChild(oSprite);
+			oSprite.transform.localPosition = new Vector3(0, 0, 0f);
+			oSprite.Visible = false;
+		}
+		currentSprite = normalSprite;
+		currentSprite.Visible = visible;
+		ButtonAttach oAttach = (ButtonAttach)currentSprite.gameObject.AddComponent(typeof(ButtonAttach));
+		currentSprite.gameObject.AddComponent(typeof(BoxCollider));
+		oAttach.Button = this;
+		// refresh whether we are enabled or not to preserve enabled, disabled state
+		ButtonEnabled = ButtonEnabled;
 	}
 	public static TextButton CreateNew(float _width, float _height, string _text)
 	{
