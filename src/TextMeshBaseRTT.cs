@@ -28,7 +28,9 @@ public class TextMeshBaseRTT : DDGameObjectRTT {
       text = value;
       // The staple parent is destroyed after every render, so a fresh one is made on each change.
       if (stapleDestroyed) {
+        Color keptColor = ((TextMeshBase)stapleParent).defaultColor;
         stapleParent = TextMeshBase.CreateNew(font);
+        ((TextMeshBase)stapleParent).defaultColor = keptColor;
         stapleDestroyed = false;
       }
       ((TextMeshBase)stapleParent).Text = value;
@@ -187,19 +189,19 @@ public class TextMeshBaseRTT : DDGameObjectRTT {
   
   /// <summary>
   /// Takes a relative pixel offset; the total is clamped between 0 and the texture height minus the
-  /// content height.
+  /// visible height.
   /// </summary>
   public void SetTextScroll(int _scrolledPixels)
   {
     this.currentScroll += _scrolledPixels;
     currentScroll = Mathf.Max(0, currentScroll);
-    currentScroll = Mathf.Min((this.myTexture.height - (int)(height * 30)), currentScroll);
-    // The UV window is changed only when the texture is taller than the content plus two padding
+    currentScroll = Mathf.Min((this.myTexture.height - (int)(Height * 30)), currentScroll);
+    // The UV window is changed only when the texture is taller than the visible height plus two padding
     // pixels.
-    if (this.myTexture.height > ((height * 30f) + 2))
+    if (this.myTexture.height > ((Height * 30f) + 2))
     {
       float texHeight = this.myTexture.height;
-      float spriteHeight = ((height * 30f) + 2);
+      float spriteHeight = ((Height * 30f) + 2);
       this.mySprite.renderer.material.mainTextureScale = new Vector2((float)1, ((float)spriteHeight / (float)texHeight));
       this.mySprite.renderer.material.mainTextureOffset = new Vector2(0, (1f - ((float)currentScroll / texHeight)) - ((float)spriteHeight / texHeight));
     }
