@@ -286,12 +286,12 @@ public partial class TextManager
 		case "x": return Color.black;
 		default:
 			string[] rgb = _colorString.Split(',');
-			float r = float.Parse(rgb[0]);
-			float g = float.Parse(rgb[1]);
-			float b = float.Parse(rgb[2]);
+			float r = float.Parse(rgb[0], System.Globalization.CultureInfo.InvariantCulture);
+			float g = float.Parse(rgb[1], System.Globalization.CultureInfo.InvariantCulture);
+			float b = float.Parse(rgb[2], System.Globalization.CultureInfo.InvariantCulture);
 
 			float a = 1;
-			if(rgb.Length > 3) { a = float.Parse(rgb[3]); }
+			if(rgb.Length > 3) { a = float.Parse(rgb[3], System.Globalization.CultureInfo.InvariantCulture); }
 			return new Color(r, g, b, a);
 		}
 	}

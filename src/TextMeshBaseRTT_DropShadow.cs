@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Globalization;
 
 /// <summary>
 /// Same render flow as TextMeshBaseRTT but surrounds the text with eight copies in outlineColor
@@ -28,7 +29,9 @@ public class TextMeshBaseRTT_DropShadow : TextMeshBaseRTT {
       text = value;
       if (stapleParent == null)
       {
+        Color keptColor = ((TextMeshBase)stapleParent).defaultColor;
         stapleParent = TextMeshBase.CreateNew(font);
+        ((TextMeshBase)stapleParent).defaultColor = keptColor;
       }
       ((TextMeshBase)stapleParent).Text = value;
       ((TextMeshBase)stapleParent).NormalisePosition();
@@ -46,8 +49,8 @@ public class TextMeshBaseRTT_DropShadow : TextMeshBaseRTT {
           if (!((x == 1) && (y == 1)))
           {
             TextMeshBase newMesh = TextMeshBase.CreateNew(this.font);
-            newMesh.Text = "!#" + this.outlineColor.r + "," + this.outlineColor.g + "," + this.outlineColor.b + 
-          "," + this.outlineColor.a + "#!" + strippedString;
+            newMesh.Text = "!#" + this.outlineColor.r.ToString(CultureInfo.InvariantCulture) + "," + this.outlineColor.g.ToString(CultureInfo.InvariantCulture) + "," + this.outlineColor.b.ToString(CultureInfo.InvariantCulture) + 
+          "," + this.outlineColor.a.ToString(CultureInfo.InvariantCulture) + "#!" + strippedString;
             this.stapleParent.AddChild(newMesh);
             // Copies sit 0.2 units further back on z so the main text draws over them.
             newMesh.transform.position = stapleParent.transform.position + new Vector3(posX[x], posX[y], -0.2f);

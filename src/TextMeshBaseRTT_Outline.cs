@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Globalization;
 
 /// <summary>
 /// Renders text with a one-texel border made from eight offset copies in outlineColor behind it.
@@ -38,7 +39,9 @@ public class TextMeshBaseRTT_Outline : TextMeshBaseRTT {
       text = value;
       if (stapleParent == null)
       {
+        Color keptColor = ((TextMeshBase)stapleParent).defaultColor;
         stapleParent = TextMeshBase.CreateNew(font);
+        ((TextMeshBase)stapleParent).defaultColor = keptColor;
       }
       ((TextMeshBase)stapleParent).Text = value;
       ((TextMeshBase)stapleParent).NormalisePosition();      
@@ -53,10 +56,10 @@ public class TextMeshBaseRTT_Outline : TextMeshBaseRTT {
           if (!((x == 1) && (y == 1)))
           {
             TextMeshBase newMesh = TextMeshBase.CreateNew(this.font);
-            // Colour components are written with default float formatting and read back by
+            // Colour components are written with invariant float formatting and read back by
             // ParseColor.
-            newMesh.Text = "!#" + this.outlineColor.r + "," + this.outlineColor.g + "," + this.outlineColor.b + 
-            "," + this.outlineColor.a + "#!" + strippedString;
+            newMesh.Text = "!#" + this.outlineColor.r.ToString(CultureInfo.InvariantCulture) + "," + this.outlineColor.g.ToString(CultureInfo.InvariantCulture) + "," + this.outlineColor.b.ToString(CultureInfo.InvariantCulture) + 
+            "," + this.outlineColor.a.ToString(CultureInfo.InvariantCulture) + "#!" + strippedString;
             this.stapleParent.AddChild(newMesh);
             newMesh.transform.position = stapleParent.transform.position + new Vector3(posX[x], posX[y], -0.2f);
           }
