@@ -69,13 +69,12 @@ public class LockerSlot : OccupiedSlot {
         if(KingdomManager.kingdom.CurrentState == KingdomState.Preparation && item != null) {
             if(_building.CurrentPrep != null) {
                 EventManager.AddEvent(new RemovePrepEvent(_building.CurrentPrep));
-            } else {
-                foreach(BuildingBase _b in KingdomManager.kingdom.Buildings) {
-                    // Exact type match, so LockerSlot_reclaim and other subclasses are not removed
-                    // here.
-                    if(_b.CurrentPrep != null && _b.CurrentPrep.GetType() == typeof(LockerSlot)) {
-                        EventManager.AddEvent(new RemovePrepEvent(_b.CurrentPrep));
-                    }
+            }
+            foreach(BuildingBase _b in KingdomManager.kingdom.Buildings) {
+                // Exact type match, so LockerSlot_reclaim and other subclasses are not removed
+                // here.
+                if(_b != _building && _b.CurrentPrep != null && _b.CurrentPrep.GetType() == typeof(LockerSlot)) {
+                    EventManager.AddEvent(new RemovePrepEvent(_b.CurrentPrep));
                 }
             }
             // Clicking the slot that is already active only removes it, giving toggle behaviour.
