@@ -74,7 +74,7 @@ public class QuestInfoPanel : InfoPanelBase
         this.SetBackground(25, "textures/UI/panels/UIFrame", new Vector4(0.0f, 0.0f, 128f, 128f), 6.64f, 19f);
         this.transform.localPosition = new Vector3(20f, 0.0f, 0.0f);
         // Shared margin of 0.2 units, used for gaps between rows and, doubled, as the left indent.
-        float num = 0.2f;
+        float margin = 0.2f;
         this.menuButton = (ButtonBase) TextButton.CreateNew(6.666667f, 1f, "Menu");
         this.AddChild((DDGameObject) this.menuButton);
         // Menu button sits on the panel's top edge, at y equal to the panel height.
@@ -84,28 +84,28 @@ public class QuestInfoPanel : InfoPanelBase
         this.AddChild((DDGameObject) this.questName);
         this.questName.Text = "Quest Name";
         this.questName.Width = 5.5f;
-        this.questName.transform.localPosition = new Vector3((float) ((double) this.Width / 2.0 - (double) this.questName.Width / 2.0), this.Height - num, -0.1f);
+        this.questName.transform.localPosition = new Vector3((float) ((double) this.Width / 2.0 - (double) this.questName.Width / 2.0), this.Height - margin, -0.1f);
         this.questDesc = TextMeshBase.CreateNew("fonts/Arial 24");
         this.AddChild((DDGameObject) this.questDesc);
         this.questDesc.Text = "Dungeon Description";
         this.questDesc.Width = 5.5f;
-        this.questDesc.transform.localPosition = new Vector3((float) ((double) this.Width / 2.0 - (double) this.questDesc.Width / 2.0), this.questName.transform.localPosition.y - this.questName.Height - num, -0.1f);
+        this.questDesc.transform.localPosition = new Vector3((float) ((double) this.Width / 2.0 - (double) this.questDesc.Width / 2.0), this.questName.transform.localPosition.y - this.questName.Height - margin, -0.1f);
         this.instructionText = TextMeshBase.CreateNew("fonts/Arial 32");
         this.AddChild((DDGameObject) this.instructionText);
         this.instructionText.Text = "Details";
         this.instructionText.Width = 5.5f;
-        this.instructionText.transform.localPosition = new Vector3(num + num, this.questDesc.transform.localPosition.y - this.questDesc.Height - num, -0.1f);
+        this.instructionText.transform.localPosition = new Vector3(margin + margin, this.questDesc.transform.localPosition.y - this.questDesc.Height - margin, -0.1f);
         this.detailClassText = TextMeshBase.CreateNew("fonts/Arial 24");
         this.AddChild((DDGameObject) this.detailClassText);
         this.detailClassText.Text = "Using";
         this.detailClassText.Width = 5.5f;
-        this.detailClassText.transform.localPosition = new Vector3(num + num, this.instructionText.transform.localPosition.y - this.instructionText.Height - num, -0.1f);
+        this.detailClassText.transform.localPosition = new Vector3(margin + margin, this.instructionText.transform.localPosition.y - this.instructionText.Height - margin, -0.1f);
         this.classButtons = new List<ButtonBase>();
         this.detailDungeonText = TextMeshBase.CreateNew("fonts/Arial 24");
         this.AddChild((DDGameObject) this.detailDungeonText);
         this.detailDungeonText.Text = "Defeat";
         this.detailDungeonText.Width = 5.5f;
-        this.detailDungeonText.transform.localPosition = new Vector3(num + num, this.detailClassText.transform.localPosition.y - this.detailClassText.Height - num, -0.1f);
+        this.detailDungeonText.transform.localPosition = new Vector3(margin + margin, this.detailClassText.transform.localPosition.y - this.detailClassText.Height - margin, -0.1f);
         this.dungeonButtons = new List<ButtonBase>();
         this.detailRaceText = TextMeshBase.CreateNew("fonts/Arial 24");
         this.AddChild((DDGameObject) this.detailRaceText);
@@ -113,34 +113,34 @@ public class QuestInfoPanel : InfoPanelBase
         this.detailRaceText.Width = 5.5f;
         // Race, item, badge and custom headers all start at the same spot under the instruction
         // text; RefreshPanel repositions whichever ones are visible.
-        this.detailRaceText.transform.localPosition = new Vector3(num + num, this.instructionText.transform.localPosition.y - this.instructionText.Height - num, -0.1f);
+        this.detailRaceText.transform.localPosition = new Vector3(margin + margin, this.instructionText.transform.localPosition.y - this.instructionText.Height - margin, -0.1f);
         this.raceButtons = new List<ButtonBase>();
         this.detailItemText = TextMeshBase.CreateNew("fonts/Arial 24");
         this.AddChild((DDGameObject) this.detailItemText);
         this.detailItemText.Text = "Retrieve";
         this.detailItemText.Width = 5.5f;
-        this.detailItemText.transform.localPosition = new Vector3(num + num, this.instructionText.transform.localPosition.y - this.instructionText.Height - num, -0.1f);
+        this.detailItemText.transform.localPosition = new Vector3(margin + margin, this.instructionText.transform.localPosition.y - this.instructionText.Height - margin, -0.1f);
         this.itemButton = ButtonBase.CreateNew(1f, 1f, SpriteLoader.GetSpriteLoader().CreateBlankSprite(1f, 1f, false));
         this.AddChild((DDGameObject) this.itemButton);
         // Buttons are placed by their lower edge, so the row's height is subtracted after the
         // header height and margin.
-        this.itemButton.transform.localPosition = new Vector3(num + num, this.detailItemText.transform.localPosition.y - this.detailItemText.Height - num - this.itemButton.Height, -0.1f);
+        this.itemButton.transform.localPosition = new Vector3(margin + margin, this.detailItemText.transform.localPosition.y - this.detailItemText.Height - margin - this.itemButton.Height, -0.1f);
         this.detailBadgeText = TextMeshBase.CreateNew("fonts/Arial 24");
         this.AddChild((DDGameObject) this.detailBadgeText);
         this.detailBadgeText.Text = "Achieve";
         this.detailBadgeText.Width = 5.5f;
-        this.detailBadgeText.transform.localPosition = new Vector3(num + num, this.instructionText.transform.localPosition.y - this.instructionText.Height - num, -0.1f);
+        this.detailBadgeText.transform.localPosition = new Vector3(margin + margin, this.instructionText.transform.localPosition.y - this.instructionText.Height - margin, -0.1f);
         this.accoladeButton = ButtonBase.CreateNew(1f, 1f, SpriteLoader.GetSpriteLoader().CreateBlankSprite(1f, 1f, false));
         this.AddChild((DDGameObject) this.accoladeButton);
-        this.accoladeButton.transform.localPosition = new Vector3(num + num, this.detailBadgeText.transform.localPosition.y - this.detailBadgeText.Height - num - this.accoladeButton.Height, -0.1f);
+        this.accoladeButton.transform.localPosition = new Vector3(margin + margin, this.detailBadgeText.transform.localPosition.y - this.detailBadgeText.Height - margin - this.accoladeButton.Height, -0.1f);
         this.detailCustomText = TextMeshBase.CreateNew("fonts/Arial 24");
         this.AddChild((DDGameObject) this.detailCustomText);
         this.detailCustomText.Text = "Do";
         this.detailCustomText.Width = 5.5f;
-        this.detailCustomText.transform.localPosition = new Vector3(num + num, this.instructionText.transform.localPosition.y - this.instructionText.Height - num, -0.1f);
+        this.detailCustomText.transform.localPosition = new Vector3(margin + margin, this.instructionText.transform.localPosition.y - this.instructionText.Height - margin, -0.1f);
         this.customButton = ButtonBase.CreateNew(1f, 1f, SpriteLoader.GetSpriteLoader().CreateBlankSprite(1f, 1f, false));
         this.AddChild((DDGameObject) this.customButton);
-        this.customButton.transform.localPosition = new Vector3(num + num, this.detailCustomText.transform.localPosition.y - this.detailCustomText.Height - num - this.customButton.Height, -0.1f);
+        this.customButton.transform.localPosition = new Vector3(margin + margin, this.detailCustomText.transform.localPosition.y - this.detailCustomText.Height - margin - this.customButton.Height, -0.1f);
         this.rewardText = TextMeshBase.CreateNew("fonts/Arial 24");
         this.AddChild((DDGameObject) this.rewardText);
         this.rewardText.Text = "Rewards";
@@ -151,22 +151,22 @@ public class QuestInfoPanel : InfoPanelBase
         // Reward icons sit at 1/5 to 4/5 of the inner width, minus half an icon so each is centred
         // on its mark. With the background width w, the gold icon's x is (w - 0.4) / 5 - 0.5 +
         // 0.2.
-        this.rewardGold.transform.localPosition = new Vector3((float) (((double) this.Width - (double) num - (double) num) / 5.0 * 1.0 - 0.5) + num, this.rewardText.transform.localPosition.y - 1f - this.rewardText.Height - num, -0.1f);
+        this.rewardGold.transform.localPosition = new Vector3((float) (((double) this.Width - (double) margin - (double) margin) / 5.0 * 1.0 - 0.5) + margin, this.rewardText.transform.localPosition.y - 1f - this.rewardText.Height - margin, -0.1f);
         this.rewardGold.ToolTip = "Gold";
         SpriteBase _sprite2 = SpriteLoader.GetSpriteLoader().GetSpriteFromNumber(3086, 1f, 1f);
         this.rewardItem = ButtonBase.CreateNew(1f, 1f, _sprite2);
         this.AddChild((DDGameObject) this.rewardItem);
-        this.rewardItem.transform.localPosition = new Vector3((float) (((double) this.Width - (double) num - (double) num) / 5.0 * 2.0 - 0.5) + num, this.rewardText.transform.localPosition.y - 1f - this.rewardText.Height - num, -0.1f);
+        this.rewardItem.transform.localPosition = new Vector3((float) (((double) this.Width - (double) margin - (double) margin) / 5.0 * 2.0 - 0.5) + margin, this.rewardText.transform.localPosition.y - 1f - this.rewardText.Height - margin, -0.1f);
         this.rewardItem.ToolTip = "Item";
         SpriteBase _sprite3 = SpriteLoader.GetSpriteLoader().GetSpriteFromNumber(22528, 1f, 1f);
         this.rewardClass = ButtonBase.CreateNew(1f, 1f, _sprite3);
         this.AddChild((DDGameObject) this.rewardClass);
-        this.rewardClass.transform.localPosition = new Vector3((float) (((double) this.Width - (double) num - (double) num) / 5.0 * 3.0 - 0.5) + num, this.rewardText.transform.localPosition.y - 1f - this.rewardText.Height - num, -0.1f);
+        this.rewardClass.transform.localPosition = new Vector3((float) (((double) this.Width - (double) margin - (double) margin) / 5.0 * 3.0 - 0.5) + margin, this.rewardText.transform.localPosition.y - 1f - this.rewardText.Height - margin, -0.1f);
         this.rewardClass.ToolTip = "Class";
         SpriteBase _sprite4 = SpriteLoader.GetSpriteLoader().GetSpriteFromNumber(21504, 1f, 1f);
         this.rewardDungeon = ButtonBase.CreateNew(1f, 1f, _sprite4);
         this.AddChild((DDGameObject) this.rewardDungeon);
-        this.rewardDungeon.transform.localPosition = new Vector3((float) (((double) this.Width - (double) num - (double) num) / 5.0 * 4.0 - 0.5) + num, this.rewardText.transform.localPosition.y - 1f - this.rewardText.Height - num, -0.1f);
+        this.rewardDungeon.transform.localPosition = new Vector3((float) (((double) this.Width - (double) margin - (double) margin) / 5.0 * 4.0 - 0.5) + margin, this.rewardText.transform.localPosition.y - 1f - this.rewardText.Height - margin, -0.1f);
         this.rewardDungeon.ToolTip = "Dungeon";
         this.selectButton = TextButton.CreateNew(5f, 1f, TextManager.getTextManager().GetText("Kingdom_quest_selectDungeon"));
         this.AddChild((DDGameObject) this.selectButton);
@@ -175,22 +175,22 @@ public class QuestInfoPanel : InfoPanelBase
     }
 
     /// <summary>
-    /// Lays out the quest's goals top to bottom. num2 is the running y cursor: each visible section
-    /// is placed at num2 and then moves it down by its own height plus the margin, so sections that
+    /// Lays out the quest's goals top to bottom. nextY is the running y cursor: each visible section
+    /// is placed at nextY and then moves it down by its own height plus the margin, so sections that
     /// are skipped leave no gap.
     /// </summary>
     public override void RefreshPanel()
     {
         base.RefreshPanel();
-        float num1 = 0.2f;
-        float num2 = 0.0f;
+        float margin = 0.2f;
+        float nextY = 0.0f;
         if (this.quest != null)
         {
             this.questName.Text = this.quest.Name;
-            this.questName.transform.localPosition = new Vector3((float) ((double) this.Width / 2.0 - (double) this.questName.Width / 2.0), this.Height - num1, -0.1f);
+            this.questName.transform.localPosition = new Vector3((float) ((double) this.Width / 2.0 - (double) this.questName.Width / 2.0), this.Height - margin, -0.1f);
             this.questDesc.Text = this.quest.Description;
-            this.questDesc.transform.localPosition = new Vector3((float) ((double) this.Width / 2.0 - (double) this.questDesc.Width / 2.0), this.questName.transform.localPosition.y - this.questName.Height - num1, -0.1f);
-            this.instructionText.transform.localPosition = new Vector3(num1 + num1, this.questDesc.transform.localPosition.y - this.questDesc.Height - num1, -0.1f);
+            this.questDesc.transform.localPosition = new Vector3((float) ((double) this.Width / 2.0 - (double) this.questDesc.Width / 2.0), this.questName.transform.localPosition.y - this.questName.Height - margin, -0.1f);
+            this.instructionText.transform.localPosition = new Vector3(margin + margin, this.questDesc.transform.localPosition.y - this.questDesc.Height - margin, -0.1f);
             // Instruction text is positioned only to seed the cursor and stays hidden.
             this.instructionText.Visible = false;
             // Buttons from the previous quest are hidden, disabled and pushed back to z = 50 so
@@ -231,7 +231,7 @@ public class QuestInfoPanel : InfoPanelBase
             VictoryQuestBase victoryQuest = this.quest as VictoryQuestBase;
             AccoladeQuestBase accoladeQuest = this.quest as AccoladeQuestBase;
             ItemQuestBase itemQuest = this.quest as ItemQuestBase;
-            num2 = this.instructionText.transform.localPosition.y - this.instructionText.Height - num1;
+            nextY = this.instructionText.transform.localPosition.y - this.instructionText.Height - margin;
             // Dungeon goals are the keys of DungeonList plus the single Dungeon, if set. A type in
             // both places appears twice.
             List<Type> typeList = new List<Type>((IEnumerable<Type>) this.quest.DungeonList.Keys);
@@ -240,8 +240,8 @@ public class QuestInfoPanel : InfoPanelBase
             if (typeList.Count > 0)
             {
                 this.detailDungeonText.Visible = true;
-                this.detailDungeonText.transform.localPosition = new Vector3(num1 + num1, num2, -0.1f);
-                num2 = this.detailDungeonText.transform.localPosition.y - this.detailDungeonText.Height - num1;
+                this.detailDungeonText.transform.localPosition = new Vector3(margin + margin, nextY, -0.1f);
+                nextY = this.detailDungeonText.transform.localPosition.y - this.detailDungeonText.Height - margin;
                 // Victory and accolade quests use the "defeat" wording; any other quest uses the
                 // "explore" wording.
                 if (victoryQuest != null || accoladeQuest != null)
@@ -291,55 +291,55 @@ public class QuestInfoPanel : InfoPanelBase
                     }
                     this.dungeonButtons[index].ButtonEnabled = true;
                     this.dungeonButtons[index].Visible = true;
-                    this.dungeonButtons[index].transform.localPosition = new Vector3(this.detailDungeonText.transform.localPosition.x + (float) index * (1f + num1), num2 - 1f, -0.1f);
+                    this.dungeonButtons[index].transform.localPosition = new Vector3(this.detailDungeonText.transform.localPosition.x + (float) index * (1f + margin), nextY - 1f, -0.1f);
                     ++index;
                 }
                 // Measured from the first button because all buttons in a row share one y. The
                 // row's height here is the 1-unit button plus the margin.
                 if (this.dungeonButtons.Count > 0)
-                    num2 = this.dungeonButtons[0].transform.localPosition.y - num1;
+                    nextY = this.dungeonButtons[0].transform.localPosition.y - margin;
             }
             if (this.quest.raceList.Count > 0)
             {
-                bool flag = false;
+                bool raceRestricted = false;
                 foreach (Type race in this.quest.raceList)
                 {
                     // If any required race is restricted in this kingdom, the whole race section
                     // is left out.
                     if (KingdomManager.kingdom.RestrictedRaceClassList.Contains(race))
                     {
-                        flag = true;
+                        raceRestricted = true;
                         break;
                     }
                 }
-                if (!flag)
+                if (!raceRestricted)
                 {
                     this.detailRaceText.Visible = true;
-                    this.detailRaceText.transform.localPosition = new Vector3(num1 + num1, num2, -0.1f);
+                    this.detailRaceText.transform.localPosition = new Vector3(margin + margin, nextY, -0.1f);
                     this.detailRaceText.Text = TextManager.getTextManager().GetText("Kingdom_quest_Race_dungeon");
-                    num2 = this.detailRaceText.transform.localPosition.y - this.detailRaceText.Height - num1;
+                    nextY = this.detailRaceText.transform.localPosition.y - this.detailRaceText.Height - margin;
                     int index = 0;
                     foreach (Type type in this.quest.raceList)
                     {
-                        bool flag3 = false;
+                        bool newButton = false;
                         PlayerRace playerRace = (PlayerRace) InstanceBuilder.Build(type);
                         SpriteBase _sprite = SpriteLoader.GetSpriteLoader().GetSpriteFromNumber(playerRace.SpriteNum, 1f, 1f);
                         if (index >= this.raceButtons.Count)
                         {
                             this.raceButtons.Add(ButtonBase.CreateNew(1f, 1f, _sprite));
                             this.AddChild((DDGameObject) this.raceButtons[index]);
-                            flag3 = true;
+                            newButton = true;
                         }
-                        if (!flag3)
+                        if (!newButton)
                             this.raceButtons[index].SetSprites(_sprite);
                         this.raceButtons[index].ButtonEnabled = true;
                         this.raceButtons[index].Visible = true;
                         this.raceButtons[index].ToolTip = playerRace.Name;
-                        this.raceButtons[index].transform.localPosition = new Vector3(this.detailRaceText.transform.localPosition.x + (float) index * (1f + num1), num2 - 1f, -0.1f);
+                        this.raceButtons[index].transform.localPosition = new Vector3(this.detailRaceText.transform.localPosition.x + (float) index * (1f + margin), nextY - 1f, -0.1f);
                         ++index;
                     }
                     if (this.raceButtons.Count > 0)
-                        num2 = this.raceButtons[0].transform.localPosition.y - num1;
+                        nextY = this.raceButtons[0].transform.localPosition.y - margin;
                 }
             }
             else
@@ -347,25 +347,25 @@ public class QuestInfoPanel : InfoPanelBase
             if (this.quest.classList.Count > 0)
             {
                 this.detailClassText.Visible = true;
-                this.detailClassText.transform.localPosition = new Vector3(num1 + num1, num2, -0.1f);
+                this.detailClassText.transform.localPosition = new Vector3(margin + margin, nextY, -0.1f);
                 this.detailClassText.Text = TextManager.getTextManager().GetText("Kingdom_quest_Class_dungeon");
-                num2 = this.detailClassText.transform.localPosition.y - this.detailClassText.Height - num1;
+                nextY = this.detailClassText.transform.localPosition.y - this.detailClassText.Height - margin;
                 // Viability is checked only against the first dungeon goal. This throws when a
                 // quest has a class list but no dungeon goals.
                 List<Type> viableClasses = KingdomManager.questManager.GetViableClasses(this.quest, typeList[0]);
                 int index = 0;
                 foreach (Type type in this.quest.classList)
                 {
-                    bool flag = false;
+                    bool newButton = false;
                     PlayerClass playerClass = (PlayerClass) InstanceBuilder.Build(type);
                     SpriteBase _sprite = SpriteLoader.GetSpriteLoader().GetSpriteFromNumber(playerClass.SpriteNumber, 1f, 1f);
                     if (index >= this.classButtons.Count)
                     {
                         this.classButtons.Add(ButtonBase.CreateNew(1f, 1f, _sprite));
                         this.AddChild((DDGameObject) this.classButtons[index]);
-                        flag = true;
+                        newButton = true;
                     }
-                    if (!flag)
+                    if (!newButton)
                         this.classButtons[index].SetSprites(_sprite);
                     // Classes that are not viable are still shown, but disabled.
                     if (viableClasses.Contains(type))
@@ -374,18 +374,18 @@ public class QuestInfoPanel : InfoPanelBase
                         this.classButtons[index].ButtonEnabled = false;
                     this.classButtons[index].Visible = true;
                     this.classButtons[index].ToolTip = playerClass.Name;
-                    this.classButtons[index].transform.localPosition = new Vector3(this.detailClassText.transform.localPosition.x + (float) index * (1f + num1), num2 - 1f, -0.1f);
+                    this.classButtons[index].transform.localPosition = new Vector3(this.detailClassText.transform.localPosition.x + (float) index * (1f + margin), nextY - 1f, -0.1f);
                     ++index;
                 }
                 if (this.classButtons.Count > 0)
-                    num2 = this.classButtons[0].transform.localPosition.y - num1;
+                    nextY = this.classButtons[0].transform.localPosition.y - margin;
             }
             else if (victoryQuest != null && victoryQuest.minClassCount > 1)
             {
                 this.detailClassText.Visible = true;
-                this.detailClassText.transform.localPosition = new Vector3(num1 + num1, num2, -0.1f);
+                this.detailClassText.transform.localPosition = new Vector3(margin + margin, nextY, -0.1f);
                 this.detailClassText.Text = TextManager.getTextManager().GetText("Kingdom_quest_Class_dungeon");
-                num2 = this.detailClassText.transform.localPosition.y - this.detailClassText.Height - num1;
+                nextY = this.detailClassText.transform.localPosition.y - this.detailClassText.Height - margin;
                 List<Type> typeList1 = new List<Type>();
                 foreach (Type dungeonType in typeList)
                 {
@@ -411,7 +411,7 @@ public class QuestInfoPanel : InfoPanelBase
                 for (int index = 0; index < victoryQuest.minClassCount; ++index)
                 {
                     string _tooltip = string.Empty;
-                    bool _flag = false;
+                    bool slotEnabled = false;
                     SpriteBase _sprite;
                     // Slots beyond the classes already used become "any class" placeholders. They
                     // stay enabled while used slots are disabled, so for minClassCount 3 with one
@@ -420,14 +420,14 @@ public class QuestInfoPanel : InfoPanelBase
                     {
                         _sprite = SpriteLoader.GetSpriteLoader().GetSpriteFromNumber(23557, 1f, 1f);
                         _tooltip = TextManager.getTextManager().GetText("Kingdom_quest_AnyClass_dungeon");
-                        _flag = true;
+                        slotEnabled = true;
                     }
                     else
                     {
                         PlayerClass playerClass = (PlayerClass) InstanceBuilder.Build(typeList1[index]);
                         _sprite = SpriteLoader.GetSpriteLoader().GetSpriteFromNumber(playerClass.SpriteNumber, 1f, 1f);
                         _tooltip = playerClass.Name;
-                        _flag = false;
+                        slotEnabled = false;
                     }
                     if (index >= this.classButtons.Count)
                     {
@@ -436,20 +436,20 @@ public class QuestInfoPanel : InfoPanelBase
                     }
                     else
                         this.classButtons[index].SetSprites(_sprite);
-                    this.classButtons[index].ButtonEnabled = _flag;
+                    this.classButtons[index].ButtonEnabled = slotEnabled;
                     this.classButtons[index].Visible = true;
                     this.classButtons[index].ToolTip = _tooltip;
-                    this.classButtons[index].transform.localPosition = new Vector3(this.detailClassText.transform.localPosition.x + (float) index * (1f + num1), num2 - 1f, -0.1f);
+                    this.classButtons[index].transform.localPosition = new Vector3(this.detailClassText.transform.localPosition.x + (float) index * (1f + margin), nextY - 1f, -0.1f);
                 }
                 if (this.classButtons.Count > 0)
-                    num2 = this.classButtons[0].transform.localPosition.y - num1;
+                    nextY = this.classButtons[0].transform.localPosition.y - margin;
             }
             if (this.quest.Accolade != (Type) null)
             {
                 this.detailBadgeText.Visible = true;
-                this.detailBadgeText.transform.localPosition = new Vector3(num1 + num1, num2, -0.1f);
+                this.detailBadgeText.transform.localPosition = new Vector3(margin + margin, nextY, -0.1f);
                 this.detailBadgeText.Text = TextManager.getTextManager().GetText("Kingdom_quest_Badge_dungeon");
-                num2 = this.detailBadgeText.transform.localPosition.y - this.detailBadgeText.Height - num1;
+                nextY = this.detailBadgeText.transform.localPosition.y - this.detailBadgeText.Height - margin;
                 AccoladeBase accoladeBase = (AccoladeBase) InstanceBuilder.Build(this.quest.Accolade);
                 SpriteBase _sprite = accoladeBase.GetSprite();
                 // The null branches cover buttons removed at runtime, since PopulatePanel always
@@ -464,15 +464,15 @@ public class QuestInfoPanel : InfoPanelBase
                 this.accoladeButton.ButtonEnabled = true;
                 this.accoladeButton.Visible = true;
                 this.accoladeButton.ToolTip = accoladeBase.Name + "\n" + accoladeBase.Description;
-                this.accoladeButton.transform.localPosition = new Vector3(this.detailBadgeText.transform.localPosition.x, num2 - 1f, -0.1f);
-                num2 = this.accoladeButton.transform.localPosition.y - num1;
+                this.accoladeButton.transform.localPosition = new Vector3(this.detailBadgeText.transform.localPosition.x, nextY - 1f, -0.1f);
+                nextY = this.accoladeButton.transform.localPosition.y - margin;
             }
             if (this.quest.Item != (Type) null)
             {
                 this.detailItemText.Visible = true;
-                this.detailItemText.transform.localPosition = new Vector3(num1 + num1, num2, -0.1f);
+                this.detailItemText.transform.localPosition = new Vector3(margin + margin, nextY, -0.1f);
                 this.detailItemText.Text = TextManager.getTextManager().GetText("Kingdom_quest_Item_dungeon");
-                num2 = this.detailItemText.transform.localPosition.y - this.detailItemText.Height - num1;
+                nextY = this.detailItemText.transform.localPosition.y - this.detailItemText.Height - margin;
                 InventoryItem inventoryItem = (InventoryItem) InstanceBuilder.Build(this.quest.Item);
                 SpriteBase _sprite = inventoryItem.CreateSprite(1f, 1f);
                 if ((UnityEngine.Object) this.itemButton == (UnityEngine.Object) null)
@@ -485,17 +485,17 @@ public class QuestInfoPanel : InfoPanelBase
                 this.itemButton.ButtonEnabled = true;
                 this.itemButton.Visible = true;
                 this.itemButton.ToolTip = inventoryItem.Name;
-                this.itemButton.transform.localPosition = new Vector3(this.detailItemText.transform.localPosition.x, num2 - 1f, -0.1f);
-                num2 = this.itemButton.transform.localPosition.y - num1;
+                this.itemButton.transform.localPosition = new Vector3(this.detailItemText.transform.localPosition.x, nextY - 1f, -0.1f);
+                nextY = this.itemButton.transform.localPosition.y - margin;
             }
             // The literal "NONE" marks a quest with no custom task. Any other header, including an
             // empty one, shows the section.
             if (this.quest.InfoHeader != "NONE")
             {
                 this.detailCustomText.Visible = true;
-                this.detailCustomText.transform.localPosition = new Vector3(num1 + num1, num2, -0.1f);
+                this.detailCustomText.transform.localPosition = new Vector3(margin + margin, nextY, -0.1f);
                 this.detailCustomText.Text = this.quest.InfoHeader;
-                num2 = this.detailCustomText.transform.localPosition.y - this.detailCustomText.Height - num1;
+                nextY = this.detailCustomText.transform.localPosition.y - this.detailCustomText.Height - margin;
                 SpriteBase _sprite = SpriteLoader.GetSpriteLoader().GetSpriteFromNumber(this.quest.InfoSpriteNum, 1f, 1f);
                 if ((UnityEngine.Object) this.customButton == (UnityEngine.Object) null)
                 {
@@ -507,8 +507,8 @@ public class QuestInfoPanel : InfoPanelBase
                 this.customButton.ButtonEnabled = true;
                 this.customButton.Visible = true;
                 this.customButton.ToolTip = this.quest.InfoTooltip;
-                this.customButton.transform.localPosition = new Vector3(this.detailCustomText.transform.localPosition.x, num2 - 1f, -0.1f);
-                num2 = this.customButton.transform.localPosition.y - num1;
+                this.customButton.transform.localPosition = new Vector3(this.detailCustomText.transform.localPosition.x, nextY - 1f, -0.1f);
+                nextY = this.customButton.transform.localPosition.y - margin;
             }
             // All rewards are hidden first, so only those the current quest grants reappear. Class
             // and dungeon rewards are never turned back on here.
@@ -533,9 +533,10 @@ public class QuestInfoPanel : InfoPanelBase
                 this.rewardItem.SetSprites(this.quest.RewardItem.CreateSprite(1f, 1f));
                 this.rewardItem.ToolTip = this.quest.RewardItem.Name;
             }
-            // flag1 is true when some building offers one of the required races, either directly
-            // or as a key of a race-class pairing. With no race requirement it is always true.
-            bool flag1 = false;
+            // raceAvailable is true when some building offers one of the required races, either
+            // directly or as a key of a race-class pairing. With no race requirement it is always
+            // true.
+            bool raceAvailable = false;
             if (this.quest.raceList.Count > 0)
             {
                 foreach (BuildingBase building in KingdomManager.kingdom.Buildings)
@@ -544,20 +545,20 @@ public class QuestInfoPanel : InfoPanelBase
                     {
                         if (building.RaceTypes.Contains(current))
                         {
-                            flag1 = true;
+                            raceAvailable = true;
                             break;
                         }
                         if (building.RaceClassTypes.ContainsKey(current))
                         {
-                            flag1 = true;
+                            raceAvailable = true;
                             break;
                         }
                     }
                 }
             }
             else
-                flag1 = true;
-            bool flag2 = false;
+                raceAvailable = true;
+            bool classAvailable = false;
             if (this.quest.classList.Count > 0)
             {
                 // Only the first viable dungeon is checked. A null entry falls back to the quest's
@@ -570,22 +571,22 @@ public class QuestInfoPanel : InfoPanelBase
                     {
                         if (building.ClassTypes.Contains(current))
                         {
-                            flag2 = true;
+                            classAvailable = true;
                             break;
                         }
                         if (building.RaceClassTypes.ContainsValue(current))
                         {
-                            flag2 = true;
+                            classAvailable = true;
                             break;
                         }
                     }
                 }
             }
             else
-                flag2 = true;
+                classAvailable = true;
             // Old click handlers are cleared so a click can never select a previously shown quest.
             this.selectButton.ClearAllEvents();
-            if (flag1 && flag2)
+            if (raceAvailable && classAvailable)
             {
                 this.selectButton.AddEvent(MouseEventType.mouseClick, typeof (SetQuestEvent), (object) this.quest, (object) this.quest.Name);
                 this.selectButton.ButtonEnabled = true;

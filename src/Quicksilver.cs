@@ -90,7 +90,7 @@ public class EarthmotherHandler : BaseGodHandler
 	public virtual void ProcessGameEvent(BoonPlantationEvent _event)
 	{
 		_event.god.SetBoonUsed(_event);
-		int num = 0;
+		int pietyRefund = 0;
 		GridLevel currentGrid = GameManager.gridManager.CurrentGrid;
 		for (int i = 0; i < currentGrid.xBlocks; i++)
 		{
@@ -113,7 +113,7 @@ public class EarthmotherHandler : BaseGodHandler
 						// Each converted blood pickup refunds 5 piety, so three pickups cut the
 						// boon's cost by 15; with enough pickups the net piety change can be
 						// positive.
-						num += 5;
+						pietyRefund += 5;
 					}
 				}
 				// Blood pickups are collected during the scan and removed only after it, so the
@@ -125,9 +125,10 @@ public class EarthmotherHandler : BaseGodHandler
 				}
 			}
 		}
-		// The piety log and the piety event must carry the same net value, here -pietyCost + num.
-		this.god.AddPietyMessage(TextManager.getTextManager().GetText("God_PietyLog_Boon"), -_event.pietyCost + num);
-		EventManager.AddEvent(new PlayerPietyEvent(GameManager.player, -_event.pietyCost + num, true));
+		// The piety log and the piety event must carry the same net value, here -pietyCost +
+		// pietyRefund.
+		this.god.AddPietyMessage(TextManager.getTextManager().GetText("God_PietyLog_Boon"), -_event.pietyCost + pietyRefund);
+		EventManager.AddEvent(new PlayerPietyEvent(GameManager.player, -_event.pietyCost + pietyRefund, true));
 	}
 
 	public virtual void ProcessGameEvent(BoonClearanceEvent _event)
@@ -151,17 +152,17 @@ public class EarthmotherHandler : BaseGodHandler
 		}
 		// At most 10 plants are removed, chosen at random without repeats; the player gains 1 mana
 		// for each one removed, so 0 plants give 0 mana.
-		int num = 10;
-		int num2 = 0;
-		while (num > 0 && list.Count > 0)
+		int removalsLeft = 10;
+		int removed = 0;
+		while (removalsLeft > 0 && list.Count > 0)
 		{
-			num--;
-			num2++;
+			removalsLeft--;
+			removed++;
 			int index = Random.Range(0, list.Count);
 			EventManager.AddEvent(new EnemyQuietRemoveEvent(list[index]));
 			list.RemoveAt(index);
 		}
-		GameManager.player.AddMana(num2);
+		GameManager.player.AddMana(removed);
 		this.god.AddPietyMessage(TextManager.getTextManager().GetText("God_PietyLog_Boon"), -_event.pietyCost);
 		EventManager.AddEvent(new PlayerPietyEvent(GameManager.player, -_event.pietyCost, true));
 	}
@@ -587,10 +588,10 @@ public class GlowingGuardianHandler : BaseGodHandler
 		_event.god.SetBoonUsed(_event);
 		// The amount is rounded down: with 20 max health, 20 * 0.35 = 7.0 gives 7, and with 17,
 		// 5.95 gives 5.
-		int num = (int)Math.Floor((double)(GameManager.player.HealthMax * 0.35f));
-		GameManager.player.AddHealth(num, false);
-		num = (int)Math.Floor((double)(GameManager.player.ManaMax * 0.35f));
-		GameManager.player.AddMana(num);
+		int amount = (int)Math.Floor((double)(GameManager.player.HealthMax * 0.35f));
+		GameManager.player.AddHealth(amount, false);
+		amount = (int)Math.Floor((double)(GameManager.player.ManaMax * 0.35f));
+		GameManager.player.AddMana(amount);
 		EventManager.AddEvent(new InventoryAddItemEvent(GameManager.player, new PrayerBeadItem()));
 		this.god.AddPietyMessage(TextManager.getTextManager().GetText("God_PietyLog_Boon"), -_event.pietyCost);
 		EventManager.AddEvent(new PlayerPietyEvent(GameManager.player, -_event.pietyCost, true));
@@ -601,32 +602,32 @@ public class GlowingGuardianHandler : BaseGodHandler
 		_event.god.SetBoonUsed(_event);
 		PlayerObject player = GameManager.player;
 		GameManager.player.Effects.AddEffect(typeof(EnlightenBoonEffect));
-		int num = 0;
+		int beadCount = 0;
 		foreach (InventoryItem inventoryItem in player.Inventory.GetAllItems())
 		{
 			if (inventoryItem.GetType() == typeof(PrayerBeadItem))
 			{
 				((PrayerBeadItem)inventoryItem).Enchant();
-				num++;
+				beadCount++;
 			}
 		}
-		if (num > 0)
+		if (beadCount > 0)
 		{
 			// Each enchanted bead adds 10 conversion and 1 experience; with 3 beads that is 30
 			// conversion and 3 experience.
-			player.AddConversionAmount(num * 10);
-			EventManager.AddEvent(new ExperienceEvent(player, (EnemyBase)null, num));
+			player.AddConversionAmount(beadCount * 10);
+			EventManager.AddEvent(new ExperienceEvent(player, (EnemyBase)null, beadCount));
 		}
 		player.ManaMax += 5;
-		int num2 = 0;
+		int curseStacks = 0;
 		if (GameManager.player.Effects.CheckEffect(typeof(CursedEffect)))
 		{
 			// One cure event is queued for each stack of curse, so all stacks are cleared.
-			num2 = GameManager.player.Effects.GetEffectInstance(typeof(CursedEffect)).EffectCount;
+			curseStacks = GameManager.player.Effects.GetEffectInstance(typeof(CursedEffect)).EffectCount;
 		}
-		while (num2 > 0)
+		while (curseStacks > 0)
 		{
-			num2--;
+			curseStacks--;
 			EventManager.AddEvent(new PlayerCurseCureEvent(GameManager.player));
 		}
 		this.god.AddPietyMessage(TextManager.getTextManager().GetText("God_PietyLog_Boon"), -_event.pietyCost);

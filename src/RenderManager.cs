@@ -18,7 +18,7 @@ class RenderManager: MonoBehaviour
     private static GameObject fullSceneCamera;
     private static GameObject mainCamera;
 
-    private static GameObject slutRenderCamera;
+    private static GameObject renderCamera;
 
     private static SpriteBase fullSceneSprite;
     private static RenderTexture fullSceneTexture;
@@ -64,7 +64,7 @@ class RenderManager: MonoBehaviour
 
 	public static Camera GetRenderCamera()
 	{
-		return slutRenderCamera.camera;
+		return renderCamera.camera;
 	}
 
 	private static void ReorderRenderObjects()
@@ -106,7 +106,7 @@ class RenderManager: MonoBehaviour
             fullSceneCamera.camera.aspect = 4f / 3f;
             fullSceneCamera.camera.targetTexture = fullSceneTexture;
 
-            fullSceneSprite = SpriteLoader.GetSpriteLoader().CreateBlankSprite(26.666666f, 20f, true);
+            fullSceneSprite = SpriteLoader.GetSpriteLoader().CreateBlankSprite(SpriteLoader.CameraWidth, SpriteLoader.CameraHeight, true);
             fullSceneSprite.renderer.material.mainTexture = fullSceneTexture;
             fullSceneSprite.renderer.material.color = new Color(1, 1, 1, 1);
             fullSceneSprite.transform.position = new Vector3(-0.033333335f, 0f, -18);
@@ -127,7 +127,7 @@ class RenderManager: MonoBehaviour
 
 	/// <summary>
 	/// Snaps to a 1/30 unit grid and then truncates to two decimals. For example, 13.33 gives a
-	/// floor of 399 steps, so 13.3; after +0.01 and truncating, the result is 13.3.
+	/// floor of 399 steps, so 13.3; after +0.01 and truncating, the result is 13.31.
 	/// </summary>
 	protected Vector3 NormalisePixels(Vector3 value)
 	{
@@ -135,8 +135,8 @@ class RenderManager: MonoBehaviour
 		
 		float x = Mathf.Floor (value.x / PIXEL_WIDTH);
 		x *= PIXEL_WIDTH;
-		// The +0.01 offsets float error before truncating, so a value such as 13.2999 does not
-		// drop to 13.28.
+		// The +0.01 is added before truncating, so the result lies just above the snapped value,
+		// by at most 0.01; for example 13.2666 becomes 13.27.
 		x = (int)(((x + 0.01f) * 100f)) / 100f;
 		
 		float y = Mathf.Floor (value.y / PIXEL_WIDTH);
@@ -158,12 +158,12 @@ class RenderManager: MonoBehaviour
 
     public void Awake()
     {
-        slutRenderCamera = new GameObject();
-        slutRenderCamera.AddComponent(typeof(Camera));
-        slutRenderCamera.camera.orthographic = true;
-        slutRenderCamera.camera.backgroundColor = new Color(0f, 0f, 0f, 0f);
-        slutRenderCamera.camera.farClipPlane = 50f;
-        slutRenderCamera.camera.enabled = false;
+        renderCamera = new GameObject();
+        renderCamera.AddComponent(typeof(Camera));
+        renderCamera.camera.orthographic = true;
+        renderCamera.camera.backgroundColor = new Color(0f, 0f, 0f, 0f);
+        renderCamera.camera.farClipPlane = 50f;
+        renderCamera.camera.enabled = false;
 
         SetupFullSceneRender();
     }
@@ -179,7 +179,7 @@ class RenderManager: MonoBehaviour
 
         foreach (DDGameObjectRTT renderObject in renderList)
         {
-            renderObject.Render(slutRenderCamera.camera);
+            renderObject.Render(renderCamera.camera);
         }
         if (renderEntireScene)
         {
