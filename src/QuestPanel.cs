@@ -55,18 +55,18 @@ public class QuestPanel : InfoPanelBase
 		signText = TextMeshBase.CreateNew("fonts/DDCalli_15");
 		AddChild(signText);
 		signText.Width = 5.6f;
-		signText.Text = "!#0.24,0.12,0#!" + ((QuestInteraction)parent).description;
+		signText.Text = "!#0.24,0.12,0#!" + parent.description;
 		signText.transform.localPosition = 
 			new Vector3(0.8333333f,
 			            9-3.8333333f,
 			            -1);
 		
 		// create the buttons to sign that text
-		readButton = PaperTextButton.CreateNew(5.6f, 1.0f, ((QuestInteraction)parent).verb, 1);
+		readButton = PaperTextButton.CreateNew(5.6f, 1.0f, parent.verb, 1);
 		
 		// The event type fired on release comes from the quest, so each quest decides what the
 		// button does.
-		readButton.AddEvent(MouseEventType.mouseRelease, ((QuestInteraction)parent).questEventType, parent);
+		readButton.AddEvent(MouseEventType.mouseRelease, parent.questEventType, parent);
 		AddChild(readButton);
 		
 		Vector3 buttonPos = new Vector3();

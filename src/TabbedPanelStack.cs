@@ -96,7 +96,7 @@ public class TabbedPanelStack : DDGameObject
         ToggleButton panelTab = TabToggleButton.CreateNew(4.1f, 1.1666666f, norID, norID, highID, highID, _panel.GetTabSprite());
         // The tab's click event carries its index, so tabs must be re-registered whenever indices
         // shift.
-        panelTab.AddEvent(MouseEventType.mouseClick, typeof(UIChangeTabEvent), this, (int)panelStack.Count - 1);
+        panelTab.AddEvent(MouseEventType.mouseClick, typeof(UIChangeTabEvent), this, panelStack.Count - 1);
         AddChild(panelTab);
         panelTabs.Add(panelTab);
         panelTab.Visible = true;
@@ -169,7 +169,7 @@ public class TabbedPanelStack : DDGameObject
             // re-registered so that each tab's index matches its new slot.
             this.panelTabs[i].transform.localPosition += new Vector3(-1, 0, 0);
             this.panelTabs[i].RemoveEvent(MouseEventType.mouseClick, typeof(UIChangeTabEvent));
-            this.panelTabs[i].AddEvent(MouseEventType.mouseClick, typeof(UIChangeTabEvent), this, (int)i);
+            this.panelTabs[i].AddEvent(MouseEventType.mouseClick, typeof(UIChangeTabEvent), this, i);
 
         }
         // Falls back to index 0 if the last chosen panel is gone. If the stack is now empty,
