@@ -20,13 +20,13 @@ public class RaceGorgonHandler : GameEventHandler {
 			EventManager.AddEvent(new WallAddEvent(enemy.ParentLevel, new GridPos(enemy.GridPosX, enemy.GridPosY)));
 			// Low 10 bits hold the sprite index and the upper bits a sheet flag; each handled flag
 			// maps to its own petrified sheet flag.
-			int spriteNumWithoutEnemyFlag = _event.enemy.SpriteNum & 0x3FF;
-			int enemySpriteFlag = _event.enemy.SpriteNum & ~0x3FF;
-			if(enemySpriteFlag == 0x1400) {
-				_event.enemy.ParentLevel.terrain[_event.enemy.GridPosX,_event.enemy.GridPosY].PetrifiedSpriteNumber = 0x8400 | spriteNumWithoutEnemyFlag;
+			int spriteNumWithoutEnemyFlag = _event.enemy.SpriteNum & (int)SpriteSheets.SheetMask;
+			int enemySpriteFlag = _event.enemy.SpriteNum & ~(int)SpriteSheets.SheetMask;
+			if(enemySpriteFlag == (int)SpriteSheets.EnemySheet1) {
+				_event.enemy.ParentLevel.terrain[_event.enemy.GridPosX,_event.enemy.GridPosY].PetrifiedSpriteNumber = (int)SpriteSheets.EnemyStoneSheet1 | spriteNumWithoutEnemyFlag;
 			}
-			else if(enemySpriteFlag == 0x2000) {
-				_event.enemy.ParentLevel.terrain[_event.enemy.GridPosX,_event.enemy.GridPosY].PetrifiedSpriteNumber = 0x8800 | spriteNumWithoutEnemyFlag;
+			else if(enemySpriteFlag == (int)SpriteSheets.EnemySheet2) {
+				_event.enemy.ParentLevel.terrain[_event.enemy.GridPosX,_event.enemy.GridPosY].PetrifiedSpriteNumber = (int)SpriteSheets.EnemyStoneSheet2 | spriteNumWithoutEnemyFlag;
 			}
 		}
 	}
