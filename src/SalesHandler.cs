@@ -42,7 +42,7 @@ public class SalesHandler : GameEventHandler {
 			EventManager.AddEvent (new AddKingdomGoldEvent (InfoCarrier.GetInfoCarrier ().LootData.gold));
 			if (InfoCarrier.GetInfoCarrier ().LootData.loot != null) {
 				foreach (InventoryItem item in InfoCarrier.GetInfoCarrier ().LootData.loot) {
-					// Only loot flagged MonsterTrophy feeds the price table; other loot adds
+					// Only loot flagged Trophy feeds the price table; other loot adds
 					// nothing here.
 					if( (item.ItemType & InventoryItemType.Trophy) > 0)
 						EventManager.AddEvent( new MonsterTrophySalesEvent(item.GetType(), item.Value));

@@ -6,7 +6,7 @@ public class SokobanPuzzleGenerator06 : GeneratorBase {
 	}
 
 	/// <summary>
-	/// Builds a fixed 7x7 layout: a plus-shaped floor through the centre, Breakable cells at the
+	/// Builds a fixed 7x7 layout: a plus-shaped floor through the centre, trap cells at the
 	/// four arm ends and Destructible walls elsewhere. Every one of the 49 cells is assigned, so no
 	/// cell keeps whatever state ResetGrid leaves.
 	/// </summary>
@@ -16,7 +16,7 @@ public class SokobanPuzzleGenerator06 : GeneratorBase {
 		// The position it returns is thrown away and replaced by the fixed start.
 		GridPos playerStart = base.Generate(_gridLevel);
 
-		// The start (0, 3) is itself set Breakable further down, not Passable. Changing either the
+		// The start (0, 3) is itself set as a trap cell further down. Changing either the
 		// start or that cell changes what the player stands on at spawn.
 		playerStart = new GridPos(0, 3);
 

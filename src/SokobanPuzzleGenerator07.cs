@@ -6,7 +6,7 @@ public class SokobanPuzzleGenerator07 : GeneratorBase {
 	}
 
 	/// <summary>
-	/// Builds a fixed 5x5 layout. Rows 3 and 4 are fully open, row 2 is Breakable except for a
+	/// Builds a fixed 5x5 layout. Rows 3 and 4 are fully open, row 2 is trap cells except for a
 	/// Destructible centre, and rows 0 and 1 form a small open pocket.
 	/// </summary>
 	public override GridPos Generate(GridLevel _gridLevel) {
@@ -15,7 +15,7 @@ public class SokobanPuzzleGenerator07 : GeneratorBase {
 		GridPos playerStart = base.Generate(_gridLevel);
 
 		// (2, 4) is in the fully Passable bottom row, so the player begins on open floor below the
-		// Breakable row 2.
+		// trap row 2.
 		playerStart = new GridPos(2, 4);
 
 		// Clears the grid so that only the 25 cells written below decide the layout.
@@ -32,7 +32,7 @@ public class SokobanPuzzleGenerator07 : GeneratorBase {
 		gridLevel.SetGridFlags(new GridPos(3, 1), GridFlags.Passable);
 		gridLevel.SetGridFlags(new GridPos(4, 1), GridFlags.Destructible);
 		// Only the centre of this row is Destructible. Reaching the upper pocket at (2, 0) to (3,
-		// 1) means getting past one of the four Breakable cells.
+		// 1) means crossing one of the four trap cells.
 		gridLevel.SetGridFlags(new GridPos(0, 2), GridFlags.TrapFlags);
 		gridLevel.SetGridFlags(new GridPos(1, 2), GridFlags.TrapFlags);
 		gridLevel.SetGridFlags(new GridPos(2, 2), GridFlags.Destructible);

@@ -6,15 +6,15 @@ public class SokobanPuzzleGenerator08 : GeneratorBase {
 	}
 
 	/// <summary>
-	/// Builds a fixed 7x7 layout. A centre ring of floor around a Breakable hub and Breakable gates
-	/// at (1, 3), (5, 3), (3, 1) and (3, 5) link outer floor cells at the edge midpoints.
+	/// Builds a fixed 7x7 layout. Trap cells at (1, 3), (5, 3), (3, 1) and (3, 5) are the gates
+	/// that link the floor cells at the edge midpoints to the floor around the centre.
 	/// </summary>
 	public override GridPos Generate(GridLevel _gridLevel) {
 
 		// The base call runs first; its returned start is then overwritten.
 		GridPos playerStart = base.Generate(_gridLevel);
 
-		// (0, 3) is set Passable below, on the left edge. Cell (1, 3) next to it is Breakable, so
+		// (0, 3) is set Passable below, on the left edge. Cell (1, 3) next to it is a trap cell, so
 		// the first step to the right meets a gate.
 		playerStart = new GridPos(0, 3);
 
@@ -33,8 +33,8 @@ public class SokobanPuzzleGenerator08 : GeneratorBase {
 		gridLevel.SetGridFlags(new GridPos(0, 1), GridFlags.Destructible);
 		gridLevel.SetGridFlags(new GridPos(1, 1), GridFlags.Destructible);
 		gridLevel.SetGridFlags(new GridPos(2, 1), GridFlags.Passable);
-		// The four Breakable cells at (3, 1), (1, 3), (5, 3) and (3, 5) are the only non-Passable
-		// cells between the edge-midpoint floor and the inner floor.
+		// The four trap cells at (3, 1), (1, 3), (5, 3) and (3, 5) are the only cells joining the
+		// edge-midpoint floor to the inner floor.
 		gridLevel.SetGridFlags(new GridPos(3, 1), GridFlags.TrapFlags);
 		gridLevel.SetGridFlags(new GridPos(4, 1), GridFlags.Passable);
 		gridLevel.SetGridFlags(new GridPos(5, 1), GridFlags.Destructible);

@@ -24,8 +24,7 @@ public class StatBarSpriteDisplay : StatBarDisplay
 	
 	
 	/// <summary>
-	/// These overrides give only getters, so the colour setters are unusable through this type,
-	/// because overriding a property with only a getter makes it read-only here.
+	/// These overrides give only getters; the colour setters are inherited from StatBarDisplay.
 	/// </summary>
 	public override Color BackgroundColor
 	{

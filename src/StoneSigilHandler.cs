@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The whole stone sigil keeps giving what the cracked one gives once (1.5 times 10): 10 piety at
-/// every level up, until the sigil leaves the inventory.
+/// The whole stone sigil gives 10 piety at every level up, until the sigil leaves the inventory.
 /// </summary>
 public class StoneSigilHandler : GameEventHandler
 {
