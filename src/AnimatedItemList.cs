@@ -158,24 +158,24 @@ public class AnimatedItemList : DDGameObject
 	
 	/// <summary>
 	/// Replays the wrap rule from Update, but with no item placed yet, so it can report the height
-	/// before playback. The name x holds the height and y holds the running row width.
+	/// before playback.
 	/// </summary>
 	float GetFinalHeight()
 	{
-		float x = rowHeight;
-		float y = 0f;
+		float height = rowHeight;
+		float rowWidth = 0f;
 
 		foreach (ButtonBase b in itemList)
 		{
-			if (y + b.Width > maxWidth)
+			if (rowWidth + b.Width > maxWidth)
 			{
-				y = 0f;
-				x += seperator + rowHeight;
+				rowWidth = 0f;
+				height += seperator + rowHeight;
 			}
 
-			y += b.Width + seperator;
+			rowWidth += b.Width + seperator;
 		}
 
-		return x;
+		return height;
 	}
 }

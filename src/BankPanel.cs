@@ -59,7 +59,7 @@ public class BankPanel : BuildingBasePanel
 		vetoSlotBribeButton.ClearAllEvents();
 
 		BuildingBase guild = null;
-		BuildingBase lock1 = null;
+		BuildingBase bazaar = null;
 		// The locker button depends on a level 3 Adventurers Guild and the veto button on a level
 		// 3 Bazaar. Each stays hidden without its building.
 		foreach (BuildingBase building in KingdomManager.kingdom.Buildings)
@@ -67,7 +67,7 @@ public class BankPanel : BuildingBasePanel
 			if (building.GetType() == typeof(AdventurersGuild_lvl3))
 				guild = building;
 			if (building.GetType() == typeof(Bazaar_lvl3))
-				lock1 = building;
+				bazaar = building;
 		}
 
 		//locker slot cost
@@ -100,7 +100,7 @@ public class BankPanel : BuildingBasePanel
 
 		//veto slot cost
 		bribeCost = 19999;
-		if (lock1 != null)
+		if (bazaar != null)
 		{
 			vetoSlotBribeButton.Visible = true;
 			vetoSlotBribeButton.transform.localPosition = new Vector3(vetoSlotBribeButton.transform.localPosition.x, vetoSlotBribeButton.transform.localPosition.y, -0.5f);

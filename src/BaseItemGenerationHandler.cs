@@ -30,7 +30,7 @@ public class BaseItemGenerationHandler : GameEventHandler
 		{
 			// The GetType() check matches ItemSpawnEvent exactly, so subclasses of it are skipped;
 			// the item itself must be a strict subclass of GlyphItem.
-			List<ItemSpawnEvent> list = new List<ItemSpawnEvent>();
+			List<ItemSpawnEvent> glyphSpawnEvents = new List<ItemSpawnEvent>();
 			foreach (SpawnPickupEventBase spawnPickupEventBase in parentBuilder.ItemList)
 			{
 				if (spawnPickupEventBase.GetType() == typeof(ItemSpawnEvent))
@@ -38,29 +38,29 @@ public class BaseItemGenerationHandler : GameEventHandler
 					ItemSpawnEvent itemSpawnEvent = (ItemSpawnEvent)spawnPickupEventBase;
 					if (itemSpawnEvent.item.GetType().IsSubclassOf(typeof(GlyphItem)))
 					{
-						list.Add(itemSpawnEvent);
+						glyphSpawnEvents.Add(itemSpawnEvent);
 					}
 				}
 			}
-			ItemSpawnEvent itemSpawnEvent2 = null;
+			ItemSpawnEvent movedGlyphEvent = null;
 			// Priority order: the first type in this list that has a spawn event wins, and only
 			// that one glyph is moved.
-			List<Type> list2 = new List<Type>();
-			list2.Add(typeof(SummonGlyph));
-			list2.Add(typeof(SwapGlyph));
-			list2.Add(typeof(WallBlastGlyph));
-			list2.Add(typeof(KnockBackGlyph));
-			list2.Add(typeof(FireballGlyph));
-			foreach (Type b in list2)
+			List<Type> glyphPriority = new List<Type>();
+			glyphPriority.Add(typeof(SummonGlyph));
+			glyphPriority.Add(typeof(SwapGlyph));
+			glyphPriority.Add(typeof(WallBlastGlyph));
+			glyphPriority.Add(typeof(KnockBackGlyph));
+			glyphPriority.Add(typeof(FireballGlyph));
+			foreach (Type glyphType in glyphPriority)
 			{
-				using (List<ItemSpawnEvent>.Enumerator enumerator3 = list.GetEnumerator())
+				using (List<ItemSpawnEvent>.Enumerator enumerator = glyphSpawnEvents.GetEnumerator())
 				{
-					while (enumerator3.MoveNext())
+					while (enumerator.MoveNext())
 					{
-						ItemSpawnEvent itemSpawnEvent3 = enumerator3.Current;
-						if (itemSpawnEvent3.item.GetType() == b)
+						ItemSpawnEvent glyphSpawnEvent = enumerator.Current;
+						if (glyphSpawnEvent.item.GetType() == glyphType)
 						{
-							itemSpawnEvent2 = itemSpawnEvent3;
+							movedGlyphEvent = glyphSpawnEvent;
 							// Both terms are identical because of the "* 1f", so this is floor(0)
 							// and num is always 1 after the increment.
 							int num = Mathf.FloorToInt(parentBuilder.EnemyLowerBound * ((float)parentBuilder.MaxDistance / (float)parentBuilder.BossLevel) * 1f - parentBuilder.EnemyLowerBound * ((float)parentBuilder.MaxDistance / (float)parentBuilder.BossLevel));
@@ -73,13 +73,13 @@ public class BaseItemGenerationHandler : GameEventHandler
 							for (randomClearGridPos = parentBuilder.MyGrid.GetRandomClearGridPos(); parentBuilder.MyGrid.terrain[randomClearGridPos.x, randomClearGridPos.y].PlacementLevel > (float)num + (float)parentBuilder.MaxDistance * parentBuilder.EnemyUpperBound / 2f; randomClearGridPos = parentBuilder.MyGrid.GetRandomClearGridPos())
 							{
 							}
-							itemSpawnEvent2.gridX = randomClearGridPos.x;
-							itemSpawnEvent2.gridY = randomClearGridPos.y;
+							movedGlyphEvent.gridX = randomClearGridPos.x;
+							movedGlyphEvent.gridY = randomClearGridPos.y;
 							break;
 						}
 					}
 				}
-				if (itemSpawnEvent2 != null)
+				if (movedGlyphEvent != null)
 				{
 					break;
 				}

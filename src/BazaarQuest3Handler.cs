@@ -20,7 +20,7 @@ public class BazaarQuest3Handler : QuestHandlerBase
     if (this.parentQuest.Complete)
       return;
     GridManager gridManager = GameManager.gridManager;
-    bool flag1 = true;
+    bool noShopFound = true;
     using (List<GridLevel>.Enumerator enumerator1 = gridManager.GridStack.GetEnumerator())
     {
       while (enumerator1.MoveNext())
@@ -36,26 +36,26 @@ public class BazaarQuest3Handler : QuestHandlerBase
               {
                 // Only exact types match, so subclasses of either shop do not block completion.
                 if (enumerator2.Current.GetType() == typeof (ShopInteraction))
-                  flag1 = false;
+                  noShopFound = false;
                 else if (enumerator2.Current.GetType() == typeof (PotionShopInteraction))
-                  flag1 = false;
+                  noShopFound = false;
                 // All four loops stop at the first shop found. Any single shop keeps the quest
                 // open.
-                if (!flag1)
+                if (!noShopFound)
                   break;
               }
             }
-            if (!flag1)
+            if (!noShopFound)
               break;
           }
-          if (!flag1)
+          if (!noShopFound)
             break;
         }
-        if (!flag1)
+        if (!noShopFound)
           break;
       }
     }
-    if (!flag1)
+    if (!noShopFound)
       return;
     this.parentQuest.Complete = true;
   }

@@ -20,7 +20,7 @@ public class BazaarQuest5Handler : QuestHandlerBase
       return;
     // This enumerator is not disposed, unlike the inner one.
     List<GridLevel>.Enumerator enumerator1 = GameManager.gridManager.GridStack.GetEnumerator();
-    bool flag1 = true;
+    bool noShopFound = true;
     while (enumerator1.MoveNext())
     {
       GridLevel current = enumerator1.Current;
@@ -34,23 +34,23 @@ public class BazaarQuest5Handler : QuestHandlerBase
             {
               // Only exact types count. Any remaining shop of either kind leaves the quest open.
               if (enumerator2.Current.GetType() == typeof (ShopInteraction))
-                flag1 = false;
+                noShopFound = false;
               else if (enumerator2.Current.GetType() == typeof (PotionShopInteraction))
-                flag1 = false;
-              if (!flag1)
+                noShopFound = false;
+              if (!noShopFound)
                 break;
             }
           }
-          if (!flag1)
+          if (!noShopFound)
             break;
         }
-        if (!flag1)
+        if (!noShopFound)
           break;
       }
-      if (!flag1)
+      if (!noShopFound)
         break;
     }
-    if (!flag1)
+    if (!noShopFound)
       return;
     this.parentQuest.Complete = true;
   }

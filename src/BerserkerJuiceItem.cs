@@ -22,15 +22,15 @@ public class BerserkerJuiceItem : PotionBaseItem
 		{
 			EventManager.AddEvent(new InventoryRemoveItemEvent(this.owner, this));
 		}
-		GameEventHandler handlerByType = EventManager.GetHandlerByType(typeof(MightHandler));
+		GameEventHandler mightHandler = EventManager.GetHandlerByType(typeof(MightHandler));
 		// Checked first so a second quaff does not add a duplicate MightHandler.
-		if (handlerByType == null)
+		if (mightHandler == null)
 		{
 			EventManager.AddHandler(new MightHandler());
 		}
-		GameEventHandler handlerByType2 = EventManager.GetHandlerByType(typeof(OnceOffFirstStrikeHandler));
+		GameEventHandler firstStrikeHandler = EventManager.GetHandlerByType(typeof(OnceOffFirstStrikeHandler));
 		// The one-off first strike is added only if the player has no first-strike source already.
-		if (handlerByType2 == null && !GameManager.player.Effects.CheckEffect(typeof(OnceOffFirstStrikeEffect)) && !GameManager.player.Effects.CheckEffect(typeof(FirstStrikeEffect)))
+		if (firstStrikeHandler == null && !GameManager.player.Effects.CheckEffect(typeof(OnceOffFirstStrikeEffect)) && !GameManager.player.Effects.CheckEffect(typeof(FirstStrikeEffect)))
 		{
 			EventManager.AddHandler(new OnceOffFirstStrikeHandler());
 		}

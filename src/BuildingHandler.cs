@@ -96,8 +96,8 @@ public class BuildingHandler : GameEventHandler
 
 	public virtual void ProcessGameEvent(BuildingSpawnEvent _event)
 	{
-		// cantAdd is true when no building of this type exists yet, meaning it may be added.
-		bool cantAdd = true;
+		// canAdd stays true while no building of this type exists yet.
+		bool canAdd = true;
 
 		if (_event.buildingType.Type == null)
 			return;
@@ -106,11 +106,11 @@ public class BuildingHandler : GameEventHandler
 		{
 			if (tempBuilding.GetType() == _event.buildingType.Type)
 			{
-				cantAdd = false;
+				canAdd = false;
 			}
 		}
 
-		if (cantAdd)
+		if (canAdd)
 		{
 			BuildingBase building = (BuildingBase)InstanceBuilder.Build(_event.BuildingType.Type);
 			
@@ -144,17 +144,17 @@ public class BuildingHandler : GameEventHandler
 
 	public virtual void ProcessGameEvent(DungeonBuildingSpawnEvent _event)
 	{
-		bool cantAdd = true;
+		bool canAdd = true;
 
 		foreach(DungeonBuildingBase tempBuilding in KingdomManager.kingdom.Dungeons)
 		{
 			if (tempBuilding.GetType() == _event.dungeonBuildingType)
 			{
-				cantAdd = false;
+				canAdd = false;
 			}
 		}
 		
-		if (cantAdd)
+		if (canAdd)
 		{
 			// Requires a public parameterless constructor; without one c is null and Invoke
 			// throws.

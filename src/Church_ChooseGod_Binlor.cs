@@ -37,33 +37,33 @@ public class Church_ChooseGod_Binlor : Church_ChooseGod
     {
         ForceGod(_builder, new GodBinlor());
 
-        int num;
-        int num2;
+        int x;
+        int y;
 
         List<GridPos> allwalls = new List<GridPos>();
 
-        num = 0;
-        while (num < _builder.MyGrid.xBlocks)
+        x = 0;
+        while (x < _builder.MyGrid.xBlocks)
         {
-            num2 = 0;
-            while (num2 < _builder.MyGrid.yBlocks)
+            y = 0;
+            while (y < _builder.MyGrid.yBlocks)
             {
-                if (_builder.MyGrid.IsWall(num, num2))
+                if (_builder.MyGrid.IsWall(x, y))
                 {
-                    allwalls.Add(new GridPos(num, num2));
+                    allwalls.Add(new GridPos(x, y));
                 }
 
-                num2++;
+                y++;
             }
 
-            num++;
+            x++;
         }
 
         // Float division, then round up. For example, 25 walls gives 7.5, so 8 are changed. 0
         // walls gives 0.
-        int Magic = UnityEngine.Mathf.CeilToInt((((float)allwalls.Count / 10) * 3));
+        int wallsToOpen = UnityEngine.Mathf.CeilToInt((((float)allwalls.Count / 10) * 3));
 
-        for (int i = 0; i < Magic; i++)
+        for (int i = 0; i < wallsToOpen; i++)
         {
             if (allwalls.Count > 0)
             {
@@ -71,7 +71,7 @@ public class Church_ChooseGod_Binlor : Church_ChooseGod
 
                 int temp = UnityEngine.Random.Range(0, allwalls.Count);
 
-                // Clears WallWalkable and then adds Flyable, reading the flags fresh each time so
+                // Clears Destructible and then adds Flyable, reading the flags fresh each time so
                 // the first change is kept.
                 level.SetGridFlags(allwalls[temp], level.terrain[allwalls[temp].x, allwalls[temp].y].Flags & ~GridFlags.Destructible);
 
@@ -79,21 +79,21 @@ public class Church_ChooseGod_Binlor : Church_ChooseGod
 
                 // Marks the 3x3 block around the wall Dirty so it gets redrawn, skipping tiles off
                 // the grid.
-                num = allwalls[temp].x - 1;
-                while (num < allwalls[temp].x + 2)
+                x = allwalls[temp].x - 1;
+                while (x < allwalls[temp].x + 2)
                 {
-                    num2 = allwalls[temp].y - 1;
-                    while (num2 < allwalls[temp].y + 2)
+                    y = allwalls[temp].y - 1;
+                    while (y < allwalls[temp].y + 2)
                     {
-                        if (num >= 0 && num < level.xBlocks && num2 >= 0 && num2 < level.yBlocks)
+                        if (x >= 0 && x < level.xBlocks && y >= 0 && y < level.yBlocks)
                         {
-                            level.SetGridFlags(new GridPos(num, num2), level.terrain[num, num2].Flags | GridFlags.Dirty);
+                            level.SetGridFlags(new GridPos(x, y), level.terrain[x, y].Flags | GridFlags.Dirty);
                         }
 
-                        num2++;
+                        y++;
                     }
 
-                    num++;
+                    x++;
                 }
 
                 // Removing the chosen wall stops it from being picked twice.
