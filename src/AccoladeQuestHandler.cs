@@ -22,7 +22,7 @@ public class AccoladeQuestHandler : QuestHandlerBase
     if (_event.newState != KingdomState.Selling)
       return;
     List<AccoladeBase> accoladeBaseList = new List<AccoladeBase>();
-    accoladeBaseList.AddRange((IEnumerable<AccoladeBase>) InfoCarrier.GetInfoCarrier().ScoreData.accolades);
+    accoladeBaseList.AddRange(InfoCarrier.GetInfoCarrier().ScoreData.accolades);
     // The quest is skipped if it is already complete, tied to a different dungeon than the one
     // just left, or restricted to classes that exclude the run's class.
     if (this.parentQuest.Complete || this.parentQuest.Dungeon != null && this.parentQuest.Dungeon != InfoCarrier.GetInfoCarrier().PrevDungeon || this.parentQuest.classList.Count > 0 && !this.parentQuest.classList.Contains(InfoCarrier.GetInfoCarrier().DungeonRunData.Class.Type))
@@ -37,7 +37,7 @@ public class AccoladeQuestHandler : QuestHandlerBase
           {
             // The event is re-sent for each matching accolade. A duplicate accolade queues it
             // twice.
-            EventManager.AddEvent((GameEvent) new SetStateEvent(KingdomState.Selling));
+            EventManager.AddEvent(new SetStateEvent(KingdomState.Selling));
             this.parentQuest.Complete = true;
           }
         }
@@ -53,7 +53,7 @@ public class AccoladeQuestHandler : QuestHandlerBase
     if (InfoCarrier.GetInfoCarrier().ActiveQuest != this.parentQuest || _event.accoladeType != this.parentQuest.Accolade)
       return;
     AccoladeBase accoladeBase = (AccoladeBase) InstanceBuilder.Build(_event.accoladeType);
-    string str = string.Format(TextManager.getTextManager().GetText("Quest_Notify_Failed"), (object) this.parentQuest.Name, (object) accoladeBase.Name, (object) accoladeBase.Description);
+    string str = string.Format(TextManager.getTextManager().GetText("Quest_Notify_Failed"), this.parentQuest.Name, accoladeBase.Name, accoladeBase.Description);
     SpeechBubblePanel.CreateNew(str, (SpriteBase) null, ImageAlign.left, SpeechBubblePanel.ConvertGridPos(GameManager.gridManager.CurrentGrid, GameManager.player.GridPosX, GameManager.player.GridPosY), SpeechBubbleAlign.none, SpeechBubbleType.game_event);
   }
 }

@@ -22,7 +22,7 @@ public class AvatarSymbolHandler : GameEventHandler
         item.SetExplanation();
         // The conversion value is half the charges, kept between 1 and 50. Example: 35 charges
         // give 17.
-        item.ConversionValue = (int)(item.damageCharges/2);
+        item.ConversionValue = item.damageCharges/2;
         if(item.ConversionValue > 50)
         {
             item.ConversionValue = 50;
