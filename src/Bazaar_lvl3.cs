@@ -65,7 +65,7 @@ public class Bazaar_lvl3 : BuildingBase
 	{
 		base.SetStateOverlay(kingdomStates);
 
-		// Only in the NEUTRAL state, and only when the base overlay left the loot indicator
+		// Only in the Building state, and only when the base overlay left the loot indicator
 		// visible, is it kept on. That needs more than four veto items, or any one of the four
 		// VetoSlotMultiQuest quests completed. Otherwise it is hidden.
 		if(kingdomStates == KingdomState.Building)

@@ -9,7 +9,7 @@ public class BossBetHandler : GameEventHandler
 
     public virtual void ProcessGameEvent( EnemyDeathEvent _event )
     {
-        // Only treasure or equipment drops are changed.
+        // Only drops of the Physical item type are changed.
         if ( _event.enemy.DropItem != null && ( _event.enemy.DropItem.ItemType & InventoryItemType.Physical ) > 0 )
         {
             // Integer division raises the value by half, rounded down. Example: 7 becomes 10.

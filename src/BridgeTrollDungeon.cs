@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Hard forest river dungeon with a bridge troll and signpost placed at an extended-area anchor.
+/// Hard forest river dungeon with a bridge troll and signpost placed at an anchor cell.
 /// </summary>
 public class BridgeTrollDungeon : DungeonBuilderBase
 {
@@ -50,7 +50,7 @@ public class BridgeTrollDungeon : DungeonBuilderBase
 	
 	public override void PlaceEnemies( float _placeWeight, float _upperBound )
 	{
-		// search for the anchor on an extended area, and add a signpost and bridge troll to the appropriate locations
+		// search for the anchor, a cell both Flyable and Passable, and add a signpost and bridge troll to the appropriate locations
 		
 		int anchorX = -1;
 		int anchorY = -1;

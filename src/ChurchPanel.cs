@@ -173,7 +173,7 @@ public class ChurchPanel : BuildingBasePanel
             }
 
             godChoiceButtons[count].ToolTip = slot.ToolTip;
-            // Cost only shows outside Waiting and Selling, and only for slots that cost something.
+            // Cost only shows outside Building and Selling, and only for slots that cost something.
             if (KingdomManager.kingdom.CurrentState != KingdomState.Building && KingdomManager.kingdom.CurrentState != KingdomState.Selling && slot.Cost > 0)
             {
                 if (slot.Cost + KingdomManager.kingdom.PreparationCost > KingdomManager.kingdom.Gold)

@@ -1,5 +1,5 @@
 /// <summary>
-/// Tinker starts with six Place slots, three class effects and five free seals, and registers its
+/// Tinker starts with six combat slots, three class effects and five free seals, and registers its
 /// own event handler.
 /// </summary>
 public class ClassTinker : PlayerClass

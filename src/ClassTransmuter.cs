@@ -1,5 +1,5 @@
 /// <summary>
-/// Transmuter starts with six Place slots, a free reveal glyph and three class effects, and
+/// Transmuter starts with six combat slots, a free reveal glyph and three class effects, and
 /// registers its own handler.
 /// </summary>
 public class ClassTransmuter : PlayerClass

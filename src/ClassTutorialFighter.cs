@@ -1,5 +1,5 @@
 /// <summary>
-/// Tutorial class: it shows the Guard portrait, hides the codex, and starts with six Place slots
+/// Tutorial class: it shows the Guard portrait, hides the codex, and starts with six combat slots
 /// and no items or effects.
 /// </summary>
 public class ClassTutorialFighter : PlayerClass {
