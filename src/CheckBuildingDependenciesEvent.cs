@@ -5,18 +5,15 @@ public class CheckBuildingDependenciesEvent : GameEvent
 {
     #region Fields
 
-    /// <summary>
-    /// Despite its name, this field holds a BuildingBase instance, not a Type.
-    /// </summary>
-    public BuildingBase buildingType;
+    public BuildingBase building;
 
     #endregion
 
     #region Methods
 
-    public CheckBuildingDependenciesEvent(BuildingBase _buildingType)
+    public CheckBuildingDependenciesEvent(BuildingBase _building)
     {
-        this.buildingType = _buildingType;
+        this.building = _building;
         storeEvent = false;
 
     }

@@ -3,11 +3,11 @@ using UnityEngine;
 public class ClassChoicePanel : InfoPanelBase
 {
 	public ToggleButton WarriorButton;
-	public ToggleButton tba1Btn;
-	public ToggleButton tba2Btn;
-	public ToggleButton tba3Btn;
-	public ToggleButton tba4Btn;
-	public ToggleButton tba5Btn;
+	public ToggleButton AssassinButton;
+	public ToggleButton BerserkerButton;
+	public ToggleButton MonkButton;
+	public ToggleButton PaladinButton;
+	public ToggleButton RogueButton;
 	public DDGameObject bgImg;
 	
 	protected override void SetupDDGameObject ()
@@ -39,41 +39,41 @@ public class ClassChoicePanel : InfoPanelBase
 		WarriorButton.transform.localPosition = new Vector3(3, 1, -1);
 		WarriorButton.AddEvent(MouseEventToggles.toggledOn, typeof(ClassChoiceEvent), typeof(ClassFighter));
 		
-		tba1Btn = TextToggleButton.CreateNew(4, 1, "Assassin");
-		AddChild(tba1Btn);
-		tba1Btn.transform.localPosition = new Vector3(3, 2.5f, -1);
-		tba1Btn.AddEvent(MouseEventToggles.toggledOn, typeof(ClassChoiceEvent), typeof(ClassAssassin));
+		AssassinButton = TextToggleButton.CreateNew(4, 1, "Assassin");
+		AddChild(AssassinButton);
+		AssassinButton.transform.localPosition = new Vector3(3, 2.5f, -1);
+		AssassinButton.AddEvent(MouseEventToggles.toggledOn, typeof(ClassChoiceEvent), typeof(ClassAssassin));
 		
-		tba2Btn = TextToggleButton.CreateNew(4, 1, "Berserker");
-		AddChild(tba2Btn);
-		tba2Btn.transform.localPosition = new Vector3(3, 4, -1);
-		tba2Btn.AddEvent(MouseEventToggles.toggledOn, typeof(ClassChoiceEvent), typeof(ClassBerserker));
+		BerserkerButton = TextToggleButton.CreateNew(4, 1, "Berserker");
+		AddChild(BerserkerButton);
+		BerserkerButton.transform.localPosition = new Vector3(3, 4, -1);
+		BerserkerButton.AddEvent(MouseEventToggles.toggledOn, typeof(ClassChoiceEvent), typeof(ClassBerserker));
 		
-		tba3Btn = TextToggleButton.CreateNew(4, 1, "ClassMonk");
-		AddChild(tba3Btn);
-		tba3Btn.transform.localPosition = new Vector3(3, 5.5f, -1);
-		tba3Btn.AddEvent(MouseEventToggles.toggledOn, typeof(ClassChoiceEvent), typeof(ClassMonk));
+		MonkButton = TextToggleButton.CreateNew(4, 1, "ClassMonk");
+		AddChild(MonkButton);
+		MonkButton.transform.localPosition = new Vector3(3, 5.5f, -1);
+		MonkButton.AddEvent(MouseEventToggles.toggledOn, typeof(ClassChoiceEvent), typeof(ClassMonk));
 		
-		tba4Btn = TextToggleButton.CreateNew(4, 1, "Paladin");
-		AddChild(tba4Btn);
-		tba4Btn.transform.localPosition = new Vector3(8, 1, -1);
-		tba4Btn.AddEvent(MouseEventToggles.toggledOn, typeof(ClassChoiceEvent), typeof(ClassPaladin));
+		PaladinButton = TextToggleButton.CreateNew(4, 1, "Paladin");
+		AddChild(PaladinButton);
+		PaladinButton.transform.localPosition = new Vector3(8, 1, -1);
+		PaladinButton.AddEvent(MouseEventToggles.toggledOn, typeof(ClassChoiceEvent), typeof(ClassPaladin));
 		
-		tba5Btn = TextToggleButton.CreateNew(4, 1, "Rogue");
-		AddChild(tba5Btn);
-		tba5Btn.transform.localPosition = new Vector3(8, 2.5f, -1);
-		tba5Btn.AddEvent(MouseEventToggles.toggledOn, typeof(ClassChoiceEvent), typeof(ClassRogue));
-		tba5Btn.ButtonEnabled = false;
+		RogueButton = TextToggleButton.CreateNew(4, 1, "Rogue");
+		AddChild(RogueButton);
+		RogueButton.transform.localPosition = new Vector3(8, 2.5f, -1);
+		RogueButton.AddEvent(MouseEventToggles.toggledOn, typeof(ClassChoiceEvent), typeof(ClassRogue));
+		RogueButton.ButtonEnabled = false;
 
 
 		// Grouping the buttons lets only one class stay toggled on.
 		ToggleButtonGroup toggles = new ToggleButtonGroup();
 		toggles.AddButton(WarriorButton);
-		toggles.AddButton(tba1Btn);
-		toggles.AddButton(tba2Btn);
-		toggles.AddButton(tba3Btn);
-		toggles.AddButton(tba4Btn);
-		toggles.AddButton(tba5Btn);
+		toggles.AddButton(AssassinButton);
+		toggles.AddButton(BerserkerButton);
+		toggles.AddButton(MonkButton);
+		toggles.AddButton(PaladinButton);
+		toggles.AddButton(RogueButton);
 		
 		SetBackground(25, "textures/UI/panels/UIFrame", new Vector4(0, 0, 100, 100), 10, 9);
 		
