@@ -144,7 +144,7 @@ public class GlyphCastHandler : GameEventHandler
         int manaGained = 0;
         EventManager.AddEvent(new AudioLifestealEvent());
         int revealNum = 3;
-        bool hasVisibleBlocks = false;
+        bool hasHiddenBlocks = false;
 
         for (int x = 0; x < currentGrid.xBlocks; x++)
         {
@@ -152,7 +152,7 @@ public class GlyphCastHandler : GameEventHandler
             {
                 if (!currentGrid.IsRevealed(x, y))
                 {
-                    hasVisibleBlocks = true;
+                    hasHiddenBlocks = true;
                     availablePositions.Add(new GridPos(x, y));
                     int score = 0;
 
@@ -174,7 +174,7 @@ public class GlyphCastHandler : GameEventHandler
         // taken.
         revealNum = Mathf.Min(availablePositions.Count, revealNum);
         int cutOff = 0;
-        if (hasVisibleBlocks)
+        if (hasHiddenBlocks)
         {
             // Each pass lowers the cutoff by one, admitting tiles one step farther from the
             // player. Scores are negative Manhattan distances, so the first pass (cutOff -1)
@@ -183,7 +183,7 @@ public class GlyphCastHandler : GameEventHandler
             while (manaGained < revealNum)
             {
                 cutOff--;
-                hasVisibleBlocks = false;
+                hasHiddenBlocks = false;
                 GridPos bestPos = new GridPos(-100, -100);
                 int bestPosInt = -1;
                 // A coin flip picks whether to scan the list from the start or the end, so the
@@ -650,7 +650,7 @@ public class GlyphCastHandler : GameEventHandler
         int manaGained = 0;
         EventManager.AddEvent(new AudioLemmisiCastEvent());
         int revealNum = 3;
-        bool hasVisibleBlocks = false;
+        bool hasHiddenBlocks = false;
 
         for (int x = 0; x < currentGrid.xBlocks; x++)
         {
@@ -658,7 +658,7 @@ public class GlyphCastHandler : GameEventHandler
             {
                 if (!currentGrid.IsRevealed(x, y))
                 {
-                    hasVisibleBlocks = true;
+                    hasHiddenBlocks = true;
                     availablePositions.Add(new GridPos(x, y));
                     int score = 0;
 
@@ -727,7 +727,7 @@ public class GlyphCastHandler : GameEventHandler
 
 
         // With no hidden tiles the spell ends after the cast sound and reveals nothing.
-        if (!hasVisibleBlocks)
+        if (!hasHiddenBlocks)
         {
             return;
         }
@@ -740,7 +740,7 @@ public class GlyphCastHandler : GameEventHandler
         while (manaGained < revealNum)
         {
             cutOff--;
-            hasVisibleBlocks = false;
+            hasHiddenBlocks = false;
             GridPos bestPos = new GridPos(-100, -100);
             int bestPosInt = -1;
             //random loop
