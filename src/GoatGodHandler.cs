@@ -26,7 +26,7 @@ public class GoatGodHandler : GameEventHandler
             string text = TextManager.getTextManager().GetText("DungeonSign_GoatGod_JustGoat");
             // Fixed bubble position at tile (2,3) plus the grid's world offset, above the ring of
             // goats spawned below.
-            SpeechBubblePanel panel = SpeechBubblePanel.CreateNew( text, (SpriteBase)null, ImageAlign.left, new Vector2( 2.5f + GameManager.gridManager.CurrentGrid.transform.position.x, 3.5f + GameManager.gridManager.CurrentGrid.transform.position.y ), SpeechBubbleAlign.none, SpeechBubbleType.speech );
+            SpeechBubblePanel panel = SpeechBubblePanel.CreateNew( text, null, ImageAlign.left, new Vector2( 2.5f + GameManager.gridManager.CurrentGrid.transform.position.x, 3.5f + GameManager.gridManager.CurrentGrid.transform.position.y ), SpeechBubbleAlign.none, SpeechBubbleType.speech );
             EventManager.AddEvent( new UIRegisterPopupPanelEvent( panel ) );
 
             GameManager.player.Effects.AddEffect(typeof(GoatKillEffect));

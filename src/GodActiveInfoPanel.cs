@@ -31,8 +31,7 @@ public class GodActiveInfoPanel : InfoPanelBase
 
 	protected override void PopulatePanel()
 	{
-		SpriteBase spriteFromNumber = SpriteLoader.GetSpriteLoader().GetSpriteFromNumber(29702, 6.9333334f, 9.6f);
-		SetBackground(spriteFromNumber);
+		SetBackground(SpriteLoader.GetSpriteLoader().GetSpriteFromNumber(29702, 6.9333334f, 9.6f));
 		spriteNumber = 6;
 		titleText = TextMeshBase.CreateNew("fonts/DDCalli_24");
 		titleText.Text = "!#0.2,0.16,0.2#!" + TextManager.getTextManager().GetText("God_PietyLog");

@@ -17,7 +17,7 @@ public class GodProtectionHandler : GodHandler {
             if (oldGodHandler != null) {
                 EventManager.RemoveHandler(oldGodHandler);
             }
-            ((PlayerObject)PlayerObject.GetPlayer()).Effects.AddEffect(typeof(GodProtectionEffect));
+            PlayerObject.GetPlayer().Effects.AddEffect(typeof(GodProtectionEffect));
         }
         base.PreAdditionHook();
     }

@@ -23,6 +23,6 @@ public class HealthForManaPotionItem : InventoryItem
       if (GameManager.player.Mana > GameManager.player.ManaMax)
         GameManager.player.Mana = GameManager.player.ManaMax;
       // Removal is queued, so the item is not yet gone while this method finishes.
-      EventManager.AddEvent((GameEvent) new InventoryRemoveItemEvent(this.owner, (InventoryItem) this));
+      EventManager.AddEvent(new InventoryRemoveItemEvent(this.owner, this));
     }
   }

@@ -19,7 +19,7 @@ public class HolySymbolItem : InventoryItem
     {
       if (GameManager.player.Piety < 25)
         return;
-      EventManager.AddEvent((GameEvent) new InventoryRemoveItemEvent(this.owner, (InventoryItem) this));
+      EventManager.AddEvent(new InventoryRemoveItemEvent(this.owner, this));
       // Scans only the root dungeon grid, not the grid the player is standing on.
       GridLevel myGrid = GameManager.gridManager.RootDungeon.MyGrid;
       for (int _xGrid = 0; _xGrid < myGrid.xBlocks; ++_xGrid)
@@ -33,11 +33,11 @@ public class HolySymbolItem : InventoryItem
             // Removes the pacifist effect from the boss, and queues an illusion-kill animation
             // with a random delay so several hits do not play at once.
             enemy.Effects.RemoveEffect(typeof (PacifistEffect));
-            EventManager.AddEvent((GameEvent) new AnimIllusionKillEvent(new GridPos(_xGrid, _yGrid), Random.Range(0.01f, 0.5f)));
+            EventManager.AddEvent(new AnimIllusionKillEvent(new GridPos(_xGrid, _yGrid), Random.Range(0.01f, 0.5f)));
           }
         }
       }
-      EventManager.AddEvent((GameEvent) new AudioPietyGainEvent(0.0f));
+      EventManager.AddEvent(new AudioPietyGainEvent(0.0f));
       base.UseItem();
     }
   }

@@ -19,7 +19,7 @@ public class IllusionOrbItem : InventoryItem
     public override void AddedToInventory(PlayerObject _player)
     {
       MagicResistEffect _effect = new MagicResistEffect(_player.Effects, 50f, GameManager.player.MaxResistance);
-      _player.Effects.AddEffectInstance(typeof (MagicResistEffect), (AppliedEffect) _effect);
+      _player.Effects.AddEffectInstance(typeof (MagicResistEffect), _effect);
       base.AddedToInventory(_player);
     }
 
@@ -28,7 +28,7 @@ public class IllusionOrbItem : InventoryItem
       // A new effect instance is built here to remove the one added on pickup; removal depends on
       // how RemoveEffectInstance matches instances.
       MagicResistEffect _effect = new MagicResistEffect(_player.Effects, 50f, GameManager.player.MaxResistance);
-      _player.Effects.RemoveEffectInstance(typeof (MagicResistEffect), (AppliedEffect) _effect);
+      _player.Effects.RemoveEffectInstance(typeof (MagicResistEffect), _effect);
       base.RemovedFromInventory(_player);
     }
 
@@ -38,7 +38,7 @@ public class IllusionOrbItem : InventoryItem
     /// </summary>
     public override void UseItem()
     {
-      EventManager.AddEvent((GameEvent) new InventoryRemoveItemEvent(this.owner, (InventoryItem) this));
+      EventManager.AddEvent(new InventoryRemoveItemEvent(this.owner, this));
       GridLevel myGrid1 = GameManager.gridManager.RootDungeon.MyGrid;
       for (int _xGrid = 0; _xGrid < myGrid1.xBlocks; ++_xGrid)
       {
@@ -48,8 +48,8 @@ public class IllusionOrbItem : InventoryItem
           if (enemy != null && enemy.GetType() == typeof (IllusionNaga))
           {
             // Root dungeon nagas are removed quietly rather than killed.
-            EventManager.AddEvent((GameEvent) new EnemyQuietRemoveEvent(enemy));
-            EventManager.AddEvent((GameEvent) new AnimIllusionKillEvent(new GridPos(_xGrid, _yGrid), Random.Range(0.01f, 0.5f)));
+            EventManager.AddEvent(new EnemyQuietRemoveEvent(enemy));
+            EventManager.AddEvent(new AnimIllusionKillEvent(new GridPos(_xGrid, _yGrid), Random.Range(0.01f, 0.5f)));
           }
         }
       }
@@ -68,7 +68,7 @@ public class IllusionOrbItem : InventoryItem
               enemy.Effects.AddEffect(typeof (NoExperienceEffect));
               // 9999 is meant to be more than any naga's health.
               enemy.TakeDamage(9999);
-              EventManager.AddEvent((GameEvent) new AnimIllusionKillEvent(new GridPos(_xGrid, _yGrid), Random.Range(0.01f, 0.5f)));
+              EventManager.AddEvent(new AnimIllusionKillEvent(new GridPos(_xGrid, _yGrid), Random.Range(0.01f, 0.5f)));
             }
           }
         }

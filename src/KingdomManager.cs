@@ -68,8 +68,7 @@ public class KingdomManager : MonoBehaviour
 		// which is left empty.
 		toastManager = (ToastManager)interfaceManagerObject.AddComponent(typeof(ToastManager));
 		
-		QuestManager quest = new GameObject { name = "QuestManager" }.AddComponent(typeof(QuestManager)) as QuestManager;
-		questManager = quest;
+		questManager = new GameObject { name = "QuestManager" }.AddComponent(typeof(QuestManager)) as QuestManager;
 		
 		
 		// Must come after interfaceManager is set, since PreparationHandler reads its current
