@@ -1,16 +1,15 @@
 using UnityEngine;
 
 /// <summary>
-/// Fixed 12x12 arena: a ring of open air around the edge with walkable corners, breakable pillars
+/// Fixed 12x12 arena: a ring of open air around the edge with walkable corners, pillars
 /// near each corner, and a walkable middle enclosed by breakable blocks.
 /// </summary>
 public class GoldFighterGenerator : GeneratorBase
 {
     /// <summary>
-    /// Raw flag combination used for the four pillar tiles; its bits are not named here, so keep
-    /// the numeric value if the enum changes.
+    /// Flag combination used for the four pillar tiles.
     /// </summary>
-    private const GridFlags PillarFlags = (GridFlags)26;
+    private const GridFlags PillarFlags = GridFlags.Passable | GridFlags.Flyable | GridFlags.Occupied;
 
     public GoldFighterGenerator()
         : base ()
