@@ -165,7 +165,7 @@ public class GoatTowerHandler : GameEventHandler
 		{	//get rid of the old altar
 			x = residentAltar.gridX;
 			y = residentAltar.gridY;
-			// Clearing AllowItems on the old tile stops items landing where the altar stood.
+			// Clearing Occupied on the old tile frees it once the altar is gone.
 			grid.SetGridFlags(new GridPos(x, y), grid.GetGridFlags(new GridPos(x, y)) & ~GridFlags.Occupied);
 			foreach (PickupBase p in grid.GetPickupList(x, y))
 			{
@@ -181,8 +181,7 @@ public class GoatTowerHandler : GameEventHandler
 		GridPos _pos = new GridPos(x, y);
 		if (!grid.AllowsItems(x, y))
 		{
-			// The search result is stored in _pos, x and y, and every AltarSpawnEvent below uses
-			// _pos.
+			// The new altar goes to the nearest tile that allows items.
 			_pos = grid.FindRandomSuitableItemPos(new GridPos(x, y));
 			x = _pos.x;
 			y = _pos.y;

@@ -76,7 +76,7 @@ public class GoldAssassinDungeon : BerserkerCampDungeon
         int xbound = -1;
         int ybound = -1;
 
-        // Scans the whole grid; the last cell that is both corner and door wins.
+        // Scans the whole grid; the last cell that is both Flyable and Passable wins.
         for (int x = 0; x < myGrid.xBlocks; x++)
         {
             for (int y = 0; y < myGrid.yBlocks; y++)
@@ -88,7 +88,7 @@ public class GoldAssassinDungeon : BerserkerCampDungeon
                 }
             }
         }
-        // If no corner door exists the extra boss is not placed.
+        // If no such cell exists the extra boss is not placed.
         if (xbound > -1)
         {
             GridPos gp = new GridPos(xbound,ybound);

@@ -359,8 +359,8 @@ public class GridLevel : DDGameObject
     }
     
     /// <summary>
-    /// When the revealed cell blocks and is not passable, the four orthogonal neighbours get queued
-    /// for a partial reveal; diagonals are skipped by the i == _gridX || j == _gridY test.
+    /// When the revealed cell is Destructible and not passable, the four orthogonal neighbours get
+    /// queued for a partial reveal; diagonals are skipped by the i == _gridX || j == _gridY test.
     /// </summary>
     public void RevealGrid(int _gridX, int _gridY)
     {

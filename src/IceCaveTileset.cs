@@ -187,7 +187,7 @@ public class IceCaveTileset : Tileset
         newPattern.AddTile(39);
         tilePatterns.Add(newPattern);
         newPattern = new TilePattern(this, SpriteLevel.Effects);
-        // Tile 47 wants a Destructible middle in the first row and hazard cells on both sides of
+        // Tile 47 wants a Destructible middle in the first row and open cells on both sides of
         // it. Tiles 54 and 55 each swap one of those sides for Destructible.
         newPattern.SetFlagPattern(GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
         newPattern.AddTile(47);

@@ -401,7 +401,8 @@ public class Inventory
 	}
 
 	/// <summary>
-	/// Re-adds an item to find it a new slot without firing its added or removed hooks.
+	/// Re-adds an item to find it a new slot without firing its added or removed hooks. If no slot
+	/// takes it, its removed hook runs and false is returned.
 	/// </summary>
 	public bool JuggleItem(InventoryItem _item)
 	{
@@ -547,7 +548,7 @@ public class Inventory
 					}
 				}
 
-				// Number keys 1 onward use single-item slots holding a usable item, unless that
+				// Number keys 1 to 9 use single-item slots holding a usable item, unless that
 				// digit is bound as a hotkey.
 				for(int i=0; i<numSlots; i++)
 				{

@@ -173,7 +173,7 @@ public class KingdomStateHandler : GameEventHandler
             }
         }
 
-        // Panels are refreshed only in the standard state. The other states keep the new number
+        // Panels are refreshed only in the Building state. The other states keep the new number
         // until their next refresh.
         if (KingdomManager.kingdom.CurrentState == KingdomState.Building)
         {
