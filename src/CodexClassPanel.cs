@@ -48,7 +48,7 @@ public class CodexClassPanel : CodexBasePanel {
 		{
 			qMan = KingdomManager.questManager;
 		}
-		string tempNum = "textures/UI/classChallengeTrophies";
+		string trophyTexture = "textures/UI/classChallengeTrophies";
 		// Source rectangles in the trophy sheet. The x column is 0 for unavailable, 20 (on) for
 		// active and 40 (off) for complete, and the rows hold challenges 1 to 3.
 		Vector4[] origPos = new Vector4[]{new Vector4(0, 0, 20, 20), new Vector4(0, 20, 20, 40), new Vector4(0, 40, 20, 60)};
@@ -107,7 +107,7 @@ public class CodexClassPanel : CodexBasePanel {
 		ButtonBase[] qButts = new ButtonBase[3];
 		for(int i = 0; i < 3; ++i)
 		{
-			SpriteBase s = SpriteLoader.GetSpriteLoader().CreateSprite(tempNum, origPos[i], 2/3f, 2/3f);
+			SpriteBase s = SpriteLoader.GetSpriteLoader().CreateSprite(trophyTexture, origPos[i], 2/3f, 2/3f);
 			qButts[i] = ButtonBase.CreateNew(2/3f, 2/3f, s, null, null);
 			this.AddChild(qButts[i]);
 			qButts[i].Visible = true;

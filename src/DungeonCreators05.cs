@@ -29,7 +29,7 @@ public class TowerGenericDungeon : DungeonBuilderBase
         enemyUpperBound = 0.3f;
         // Toughness goes up by 0.1 per floor. For example, _levelNum 0 gives 1.1 and _levelNum 3
         // gives 1.1 + 0.3 = 1.4.
-        enemyToughness = 1.1f + (float)(_levelNum * .1f);
+        enemyToughness = 1.1f + (_levelNum * .1f);
         levelID = _levelList[0];
 
         // Removing the ID before recursing keeps any later floor from reusing it, and it is what
@@ -183,16 +183,16 @@ public class TowerRevisedDungeon : DungeonBuilderBase
     private GodBase levelGod;
 
     /// <summary>
-    /// _levelList is a single layout ID here, not a list. Both it and _bossType are expected to be
+    /// _levelID is a single layout ID. Both it and _bossType are expected to be
     /// in 0..8, since Build only sets values for those cases. Toughness and enemy level scale with
     /// _levelNum the same way as in TowerGenericDungeon.
     /// </summary>
-    public TowerRevisedDungeon(int _levelList, int _bossType, int _levelNum)
+    public TowerRevisedDungeon(int _levelID, int _bossType, int _levelNum)
     {
         enemyLowerBound = 0.5f;
         enemyUpperBound = 0.3f;
-        enemyToughness = 1.1f + (float)(_levelNum * .1f);
-        levelID = _levelList;
+        enemyToughness = 1.1f + (_levelNum * .1f);
+        levelID = _levelID;
         bossID = _bossType;
 
         enemyLevel = 10;
