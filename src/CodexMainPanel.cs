@@ -267,8 +267,8 @@ public class CodexMainPanel : InfoPanelBase
 		//essentially, an "if (category == MIN) go to category=MAX else --category" operation with a simple numeric <category> and comparisons
 		CodexCategoryEnum targetCategory = currentCategory;
 		// previous stays -1 only when the first spread was the one shown. The back button then
-		// goes to the last entry of the previous unlocked category, and the rewind at 217 turns
-		// that into its last spread.
+		// goes to the last entry of the previous unlocked category, and the rewind in the walk above
+		// turns that into its last spread.
 		if(previous < 0) {
 			targetCategory = GetNextCategory(targetCategory, -1);
 			while(!entryLists.ContainsKey(targetCategory)) {
@@ -470,7 +470,7 @@ public class CodexMainPanel : InfoPanelBase
 				string[] catSplit = entry.Split('|');
 				// The category part is parsed by enum name or number. A key with no '|' is asked
 				// to be removed instead.
-				CodexCategoryEnum category = (CodexCategoryEnum)(int)Enum.Parse(typeof(CodexCategoryEnum), catSplit[0]);
+				CodexCategoryEnum category = (CodexCategoryEnum)Enum.Parse(typeof(CodexCategoryEnum), catSplit[0]);
 				if(!entryLists.ContainsKey(category)) {
 					entryLists.Add(category, new List<string>());
 				}

@@ -117,7 +117,7 @@ public class DDGameObject : MonoBehaviour
     /// </summary>
     protected Vector3 NormalisePixels(Vector3 value)
     {
-        float pixWidth = (float)(1f / 30f);
+        float pixWidth = (1f / 30f);
 
         float px = Mathf.Floor(value.x / pixWidth);
         px *= pixWidth;

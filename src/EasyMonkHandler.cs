@@ -64,8 +64,7 @@ public class EasyMonkHandler : GameEventHandler {
   /// </summary>
   public virtual void ProcessGameEvent(EnemySpawnEvent _event) {
     if (_event.enemyType == typeof(EasyMonkBoss) && _event.parentLevel.IsMainDungeon) {
-      EnemyBase spawnedBoss = _event.parentLevel.GetEnemy(_event.gridX, _event.gridY);
-      boss = spawnedBoss;
+      boss = _event.parentLevel.GetEnemy(_event.gridX, _event.gridY);
     }
   }
 

@@ -120,7 +120,7 @@ public class EffectManager
         {
             ConstructorInfo effectCtor = 
                 _effectType.GetConstructor(new Type[] { typeof(EffectManager) });
-            effect = (AppliedEffect)effectCtor.Invoke(new object[] { this }) as AppliedEffect;
+            effect = (AppliedEffect)effectCtor.Invoke(new object[] { this });
             // Apply runs before the sprite is added so its descriptions are set when displayed.
             effect.Apply();
             effects.Add(_effectType, effect);
@@ -147,7 +147,7 @@ public class EffectManager
     {
         if (effects.ContainsKey(_effectType))
         {
-            AppliedEffect effect = (AppliedEffect)GetEffectInstance(_effectType);
+            AppliedEffect effect = GetEffectInstance(_effectType);
             effect.CombineEffect(_effect);
         }
         else

@@ -415,8 +415,7 @@ public class HalflingPuzzleBoss01 : EnemyBoss {
     protected override void SetupLife () {
         base.SetupLife ();
 
-        // Multiplying an int by 3 is already exact, so this cast does not change the value.
-        HealthMax = (int)(HealthMax * 3);
+        HealthMax = HealthMax * 3;
         Health = HealthMax;
     }
 }
@@ -1153,8 +1152,7 @@ public class ViciousVampireBoss : EnemyBoss {
     protected override void SetupDamage () {
         base.SetupDamage ();
 
-        // A base of 10 stays 10, because 11.5 truncates to 11 only once Damage is 10 or more. A
-        // base of 6 stays 6 (6.9).
+        // Truncated: a base of 10 becomes 11 (11.5), and a base of 6 stays 6 (6.9).
         Damage = (int)(Damage * 1.15f);
     }
 }
@@ -1193,7 +1191,7 @@ public class StartBoss01 : EnemyBoss {
     protected override void SetupLife () {
         base.SetupLife ();
 
-        HealthMax = (int)(HealthMax * 3);
+        HealthMax = HealthMax * 3;
         Health = HealthMax;
     }
 
@@ -1219,7 +1217,7 @@ public class StartBoss02 : EnemyBoss {
     protected override void SetupLife () {
         base.SetupLife ();
 
-        HealthMax = (int)(HealthMax * 2);
+        HealthMax = HealthMax * 2;
         Health = HealthMax;
     }
 

@@ -53,7 +53,7 @@ public class ExperienceHandler : GameEventHandler
         if (_event.player.Effects.CheckEffect(typeof(LearningEffect))) 
         {
             LearningEffect learningEffect = _event.player.Effects.GetEffectInstance(typeof(LearningEffect)) as LearningEffect; 
-            experience += (int)learningEffect.EffectCount; 
+            experience += learningEffect.EffectCount; 
         } 
 
         if (_event.enemy.Effects.CheckEffect(typeof(SlowedEffect))) 
@@ -90,7 +90,7 @@ public class ExperienceHandler : GameEventHandler
         if (_event.player.Effects.CheckEffect(typeof(LearningEffect))) 
         {
             LearningEffect learningEffect = _event.player.Effects.GetEffectInstance(typeof(LearningEffect)) as LearningEffect; 
-            experience += (int)learningEffect.EffectCount; 
+            experience += learningEffect.EffectCount; 
         } 
 
         if (_event.enemy.Effects.CheckEffect(typeof(SlowedEffect))) 
