@@ -53,10 +53,10 @@ public class CodexGodLikesPanel : CodexBasePanel
         {
             builder.Append( "- ");
 
-            // Key format is the number 4 followed by "|info|" and the good name. Only goods whose
-            // key is in CodexEntries show their text; others are passed through
+            // Key format is the gods category number followed by "|info|" and the good name. Only
+            // goods whose key is in CodexEntries show their text; others are passed through
             // ConvertToHiddenString.
-            codexItemString = 4 + "|info|" + item;
+            codexItemString = (int)CodexCategoryEnum.gods + "|info|" + item;
 
             if (InfoCarrier.GetInfoCarrier().CodexEntries.Contains(codexItemString))
             {

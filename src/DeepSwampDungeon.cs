@@ -86,7 +86,7 @@ public class DeepSwampDungeon : DungeonBuilderBase
 
 				EventManager.AddEvent(new QuestInteractionSpawnEvent(myGrid, signpostPos,
 				                                                     typeof(DeepSwampEvent),
-				                                                     3082,
+				                                                     (int)SpriteLoader.OverlaySprites.questionMark,
 				                                                     msg,
 				                                                     readMsg) );
 				
@@ -101,7 +101,7 @@ public class DeepSwampDungeon : DungeonBuilderBase
 
 				EventManager.AddEvent(new QuestInteractionSpawnEvent(myGrid, signpostPos,
 				                                                     typeof(DeepSwampEvent),
-				                                                     3082,
+				                                                     (int)SpriteLoader.OverlaySprites.questionMark,
 				                                                     msg,
 				                                                     readMsg) );
 				
@@ -115,7 +115,7 @@ public class DeepSwampDungeon : DungeonBuilderBase
 
 				EventManager.AddEvent(new QuestInteractionSpawnEvent(myGrid, signpostPos,
 				                                                     typeof(DeepSwampEvent),
-				                                                     3082,
+				                                                     (int)SpriteLoader.OverlaySprites.questionMark,
 				                                                     msg,
 				                                                     readMsg) );
 				
@@ -129,7 +129,7 @@ public class DeepSwampDungeon : DungeonBuilderBase
 
 				EventManager.AddEvent(new QuestInteractionSpawnEvent(myGrid, signpostPos,
 				                                                     typeof(DeepSwampEvent),
-				                                                     3082,
+				                                                     (int)SpriteLoader.OverlaySprites.questionMark,
 				                                                     msg,
 				                                                     readMsg) );
 

@@ -46,7 +46,7 @@ public class EarthPuzzleDungeon03 : PuzzleDungeonBase
 		this.AddItemEvent(typeof(QuestTriggerSpawnEvent), new object[]
 		{
 			typeof(GodPuzzleEvent),
-			16389
+			(int)GlobalConstants.carvedRuneMinervaPossible
 		}, new GridPos(1, 13));
 		// These four pickups fill row 0, cells (0..3,0). Each of those cells is later given a
 		// spawn blocker.

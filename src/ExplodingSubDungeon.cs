@@ -25,9 +25,8 @@ public class ExplodingSubDungeon : DungeonBuilderBase
             EventManager.AddEvent(new EnemySpawnEvent(typeof(BarbPlant), 11, myGrid, new GridPos()));
         }
 
-        // The trigger gets a default GridPos, like the plants, and the number is passed through as
-        // it stands.
-        AddItemEvent(typeof(QuestTriggerSpawnEvent), new object[] { typeof(ExplodingSignEvent), 3082 }, new GridPos());
+        // The trigger gets a default GridPos, like the plants, and shows the sign's own sprite.
+        AddItemEvent(typeof(QuestTriggerSpawnEvent), new object[] { typeof(ExplodingSignEvent), (int)SpriteLoader.OverlaySprites.questionMark }, new GridPos());
         base.FinalisePickups();
     }
 }
