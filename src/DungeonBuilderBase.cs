@@ -613,9 +613,9 @@ public class DungeonBuilderBase {
 					tempPos = myGrid.GetRandomClearGridPos();
 					
 					// Level 1 ignores the lower bound and can spawn anywhere up to the upper
-					// bound. The upper limit is minimumSpawnLevel + maxDistance * upperBound: in
-					// the example above, 5 + 40 * 1.0 = 45. This loop only ends once a clear tile
-					// exists inside the band.
+					// bound. The upper limit is minimumSpawnLevel + maxDistance * upperBound, for
+					// example 5 + 40 * 1.0 = 45. This loop only ends once a clear tile exists
+					// inside the band.
 					while ((myGrid.terrain[tempPos.x, tempPos.y].PlacementLevel < minimumSpawnLevel  && i > 1)  || myGrid.terrain[tempPos.x, tempPos.y].PlacementLevel > minimumSpawnLevel + maxDistance*upperBound) {
 						tempPos = myGrid.GetRandomClearGridPos();
 					}

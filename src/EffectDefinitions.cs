@@ -150,7 +150,7 @@ public class ManaBurnEffect : AppliedEffect
 	}
 
 	/// <summary>
-	/// AffectedEntity is a flag set. Friendly and Enemy are tested separately, so an entity
+	/// AffectedEntity is a flag set. Player and Enemy are tested separately, so an entity
 	/// carrying both bits queues both sounds.
 	/// </summary>
 	public override void Apply()
@@ -564,7 +564,7 @@ public class PoisonPlayerEffect : AppliedEffect
 	}
 
 	/// <summary>
-	/// The sound is queued only when the affected entity has the Friendly flag. Otherwise Apply
+	/// The sound is queued only when the affected entity has the Player flag. Otherwise Apply
 	/// only runs the base behaviour.
 	/// </summary>
 	public override void Apply()

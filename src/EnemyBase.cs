@@ -867,7 +867,7 @@ public class EnemyBase
 	
 	public void MoveTo( int _gridX, int _gridY )
 	{
-		// The old cell's enemy reference and ENEMY flag are cleared before the position changes.
+		// The old cell's enemy reference and Occupied flag are cleared before the position changes.
 		parentLevel.terrain[gridPosX, gridPosY].Enemy = null;
 		parentLevel.terrain[gridPosX, gridPosY].Flags = parentLevel.terrain[gridPosX, gridPosY].Flags & ~GridFlags.Occupied;
 		
