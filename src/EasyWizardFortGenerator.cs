@@ -1,4 +1,4 @@
-using UnityEge = UnityEngine;
+using UnityEngine;
 
 /// <summary>
 /// A fixed 20 by 20 layout with no randomness: every call to Generate writes the same flags and
