@@ -410,16 +410,16 @@ public class EnemySpawnEvent : GameEvent
     public InventoryItem dropItem;
     public GridLevel parentLevel;
 
-    public EnemySpawnEvent(Type _type, int spawnTime, GridLevel grid, GridPos pos, InventoryItem _dropItem = null)
+    public EnemySpawnEvent(Type _type, int _level, GridLevel _parentLevel, GridPos _gridPos, InventoryItem _dropItem = null)
         : base()
     {
         enemyType = _type;
-        level = spawnTime;
+        level = _level;
         // The position is copied into plain integers.
-        gridX = pos.x;
-        gridY = pos.y;
+        gridX = _gridPos.x;
+        gridY = _gridPos.y;
         dropItem = _dropItem;
-        parentLevel = grid;
+        parentLevel = _parentLevel;
     }
 
     // A revive trigger: EnemyBase fills in the position and grid when it fires.

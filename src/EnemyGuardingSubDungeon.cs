@@ -23,7 +23,7 @@ public class EnemyGuardingSubDungeon : DungeonBuilderBase
         Type enemy = InfoCarrier.GetInfoCarrier().EnemyTypes[UnityEngine.Random.Range(0, InfoCarrier.GetInfoCarrier().EnemyTypes.Count)];
 
         
-            EventManager.AddEvent(new EnemySpawnEvent(enemy, spawnTime: 5, grid: myGrid, pos: new GridPos(4, 4)));
+            EventManager.AddEvent(new EnemySpawnEvent(enemy, _level: 5, _parentLevel: myGrid, _gridPos: new GridPos(4, 4)));
         
 
         List<Type> usableItems = new List<Type>();

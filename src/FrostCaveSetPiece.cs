@@ -16,7 +16,7 @@ public class FrostCaveSetPiece : DungeonBuilderBase
 
     protected override void FinalisePickups()
     {
-         EventManager.AddEvent(new EnemySpawnEvent(typeof(FrostCaveTroll), spawnTime: 9, grid: myGrid, pos: new GridPos(2, 2)));
+         EventManager.AddEvent(new EnemySpawnEvent(typeof(FrostCaveTroll), _level: 9, _parentLevel: myGrid, _gridPos: new GridPos(2, 2)));
          // The glyph at (2,6) lies in the same column as the troll at (2,2).
          AddItemEvent(typeof(ItemSpawnEvent), new object[] { new KnockBackGlyph() }, new GridPos(2, 6));
         base.FinalisePickups();

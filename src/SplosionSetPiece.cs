@@ -22,7 +22,7 @@ public class SplosionSetPiece : DungeonBuilderBase
     }
 
     /// <summary>
-    /// Queues the set enemies, each with a spawnTime and an optional drop, then lets the base class
+    /// Queues the set enemies, each with a level and an optional drop, then lets the base class
     /// finish.
     /// </summary>
     protected override void FinalisePickups()
