@@ -20,7 +20,7 @@ public class LoreSubDungeon01 : DungeonBuilderBase
 	protected override void FinalisePickups()
 	{
 		// Each of the five gold spawns draws its amount from 1, 2 or 3.
-		Chooser chooser = new Chooser(new object[3] { 1, 2, 3 }, _debug: true);
+		Chooser chooser = new Chooser(new object[3] { 1, 2, 3 }, _choiceRepeats: true);
 		AddMultipleItemEvents(5, typeof(GoldSpawnEvent), chooser);
 		TextManager textManager = TextManager.getTextManager();
 		// The integer overload of Random.Range excludes the maximum, so num runs from 0 to 11.
@@ -88,13 +88,13 @@ public class LoreSubDungeon01 : DungeonBuilderBase
 		if (num == 9)
 		{
 			// Adds three more gold spawns on top of the first five, each worth 1 to 3.
-			chooser = new Chooser(new object[3] { 1, 2, 3 }, _debug: true);
+			chooser = new Chooser(new object[3] { 1, 2, 3 }, _choiceRepeats: true);
 			AddMultipleItemEvents(3, typeof(GoldSpawnEvent), chooser);
 		}
 		if (num == 10)
 		{
 			AddItemEvent(typeof(ItemSpawnEvent), new object[1] { new CrackedHeroHelmetItem() }, new GridPos());
-			chooser = new Chooser(new object[3] { 1, 2, 3 }, _debug: true);
+			chooser = new Chooser(new object[3] { 1, 2, 3 }, _choiceRepeats: true);
 			AddMultipleItemEvents(1, typeof(GoldSpawnEvent), chooser);
 		}
 		if (num == 11)

@@ -16,7 +16,7 @@ public class LoreSubDungeon_Desert : DungeonBuilderBase
 
 	protected override void FinalisePickups()
 	{
-		Chooser chooser = new Chooser(new object[3] { 1, 2, 3 }, _debug: true);
+		Chooser chooser = new Chooser(new object[3] { 1, 2, 3 }, _choiceRepeats: true);
 		AddMultipleItemEvents(5, typeof(GoldSpawnEvent), chooser);
 		TextManager textManager = TextManager.getTextManager();
 		// Range(0, 13) excludes 13, so the keys are DungeonLore_Desert_Sign000 to

@@ -16,7 +16,7 @@ public class LoreSubDungeon_Forest : DungeonBuilderBase
 
 	protected override void FinalisePickups()
 	{
-		Chooser chooser = new Chooser(new object[3] { 1, 2, 3 }, _debug: true);
+		Chooser chooser = new Chooser(new object[3] { 1, 2, 3 }, _choiceRepeats: true);
 		AddMultipleItemEvents(5, typeof(GoldSpawnEvent), chooser);
 		TextManager textManager = TextManager.getTextManager();
 		// Range(0, 11) gives 0 to 10, which selects DungeonLore_Forest_Sign000 to

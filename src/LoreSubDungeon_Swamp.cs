@@ -16,7 +16,7 @@ public class LoreSubDungeon_Swamp : DungeonBuilderBase
 
 	protected override void FinalisePickups()
 	{
-		Chooser chooser = new Chooser(new object[3] { 1, 2, 3 }, _debug: true);
+		Chooser chooser = new Chooser(new object[3] { 1, 2, 3 }, _choiceRepeats: true);
 		AddMultipleItemEvents(5, typeof(GoldSpawnEvent), chooser);
 		TextManager textManager = TextManager.getTextManager();
 		// num runs from 0 to 11 because the upper bound is excluded. Adding a sign means raising
@@ -70,7 +70,7 @@ public class LoreSubDungeon_Swamp : DungeonBuilderBase
 		if (num == 8)
 		{
 			// A single gold spawn drawing 5, 6 or 7, which is larger than the base 1 to 3.
-			chooser = new Chooser(new object[3] { 5, 6, 7 }, _debug: true);
+			chooser = new Chooser(new object[3] { 5, 6, 7 }, _choiceRepeats: true);
 			AddMultipleItemEvents(1, typeof(GoldSpawnEvent), chooser);
 		}
 		if (num == 9)

@@ -16,7 +16,7 @@ public class LoreSubDungeon_Tundra : DungeonBuilderBase
 
 	protected override void FinalisePickups()
 	{
-		Chooser chooser = new Chooser(new object[3] { 1, 2, 3 }, _debug: true);
+		Chooser chooser = new Chooser(new object[3] { 1, 2, 3 }, _choiceRepeats: true);
 		AddMultipleItemEvents(5, typeof(GoldSpawnEvent), chooser);
 		TextManager textManager = TextManager.getTextManager();
 		// num runs from 0 to 9, so the keys go up to DungeonLore_Tundra_Sign009.
@@ -64,7 +64,7 @@ public class LoreSubDungeon_Tundra : DungeonBuilderBase
 		if (num == 6)
 		{
 			// A single larger gold spawn worth 5 to 7.
-			chooser = new Chooser(new object[3] { 5, 6, 7 }, _debug: true);
+			chooser = new Chooser(new object[3] { 5, 6, 7 }, _choiceRepeats: true);
 			AddMultipleItemEvents(1, typeof(GoldSpawnEvent), chooser);
 		}
 		if (num == 7)

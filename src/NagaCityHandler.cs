@@ -154,8 +154,8 @@ public class NagaCityHandler : GameEventHandler
         List<ButtonBase> buttons = new List<ButtonBase>();
         string stringToUse = string.Empty;
         stringToUse = TextManager.getTextManager().GetText("SubDungeonSign_NagaCityArena_AltarRead");
-        SpriteBase AccuseSprite = SpriteLoader.GetSpriteLoader().GetSpriteFromNumber(16402, 1f, 1f);
-        Vector2 AccusePos = new Vector2(_event.item.gridX + .5f + GameManager.gridManager.CurrentGrid.transform.position.x, _event.item.gridY + .5f + GameManager.gridManager.CurrentGrid.transform.position.y);
+        SpriteBase altarSprite = SpriteLoader.GetSpriteLoader().GetSpriteFromNumber(16402, 1f, 1f);
+        Vector2 altarPos = new Vector2(_event.item.gridX + .5f + GameManager.gridManager.CurrentGrid.transform.position.x, _event.item.gridY + .5f + GameManager.gridManager.CurrentGrid.transform.position.y);
 
         TextButton noButton = TextButton.CreateNew(3f, 1f, TextManager.getTextManager().GetText("No"));
         buttons.Add(noButton);
@@ -168,7 +168,7 @@ public class NagaCityHandler : GameEventHandler
             yesButton.AddEvent(MouseEventType.mouseRelease, typeof(ArenaGodSpawnEvent), new object[] { _event.item });
             buttons.Add(yesButton);
         }
-        SpeechBubblePanel sbp = SpeechBubblePanel.CreateNew(stringToUse, buttons, AccuseSprite, ImageAlign.left, AccusePos, SpeechBubbleAlign.none, SpeechBubbleType.speech);
+        SpeechBubblePanel sbp = SpeechBubblePanel.CreateNew(stringToUse, buttons, altarSprite, ImageAlign.left, altarPos, SpeechBubbleAlign.none, SpeechBubbleType.speech);
         EventManager.AddEvent(new UIRegisterPopupPanelEvent(sbp));
     }
     public virtual void ProcessGameEvent(ArenaGodSpawnEvent _event)

@@ -340,16 +340,16 @@ public class PlayerObject : DDGameObject
 		playerSprite.transform.localPosition = new Vector3(0f,0f,0f);
 		playerSprite.Visible =  true;
 		this.AddChild ( playerSprite );
-		string race = playerRace.Name + "|" + playerClass.Name + "|" + InfoCarrier.GetInfoCarrier().DungeonName;
-		EventManager.AddEvent ( new SaveStatEvent ( "RunStart", race ) );
-		race = string.Empty;
-		foreach ( BuildingSlot model in InfoCarrier.GetInfoCarrier ().Preparations ) {
-			if ( race != string.Empty ) {
-				race += "|";
+		string info = playerRace.Name + "|" + playerClass.Name + "|" + InfoCarrier.GetInfoCarrier().DungeonName;
+		EventManager.AddEvent ( new SaveStatEvent ( "RunStart", info ) );
+		info = string.Empty;
+		foreach ( BuildingSlot preparation in InfoCarrier.GetInfoCarrier ().Preparations ) {
+			if ( info != string.Empty ) {
+				info += "|";
 			}
-			race += model.GetType ().ToString ();
+			info += preparation.GetType ().ToString ();
 		}
-		EventManager.AddEvent ( new SaveStatEvent ( "Preparations", race ) );
+		EventManager.AddEvent ( new SaveStatEvent ( "Preparations", info ) );
 	}
 	
 	protected virtual void SetupStats()

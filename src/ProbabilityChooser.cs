@@ -10,10 +10,10 @@ public class Chooser {
 	protected Boolean choiceRepeats;
 	protected int chooseRange;
 
-	public Chooser(object[] _choices, Boolean _debug) {
+	public Chooser(object[] _choices, Boolean _choiceRepeats) {
 		
 		// set attributes for addition and choice making
-		choiceRepeats = _debug;
+		choiceRepeats = _choiceRepeats;
 		choices = new List<object>(_choices);
 		chooseRange = choices.Count;
 		arrayType = typeof(object);
