@@ -58,7 +58,7 @@ public class MineDungeon : DungeonBuilderBase
 		{
 			for (int m = 0; m < myGrid.yBlocks; m++)
 			{
-				myGrid.terrain[n,m].PlacementLevel = (int)Mathf.FloorToInt( GetDistance( new GridPos(n,m), 
+				myGrid.terrain[n,m].PlacementLevel = Mathf.FloorToInt( GetDistance( new GridPos(n,m), 
 				                                                                        new GridPos(_startPos.x, _startPos.y)) );
 
                 if (myGrid.terrain[n, m].PlacementLevel > maxDistance)

@@ -38,8 +38,8 @@
                 if (_event.button.ToolTipVerticalDock == ToolTipVDock.Top)
                 {
                     mouseOverPanel.LockVertical = true;
-                    // TopOut puts the tooltip just above the button; Bottom hangs it below. For a
-                    // button at y 2 with height 1, TopOut gives y 3.
+                    // Top puts the tooltip just above the button; Bottom hangs it below. For a
+                    // button at y 2 with height 1, Top gives y 3.
                     panelY = _event.button.transform.position.y + _event.button.Height;
                 }
 
@@ -76,7 +76,7 @@
                 }
 
                 //set location to top of label
-                mouseOverPanel.transform.position = new UnityEngine.Vector3((float)panelX , (float)panelY , _event.button.transform.position.z - 3);
+                mouseOverPanel.transform.position = new UnityEngine.Vector3(panelX , panelY , _event.button.transform.position.z - 3);
             }
             else
             {

@@ -63,7 +63,7 @@ public class MysteraAnnurHandler : BaseGodHandler
         if(gainedPiety > 0)
         {
             this.god.AddPietyMessage(TextManager.getTextManager().GetText("GodHappy_MysteraAnnur_02"), gainedPiety);
-            EventManager.AddEvent(new PlayerPietyEvent(GameManager.player, (int)gainedPiety));
+            EventManager.AddEvent(new PlayerPietyEvent(GameManager.player, gainedPiety));
             EventManager.AddEvent(new CodexAddGodLikeEntryEvent("GodHappy_MysteraAnnur_02"));
         }
     }
@@ -257,7 +257,7 @@ public class MysteraAnnurHandler : BaseGodHandler
         if (gainedPiety > 0)
         {
             this.god.AddPietyMessage(TextManager.getTextManager().GetText("GodOnWorship_MysteraAnnur"), gainedPiety);
-            EventManager.AddEvent(new PlayerPietyEvent(GameManager.player, (int)gainedPiety));
+            EventManager.AddEvent(new PlayerPietyEvent(GameManager.player, gainedPiety));
         }
     }
 }

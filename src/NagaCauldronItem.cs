@@ -36,7 +36,7 @@ public class NagaCauldronItem : InventoryItem
 		{
 			AppliedEffect effectInstance = GameManager.player.Effects.GetEffectInstance(typeof(WeakenedEffect));
 			// weakenAmount is floored, so a fractional part adds nothing.
-			num += Mathf.FloorToInt((float)(effectInstance as WeakenedEffect).weakenAmount);
+			num += Mathf.FloorToInt((effectInstance as WeakenedEffect).weakenAmount);
 		}
 		if (GameManager.player.Effects.CheckEffect(typeof(CorrodedEffect)))
 		{

@@ -14,9 +14,8 @@ public class PickupHandler : GameEventHandler
 	public virtual void ProcessGameEvent(PickupEvent _event)
 	{
 		// Every pickup on the cell gets its own event; one with no pickupEventType is skipped.
-		foreach(PickupBase o in _event.items)
+		foreach(PickupBase p in _event.items)
 		{
-			PickupBase p = o;
 			if(p.pickupEventType != null)
 			{
 				// The first public constructor is expected to take the pickup as its only

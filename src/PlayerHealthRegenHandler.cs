@@ -20,7 +20,7 @@ public class PlayerHealthRegenHandler : GameEventHandler
     // The heal is Level * HealthRegen rounded, plus the bonus. For example, level 3 with
     // HealthRegen 1.5 gives round(4.5) plus the bonus. Mathf.Round rounds halves to even, so 4.5
     // becomes 4.
-    EventManager.AddEvent((GameEvent) new PlayerHealthEvent((PlayerObject) player, (int) Mathf.Round((float) (player.Level * player.HealthRegen)) + player.HealthRegenBonus));
+    EventManager.AddEvent((GameEvent) new PlayerHealthEvent(player, (int) Mathf.Round((float) (player.Level * player.HealthRegen)) + player.HealthRegenBonus));
     // The heal event is still queued when HealthRegen is zero or below. Only the animation is
     // skipped.
     if ((double) player.HealthRegen <= 0.0)

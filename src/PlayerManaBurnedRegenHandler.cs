@@ -37,7 +37,7 @@ public class PlayerManaBurnedRegenHandler : PlayerManaRegenHandler
 
   public virtual void ProcessGameEvent(LevelUpEvent _event)
   {
-    EventManager.AddEvent((GameEvent) new PlayerManaBurnCureEvent((PlayerObject) _event.player));
+    EventManager.AddEvent((GameEvent) new PlayerManaBurnCureEvent(_event.player));
   }
 
   public virtual void ProcessGameEvent(PlayerManaBurnedEvent _event)

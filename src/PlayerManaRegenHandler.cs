@@ -28,7 +28,7 @@ public class PlayerManaRegenHandler : GameEventHandler
       else
         return;
     }
-    EventManager.AddEvent((GameEvent) new PlayerManaEvent((PlayerObject) player, player.ManaRegen));
+    EventManager.AddEvent((GameEvent) new PlayerManaEvent(player, player.ManaRegen));
     EventManager.AddEvent((GameEvent) new AnimManaRegenEvent(new GridPos(player.GridPosX, player.GridPosY), new GridPos(_event.xGridPos, _event.yGridPos), player.ManaRegen, 0.1f));
   }
 
@@ -48,6 +48,6 @@ public class PlayerManaRegenHandler : GameEventHandler
     // currentGod must be non-null whenever a GodHandler is registered.
     if (handlerByType != null && handlerByType.currentGod.GetType() == typeof (GodMysteraAnnur))
       manaChange = (int) Math.Floor((double) ((float) _event.player.ManaMax * 0.5));
-    EventManager.AddEvent((GameEvent) new PlayerManaEvent((PlayerObject) _event.player, manaChange));
+    EventManager.AddEvent((GameEvent) new PlayerManaEvent(_event.player, manaChange));
   }
 }

@@ -31,7 +31,7 @@ public class PlayerPoisonedRegenHandler : PlayerHealthRegenHandler
 
   public virtual void ProcessGameEvent(LevelUpEvent _event)
   {
-    EventManager.AddEvent((GameEvent) new PlayerPoisonCureEvent((PlayerObject) _event.player));
+    EventManager.AddEvent((GameEvent) new PlayerPoisonCureEvent(_event.player));
   }
 
   public virtual void ProcessGameEvent(PlayerPoisonCureEvent _event)

@@ -34,8 +34,8 @@ public class PlayerRegenHandler : GameEventHandler
   {
     // Health is topped up only when below max, so overheal above HealthMax is never reduced here.
     if (_event.player.HealthMax > _event.player.Health)
-      EventManager.AddEvent((GameEvent) new PlayerHealthEvent((PlayerObject) _event.player, _event.player.HealthMax - _event.player.Health, _event.keepOverHeal));
+      EventManager.AddEvent((GameEvent) new PlayerHealthEvent(_event.player, _event.player.HealthMax - _event.player.Health, _event.keepOverHeal));
     // The full ManaMax is queued and capped by the PlayerManaEvent handler.
-    EventManager.AddEvent((GameEvent) new PlayerManaEvent((PlayerObject) _event.player, _event.player.ManaMax));
+    EventManager.AddEvent((GameEvent) new PlayerManaEvent(_event.player, _event.player.ManaMax));
   }
 }
