@@ -81,7 +81,7 @@ public class EarthPuzzleGenerator01 : GeneratorBase {
 }
 
 /// <summary>
-/// Narrow 3 by 8... 3 by 9 level: x runs 0..2 and y runs 0..8.
+/// Narrow 3 by 9 level: x runs 0..2 and y runs 0..8.
 /// </summary>
 public class EarthPuzzleGenerator02 : GeneratorBase {
 	public EarthPuzzleGenerator02() {

@@ -72,8 +72,8 @@ public class NecroTileset : Tileset
         
         //Terrace
         newPattern = new TilePattern(this, SpriteLevel.Wall);
-        // Terraces pin two side slots to the open-or-hazard mix. Tiles 16 to 19 cover the four
-        // pairs.
+        // Terraces pin two side slots to the same open, non-wall mix. Tiles 16 to 19 cover the
+        // four pairs.
         newPattern.SetFlagPattern(GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.All, GridFlags.All, GridFlags.Destructible, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.All, GridFlags.All, GridFlags.All);
         newPattern.AddTile(16);
         tilePatterns.Add(newPattern);
@@ -92,7 +92,7 @@ public class NecroTileset : Tileset
         
         //Corner
         newPattern = new TilePattern(this, SpriteLevel.Wall);
-        // Corners need two Destructible sides and an open or hazard diagonal between them,
+        // Corners need two Destructible sides and an open, non-wall diagonal between them,
         // matching tiles 24 to 27.
         newPattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Destructible, GridFlags.Destructible, GridFlags.All, GridFlags.Passable | GridFlags.Flyable | GridFlags.NotDestructible, GridFlags.Destructible, GridFlags.All);
         newPattern.AddTile(24);

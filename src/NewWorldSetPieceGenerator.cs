@@ -137,9 +137,8 @@ public class NewWorldSetPieceGenerator : GeneratorBase
         gridLevel.SetGridFlags(new GridPos(0, 7), GridFlags.Flyable);
         gridLevel.SetGridFlags(new GridPos(1, 7), GridFlags.Flyable);
         gridLevel.SetGridFlags(new GridPos(2, 7), GridFlags.Flyable);
-        // Row 7 is Passable from 5 to 10, plus a lone (3,7). Its only Passable neighbour is (3,6)?
-        // No: (3,6) is Flyable and (2,7), (4,7) are Flyable too, so (3,7) touches Passable only
-        // through (3,8), which is Flyable. It is isolated by Passable links.
+        // Row 7 is Passable from 5 to 10, plus a lone (3,7). Its four side neighbours (3,6), (2,7),
+        // (4,7) and (3,8) are all Flyable.
         gridLevel.SetGridFlags(new GridPos(3, 7), GridFlags.Passable);
         gridLevel.SetGridFlags(new GridPos(4, 7), GridFlags.Flyable);
         gridLevel.SetGridFlags(new GridPos(5, 7), GridFlags.Passable);

@@ -81,7 +81,7 @@ public class OrcSetPieceGenerator : GeneratorBase
         gridLevel.SetGridFlags(new GridPos(6, 3), GridFlags.Passable);
         gridLevel.SetGridFlags(new GridPos(7, 3), GridFlags.Passable);
         // The single effect tile at (8, 3) sits inside the enclosure against its right wall; it is
-        // the only EffectTile in this layout.
+        // the only effect tile in this layout.
         gridLevel.SetGridFlags(new GridPos(8, 3), GridFlags.Passable | GridFlags.Effect);
         gridLevel.SetGridFlags(new GridPos(9, 3), GridFlags.Destructible);
         gridLevel.SetGridFlags(new GridPos(10, 3), GridFlags.Passable);

@@ -126,8 +126,8 @@ public class PreparationHandler : GameEventHandler
     public virtual void ProcessGameEvent(SetDungeonEvent _event)
     {
         charPanel.dungeonText.Text = _event.dungeonName;
-        // Right-aligns the dungeon name inside the panel with a 0.8 inset. With a panel width of
-        // 10 and a text width of 3, x = 5 - 1.5 - 0.8 = 2.7.
+        // Centres the dungeon name in the panel, then moves it 0.8 to the left. With a panel width
+        // of 10 and a text width of 3, x = 5 - 1.5 - 0.8 = 2.7.
         charPanel.dungeonText.transform.localPosition = new Vector3((charPanel.Width / 2f) - (charPanel.dungeonText.Width / 2f) - 0.8f, charPanel.dungeonText.transform.localPosition.y, -1);
         EventManager.AddEvent(new SetStateEvent(KingdomState.RaceClassChoice));
     }
