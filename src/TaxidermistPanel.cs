@@ -80,7 +80,7 @@ public class TaxidermistPanel : BuildingBasePanel
 		
 		// Grid of four heads per row, 0.75 apart; itemsIn counts from 1 so a new row starts after
 		// the fourth button.
-		int xPos = 4;
+		int headsPerRow = 4;
 		float space = 0.75f;
 		float startX = 1;
 		float startY = 15f;
@@ -148,7 +148,7 @@ public class TaxidermistPanel : BuildingBasePanel
 			
 			currX = button.LocalPosition.x + button.Width + space;
 			
-			if (itemsIn > xPos)
+			if (itemsIn > headsPerRow)
 			{
 				itemsIn = 1;
 				currX = startX + space;

@@ -195,18 +195,18 @@ public class Witch_lvl1 : BuildingBase
                 counter++;
             }
 
-            bool setupHealth = true;
+            bool prepListBan = true;
             if (InfoCarrier.GetInfoCarrier().ActiveQuest != null)
             {
                 // With no active quest the buttons stay enabled; otherwise the quest's prepListBan
                 // flag decides.
-                setupHealth = InfoCarrier.GetInfoCarrier().ActiveQuest.prepListBan;
+                prepListBan = InfoCarrier.GetInfoCarrier().ActiveQuest.prepListBan;
             }
 
             foreach (PrepOverlayToggleButton pob in prepOverlayButtons)
             {
                 pob.Visible = true;
-                pob.ButtonEnabled = setupHealth;
+                pob.ButtonEnabled = prepListBan;
                 // Negative z brings the overlays in front of the building button while preparing.
                 pob.transform.localPosition = new Vector3(pob.transform.localPosition.x, pob.transform.localPosition.y, 0f - 0.2f);
             }
@@ -355,16 +355,16 @@ public class Witch_lvl2 : BuildingBase
                 counter++;
             }
 
-            bool setupHealth = true;
+            bool prepListBan = true;
             if (InfoCarrier.GetInfoCarrier().ActiveQuest != null)
             {
-                setupHealth = InfoCarrier.GetInfoCarrier().ActiveQuest.prepListBan;
+                prepListBan = InfoCarrier.GetInfoCarrier().ActiveQuest.prepListBan;
             }
 
             foreach (PrepOverlayToggleButton pob in prepOverlayButtons)
             {
                 pob.Visible = true;
-                pob.ButtonEnabled = setupHealth;
+                pob.ButtonEnabled = prepListBan;
                 pob.transform.localPosition = new Vector3(pob.transform.localPosition.x, pob.transform.localPosition.y, 0f - 0.2f);
             }
         }
@@ -505,16 +505,16 @@ public class Witch_lvl3 : BuildingBase
                 counter++;
             }
 
-            bool setupHealth = true;
+            bool prepListBan = true;
             if (InfoCarrier.GetInfoCarrier().ActiveQuest != null)
             {
-                setupHealth = InfoCarrier.GetInfoCarrier().ActiveQuest.prepListBan;
+                prepListBan = InfoCarrier.GetInfoCarrier().ActiveQuest.prepListBan;
             }
 
             foreach (PrepOverlayToggleButton pob in prepOverlayButtons)
             {
                 pob.Visible = true;
-                pob.ButtonEnabled = setupHealth;
+                pob.ButtonEnabled = prepListBan;
                 pob.transform.localPosition = new Vector3(pob.transform.localPosition.x, pob.transform.localPosition.y, 0f - 0.2f);
             }
         }

@@ -25,7 +25,7 @@ public class YinYangHandler : GameEventHandler
         {
             // True here means a Yin or Yang is still on the grid. The scan stops at the first one
             // found.
-            bool allDefeated = false;
+            bool twinRemains = false;
 
             // reset hit counter
             hitCounter = 0;
@@ -39,13 +39,13 @@ public class YinYangHandler : GameEventHandler
                     {
                         if( grid.GetEnemy( xPos, yPos ).GetType() == typeof( Yin ) || grid.GetEnemy( xPos, yPos ).GetType() == typeof( Yang ) )
                         {
-                            allDefeated = true;
+                            twinRemains = true;
                             break;
                         }
                     }
                 }
 
-                if( allDefeated )
+                if( twinRemains )
                 {
                     break;
                 }
@@ -53,7 +53,7 @@ public class YinYangHandler : GameEventHandler
 
             // Swords drop on the twins' spawn tiles only when neither twin remains and the last
             // counted attack respawned nothing.
-            if( !allDefeated && allDead )
+            if( !twinRemains && allDead )
             {
                 // no more confrontation, final decisions
                 EventManager.AddEvent( new ItemSpawnEvent( grid, new GridPos( 1, 9 ), new YinSwordItem()));
