@@ -202,8 +202,8 @@ public class TextMeshBaseRTT : DDGameObjectRTT {
     {
       float texHeight = this.myTexture.height;
       float spriteHeight = ((Height * 30f) + 2);
-      this.mySprite.renderer.material.mainTextureScale = new Vector2((float)1, ((float)spriteHeight / (float)texHeight));
-      this.mySprite.renderer.material.mainTextureOffset = new Vector2(0, (1f - ((float)currentScroll / texHeight)) - ((float)spriteHeight / texHeight));
+      this.mySprite.renderer.material.mainTextureScale = new Vector2((float)1, (spriteHeight / texHeight));
+      this.mySprite.renderer.material.mainTextureOffset = new Vector2(0, (1f - ((float)currentScroll / texHeight)) - (spriteHeight / texHeight));
     }
   }
   

@@ -236,9 +236,9 @@ public class WitchPanel : BuildingBasePanel
             
             potionButtons[counter].ToolTip = slot.ToolTip;
 
-            // Cost is shown in amber when this slot plus the prep cost so far would exceed the
+            // Cost is shown in red when this slot plus the prep cost so far would exceed the
             // kingdom's gold, and in yellow when it fits.
-            if ((int)KingdomManager.kingdom.CurrentState != (int)KingdomState.Building && KingdomManager.kingdom.CurrentState != KingdomState.Selling &&  slot.Cost > 0)
+            if (KingdomManager.kingdom.CurrentState != KingdomState.Building && KingdomManager.kingdom.CurrentState != KingdomState.Selling &&  slot.Cost > 0)
             {
                if (slot.Cost + KingdomManager.kingdom.PreparationCost > KingdomManager.kingdom.Gold)
                {
