@@ -128,12 +128,12 @@ public class TilePattern
             {
                 if (((int)(flagPattern[i]) & ((int)(GridFlags.Effect))) > 0)
                 {
-                    match &= ((int)(flagPattern[i]) & 15) == (flagTest & 15);
+                    match &= ((int)(flagPattern[i]) & (int)GridFlags.All) == (flagTest & (int)GridFlags.All);
                     if ((flagTest & (int)GridFlags.Player) > 0) Debug.Log("Tileset application 1: " + match);
                 }
                 else
                 {
-                    match &= ((int)(flagPattern[i]) & 15) == ((flagTest & ~((int)GridFlags.Effect)) & 15);
+                    match &= ((int)(flagPattern[i]) & (int)GridFlags.All) == ((flagTest & ~((int)GridFlags.Effect)) & (int)GridFlags.All);
                     if ((flagTest & (int)GridFlags.Player) > 0) Debug.Log("Tileset application 2: " + match);
                 }
             }
@@ -146,9 +146,9 @@ public class TilePattern
             // Bits outside the low four are negative conditions. The pattern shifted right by 8
             // must share no bit with the cell, so a Not* flag excludes the cell with the matching
             // positive bit.
-            if (((int)(flagPattern[i]) & ((int)(~15))) > 0)
+            if (((int)(flagPattern[i]) & ~((int)GridFlags.All)) > 0)
             {
-                match &= (((int)(flagPattern[i]) >> 8) & flagTest) <= 0;
+                match &= (((int)(flagPattern[i]) >> (int)GridFlags.NegativeShift) & flagTest) <= 0;
                 if ((flagTest & (int)GridFlags.Player) > 0) Debug.Log("Tileset application 4: " + match);
             }
             if (!match)
