@@ -181,13 +181,13 @@ public class TerrainChangeHandler : GameEventHandler
 	{
 		GridLevel grid = _event.grid;
 
-		// ReApplyTo returns how many walls broke; the refresh plays at most one break sound
-		// whatever the count.
+		// ReApplyTo returns how many dirty cells it redrew; the refresh plays at most one break
+		// sound whatever the count.
 		int wallBreaks = grid.Tileset.ReApplyTo(grid);
 		
 		if (wallBreaks > 0)
 		{
-			// The flag passed to the sound event is true only when more than 18 walls broke.
+			// The flag passed to the sound event is true only when more than 18 cells were redrawn.
 			EventManager.AddEvent(new AudioWallBreakEvent(0f, (wallBreaks > 18)));
 		}
 		

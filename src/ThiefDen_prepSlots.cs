@@ -57,7 +57,7 @@ public class LockerSlot : OccupiedSlot {
         // handed to the player. Requires item to be set; the parameterless constructor leaves it
         // null.
         InventoryItem newItem = (InventoryItem)InstanceBuilder.Build(item.GetType());
-        // The built copy has the Locked flag cleared so it behaves as a normal inventory item in
+        // The built copy has the Lockerable flag cleared so it behaves as a normal inventory item in
         // the run.
         newItem.ItemType &= ~InventoryItemType.Lockerable;
         newItem.FromLocker = true;

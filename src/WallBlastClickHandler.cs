@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Wall blast targeting mode. Only revealed cells flagged HIDDEN_PLACEMENT can be targeted.
+/// Wall blast targeting mode. Only revealed cells flagged Destructible can be targeted.
 /// </summary>
 public class WallBlastClickHandler : GlyphClickHandler
 {

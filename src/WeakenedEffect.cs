@@ -35,7 +35,7 @@ public class WeakenedEffect : AppliedEffect
     public override void Apply()
     {
         // The base class is applied first. The sound is then chosen per affected entity, and both
-        // sounds play when the flags mark player and companion.
+        // sounds play when the flags mark player and enemy.
         base.Apply();
         if ((effectManager.AffectedEntity & Affects.Player) > 0)
         {
