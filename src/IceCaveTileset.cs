@@ -204,7 +204,7 @@ public class IceCaveTileset : Tileset
         //// -- Optional Patterns -- /////
         
         //Arches
-        newPattern = new TilePattern(this, SpriteLevel.Wall, appearanceChance: 2, maxAppearances: 40);
+        newPattern = new TilePattern(this, SpriteLevel.Wall, _minApplications: 2, _maxApplications: 40);
         newPattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Destructible, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All); //Mosly wall
         newPattern.AddTile(33);
         newPattern.AddTile(34);
@@ -219,7 +219,7 @@ public class IceCaveTileset : Tileset
         optionalTilePatterns.Add(newPattern);
         
         //Vents
-        newPattern = new TilePattern(this, SpriteLevel.Floor, appearanceChance: 35, maxAppearances: 111);
+        newPattern = new TilePattern(this, SpriteLevel.Floor, _minApplications: 35, _maxApplications: 111);
         newPattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Passable | GridFlags.NotPassable, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All); //Mostly Floor
         newPattern.AddTile(35);
         newPattern.AddTile(36);
@@ -229,7 +229,7 @@ public class IceCaveTileset : Tileset
         optionalTilePatterns.Add(newPattern);
         
         //Torches
-        newPattern = new TilePattern(this, SpriteLevel.Wall, appearanceChance: 1, maxAppearances: 2);
+        newPattern = new TilePattern(this, SpriteLevel.Wall, _minApplications: 1, _maxApplications: 2);
         newPattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Destructible, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All); //Mostly wall
         newPattern.AddTile(50);
         newPattern.AddTile(52);

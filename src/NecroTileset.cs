@@ -185,7 +185,7 @@ public class NecroTileset : Tileset
         //// -- Optional Patterns -- /////
         
         //Arches
-        newPattern = new TilePattern(this, SpriteLevel.Floor, appearanceChance: 26, maxAppearances: 66);
+        newPattern = new TilePattern(this, SpriteLevel.Floor, _minApplications: 26, _maxApplications: 66);
         newPattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Passable | GridFlags.NotPassable, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
         newPattern.AddTile(33);
         newPattern.AddTile(34);
@@ -193,7 +193,7 @@ public class NecroTileset : Tileset
         optionalTilePatterns.Add(newPattern);
         
         //Vents
-        newPattern = new TilePattern(this, SpriteLevel.Floor, appearanceChance: 36, maxAppearances: 59);
+        newPattern = new TilePattern(this, SpriteLevel.Floor, _minApplications: 36, _maxApplications: 59);
         newPattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Passable | GridFlags.NotPassable, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
         newPattern.AddTile(41);
         newPattern.AddTile(42);
@@ -201,7 +201,7 @@ public class NecroTileset : Tileset
         optionalTilePatterns.Add(newPattern);
         
         //Grate
-        newPattern = new TilePattern(this, SpriteLevel.Floor, appearanceChance: 45, maxAppearances: 88);
+        newPattern = new TilePattern(this, SpriteLevel.Floor, _minApplications: 45, _maxApplications: 88);
         newPattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Passable | GridFlags.NotPassable, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All);
         newPattern.AddTile(44);
         newPattern.AddTile(52);
@@ -212,7 +212,7 @@ public class NecroTileset : Tileset
         optionalTilePatterns.Add(newPattern);
         
         //Torches
-        newPattern = new TilePattern(this, SpriteLevel.Wall, appearanceChance: 45, maxAppearances: 60);
+        newPattern = new TilePattern(this, SpriteLevel.Wall, _minApplications: 45, _maxApplications: 60);
         newPattern.SetFlagPattern(GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.Destructible, GridFlags.All, GridFlags.All, GridFlags.All, GridFlags.All); //Mosly wall
         newPattern.AddTile(49);
         newPattern.AddTile(50);

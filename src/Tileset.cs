@@ -19,12 +19,12 @@ public class TilePattern
     /// <summary>
     /// The min and max counts are read only when the pattern is in optionalTilePatterns.
     /// </summary>
-    public TilePattern(Tileset _parentTileset, SpriteLevel _spriteLevel, float appearanceChance = -1, float maxAppearances = -1)
+    public TilePattern(Tileset _parentTileset, SpriteLevel _spriteLevel, float _minApplications = -1, float _maxApplications = -1)
     {
         parentTileset = _parentTileset;
         spriteLevel = _spriteLevel;
-        minApplications = (int)appearanceChance;
-        maxApplications = (int)maxAppearances;
+        minApplications = (int)_minApplications;
+        maxApplications = (int)_maxApplications;
         tiles = new List<int>();
         // Every slot starts as All, which matches any cell that has at least one All bit set.
         flagPattern = new GridFlags[9];
