@@ -38,12 +38,7 @@ public class IslandGenerator : GeneratorBase
 
         //build the first centre
         GridPos startPos = new GridPos(xBlocks / 2, yBlocks / 2);
-        List<GridPos> startIsland = BuildIsland(startPos, minIslandRadius, maxIslandRadius);
-        if (startIsland == null)
-        {
-            startIsland = BuildIsland(startPos, maxIslandRadius, maxIslandRadius);
-        }
-        islands.Add(startIsland);
+        islands.Add(BuildStartIsland(startPos));
         islandCenters.Add(startPos);
 
         // Stop once the ground count reaches the target, e.g. 20x20 = 400 tiles / 1.7 gives 235.
@@ -82,12 +77,7 @@ public class IslandGenerator : GeneratorBase
                 islandCenters.Clear();
                 islands.Clear();
 
-                startIsland = BuildIsland(startPos, minIslandRadius, maxIslandRadius);
-                if (startIsland == null)
-                {
-                    startIsland = BuildIsland(startPos, maxIslandRadius, maxIslandRadius);
-                }
-                islands.Add(startIsland);
+                islands.Add(BuildStartIsland(startPos));
                 islandCenters.Add(startPos);
             }
             // Inside walkable areas, tiles that have no plain air neighbour become breakable.
@@ -262,6 +252,18 @@ public class IslandGenerator : GeneratorBase
                 }
             }
         }
+    }
+
+    // The start island must exist, so one that comes out too small is built again at the
+    // maximum radius, which always succeeds on the freshly reset grid.
+    private List<GridPos> BuildStartIsland(GridPos _centre)
+    {
+        List<GridPos> island = BuildIsland(_centre, minIslandRadius, maxIslandRadius);
+        if (island == null)
+        {
+            island = BuildIsland(_centre, maxIslandRadius, maxIslandRadius);
+        }
+        return island;
     }
 
     /// <summary>
