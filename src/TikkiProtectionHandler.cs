@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Constructed with 10 passed to the base handler. Both subscribed events have empty bodies, so
-/// ApplyProtection is never called from this class.
+/// Constructed with 10 passed to the base handler. Applies the protection after each level-up or
+/// level change.
 /// </summary>
 public class TikkiProtectionHandler : GameEventHandler {
     public TikkiProtectionHandler() :
@@ -33,8 +33,10 @@ public class TikkiProtectionHandler : GameEventHandler {
     }
 
     public virtual void ProcessGameEvent( LevelUpEvent _event ) {
+        ApplyProtection();
     }
 
     public virtual void ProcessGameEvent( ChangeLevelNumberEvent _event ) {
+        ApplyProtection();
     }
 }

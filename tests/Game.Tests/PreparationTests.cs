@@ -74,7 +74,7 @@ public class PreparationTests
 		Click(_b => _b.slotType == typeof(GlyphMagnet_Fireball));
 		Harness.Post(new UIShowBuildingPanelEvent(KingdomManager.kingdom.Buildings.First(_b => _b is Church_lvl2)));
 		Harness.Post(new UIShowBuildingPanelEvent(KingdomManager.kingdom.Buildings.First(_b => _b is Witch_lvl1)));
-		Harness.Click(PlayerLoop.FindAll<PrepToggleButton>().First(_b => _b.child is Church_ChooseGod_GlowingGuardian), MouseEventType.mouseClick);
+		Harness.Click(PlayerLoop.FindAll<PrepToggleButton>().First(_b => _b.child is Church_ChooseGod_TikkiTooki), MouseEventType.mouseClick);
 		Harness.Click(PlayerLoop.FindAll<PrepToggleButton>().First(_b => _b.child is Witch_Antidote), MouseEventType.mouseClick);
 		Assert.Equal(63, KingdomManager.kingdom.PreparationCost);
 		Assert.True(Harness.Play());
@@ -86,7 +86,10 @@ public class PreparationTests
 		int x = GameManager.player.GridPosX;
 		int y = GameManager.player.GridPosY;
 		Assert.Contains(Enumerable.Range(-2, 5).SelectMany(_dx => Enumerable.Range(-2, 5).Where(_dy => grid.InBounds(new GridPos(x + _dx, y + _dy))).SelectMany(_dy => grid.GetPickupList(x + _dx, y + _dy))),
-			_p => _p is AltarInteraction && ((AltarInteraction)_p).god is GodGlowingGuardian);
+			_p => _p is AltarInteraction && ((AltarInteraction)_p).god is GodTikkiTooki);
+		// Her devotion: after a level-up, enemies below the player's level are protected from death.
+		Harness.Post(new ExperienceEvent(GameManager.player, null, GameManager.player.ExpNextLevel), 10);
+		Assert.Contains(Harness.Cells(grid).Select(_c => grid.GetEnemy(_c.x, _c.y)), _e => _e != null && _e.Level < GameManager.player.Level && _e.Effects.CheckEffect(typeof(DeathProtectionEffect)));
 		Harness.AssertClean(output);
 	}
 
