@@ -58,10 +58,10 @@ public class TutorialPuzzle05Handler : GameEventHandler {
 	}
 	
 	/// <summary>
-	/// Level 1 shows two bubbles at once, one anchored on the player's current cell.
+	/// Reaching level 2 shows two bubbles at once, one anchored on the player's current cell.
 	/// </summary>
 	public virtual void ProcessGameEvent (LevelUpEvent _event) {		
-		if (_event.player.Level == 1) {
+		if (_event.level == 2) {
 			SpeechBubblePanel.CreateNew(TextManager.getTextManager().GetText("PuzzleTutorial_Message026"), null, 
 				ImageAlign.left, SpeechBubblePanel.ConvertGridPos(GameManager.gridManager.CurrentGrid, 4, 0), 
 				SpeechBubbleAlign.up, SpeechBubbleType.game_event);
@@ -69,7 +69,7 @@ public class TutorialPuzzle05Handler : GameEventHandler {
 				ImageAlign.left, SpeechBubblePanel.ConvertGridPos(GameManager.gridManager.CurrentGrid, GameManager.player.GridPosX, GameManager.player.GridPosY), 
 				SpeechBubbleAlign.down, SpeechBubbleType.game_event);
 		}
-		if (_event.player.Level == 2) {
+		if (_event.level == 3) {
 			SpeechBubblePanel.CreateNew(TextManager.getTextManager().GetText("PuzzleTutorial_Message027"), null, 
 				ImageAlign.left, new Vector2(20.0f, 2.0f), 
 				SpeechBubbleAlign.left, SpeechBubbleType.game_event);
@@ -89,10 +89,10 @@ public class TutorialPuzzle05Handler : GameEventHandler {
 	}	
 	
 	/// <summary>
-	/// Needs the move hint first, so attacking a Gorgon earlier shows nothing.
+	/// Needs the move hint first, so attacking the PuzzleGorgon01 earlier shows nothing.
 	/// </summary>
 	public virtual void ProcessGameEvent (AttackEvent _event) {		
-		if (messageCount == 2 && _event.enemy.GetType() == typeof(Gorgon)) {
+		if (messageCount == 2 && _event.enemy.GetType() == typeof(PuzzleGorgon01)) {
 			messageCount++;
 			SpeechBubblePanel.CreateNew(TextManager.getTextManager().GetText("PuzzleTutorial_Message024"), null, 
 				ImageAlign.left, SpeechBubblePanel.ConvertGridPos(GameManager.gridManager.CurrentGrid, _event.enemy.GridPosX, _event.enemy.GridPosY), 
