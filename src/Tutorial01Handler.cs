@@ -64,7 +64,7 @@ public class Tutorial01Handler : GameEventHandler {
       EventManager.AddEvent(new GlowSpawnEvent(_event.parentLevel, new GridPos(6, 10), false));
 
       EventManager.AddEvent(new GlowSpawnEvent(_event.parentLevel, new GridPos(13, 11), false));
-      EventManager.AddEvent(new GlowSpawnEvent(_event.parentLevel, new GridPos(14, 16), false));
+      EventManager.AddEvent(new GlowSpawnEvent(_event.parentLevel, new GridPos(13, 16), false));
       EventManager.AddEvent(new GlowSpawnEvent(_event.parentLevel, new GridPos(11, 9), false));
     }
 
