@@ -24,12 +24,12 @@ public class Trophy05Quest : TrophyQuestBase
 	}
 	
 	/// <summary>
-	/// One text panel; the heading key is the one given below.
+	/// One text panel under its own heading.
 	/// </summary>
 	public override void DoCompletionToast()
 	{
 		List<ToastInfoPanelBase> infoPanels = new List<ToastInfoPanelBase>();
 		infoPanels.Add(ToastInfoTextPanel.CreateNew(TextManager.getTextManager().GetText("Quest_Trophy05Quest_Completion")));
-        EventManager.AddEvent(new UIToastAddEvent(ToastTextPanel.CreateNew(TextManager.getTextManager().GetText("Quest_FindGoblins_Heading"), infoPanels)));
+        EventManager.AddEvent(new UIToastAddEvent(ToastTextPanel.CreateNew(TextManager.getTextManager().GetText("Quest_Trophy05Quest_Heading"), infoPanels)));
 	}
 }
