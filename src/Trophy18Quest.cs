@@ -28,14 +28,13 @@ public class Trophy18Quest : TrophyQuestBase
 	}
 	
 	/// <summary>
-	/// Queues two toasts that share the same panel list.
+	/// One text panel under its own heading.
 	/// </summary>
 	public override void DoCompletionToast()
 	{
 		List<ToastInfoPanelBase> infoPanels = new List<ToastInfoPanelBase>();
 		infoPanels.Add(ToastInfoTextPanel.CreateNew(TextManager.getTextManager().GetText("Quest_Trophy18Quest_Completion")));
 		EventManager.AddEvent(new UIToastAddEvent(ToastTextPanel.CreateNew(TextManager.getTextManager().GetText("Quest_Trophy18Quest_Heading"), infoPanels)));
-		EventManager.AddEvent(new UIToastAddEvent(ToastTextPanel.CreateNew(TextManager.getTextManager().GetText("Quest_Trophy16Quest_Heading"), infoPanels)));
 		
 	}
 }
