@@ -118,8 +118,8 @@ public class TranslocationSealClickHandler : ClickHandler
     {
         // While the seal is armed, no item use goes through.
         _event.canUse = false;
-        // Clicking the seal itself, or a CompressionSealItem, cancels the mode instead.
-        if (_event.item == translocationSeal || _event.item.GetType() == typeof(CompressionSealItem))
+        // Clicking the seal itself, or any other translocation seal, cancels the mode instead.
+        if (_event.item == translocationSeal || _event.item.GetType() == typeof(TranslocationSealItem))
         {
             RemoveHandler();
             return;
