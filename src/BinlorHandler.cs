@@ -161,12 +161,10 @@ public class BinlorHandler : BaseGodHandler
 
 	public virtual void ProcessGameEvent(BoonWallWipeEvent _event)
 	{
-		// This boon is marked used even when too few walls are revealed and the message is shown
-		// instead. Skin, Form and Fist mark it only on success.
-		_event.god.SetBoonUsed(_event);
 		int revealedWalls = GameManager.gridManager.CurrentGrid.CountRevealedWalls();
 		if (revealedWalls >= 3)
 		{
+			_event.god.SetBoonUsed(_event);
 			EventManager.AddEvent(new BinlorWallBlastEvent(GameManager.player, 3));
 			GameEventHandler firstStrikeHandler = EventManager.GetHandlerByType(typeof(OnceOffFirstStrikeHandler));
 			// Adds the one-off first strike only if no such handler exists and the player has no
@@ -250,11 +248,10 @@ public class BinlorHandler : BaseGodHandler
 
 	public virtual void ProcessGameEvent(BoonStoneHeartEvent _event)
 	{
-		// Marked used before the 15-wall check, so a failed attempt still spends the boon.
-		_event.god.SetBoonUsed(_event);
 		int revealedWalls = GameManager.gridManager.CurrentGrid.CountRevealedWalls();
 		if (revealedWalls >= 15)
 		{
+			_event.god.SetBoonUsed(_event);
 			EventManager.AddEvent(new BinlorWallBlastEvent(GameManager.player, 15));
 			GridLevel currentGrid = GameManager.gridManager.CurrentGrid;
 			for (int x = 0; x < currentGrid.xBlocks; x++)
