@@ -258,15 +258,15 @@ public class EnemyDamageHandler : GameEventHandler
         {
             return;
         }
-        // If the target cell holds an enemy, a new blink to a random teleport cell is queued. This
-        // one still goes ahead to the original cell. If no clear cells remain, the blink is
-        // dropped.
+        // If the target cell holds an enemy, a new blink to a random teleport cell is queued in
+        // place of this one. If no clear cells remain, the blink is dropped.
         if (_event.enemy.ParentLevel.IsEnemy(_event.gridPos.x, _event.gridPos.y))
         {
             if (_event.enemy.ParentLevel.CountClearBlocks() > 0)
             {
                 GridPos targetGridPos = _event.enemy.ParentLevel.GetMonsterTeleportLocation();
                 EventManager.AddEvent(new EnemyBlinkEvent(_event.enemy, targetGridPos, _event.distantAllowed));
+                return;
             }
             else
             {

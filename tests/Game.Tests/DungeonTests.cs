@@ -148,6 +148,19 @@ public class DungeonTests
 	}
 
 	[Fact]
+	public void BlinkOntoAnotherEnemyGoesToAClearCellInstead()
+	{
+		Harness.StartRun(typeof(RaceHuman), typeof(ClassFighter), Dungeon(typeof(HalflingDungeon)));
+		EnemyBase blinker = SpawnBeside(typeof(Zombie), 1, null);
+		EnemyBase other = SpawnBeside(typeof(Zombie), 1, null);
+		GridPos at = new GridPos(other.GridPosX, other.GridPosY);
+		Harness.Post(new EnemyBlinkEvent(blinker, at, true), 10);
+		Assert.Same(other, Harness.Grid.GetEnemy(at.x, at.y));
+		Assert.Same(blinker, Harness.Grid.GetEnemy(blinker.GridPosX, blinker.GridPosY));
+		Assert.Empty(Harness.Faults());
+	}
+
+	[Fact]
 	public void ExperiencePastTheThresholdLevelsUp()
 	{
 		Harness.StartRun(typeof(RaceHuman), typeof(ClassFighter), Dungeon(typeof(HalflingDungeon)));
