@@ -118,8 +118,8 @@ public class TavernPanel : BuildingBasePanel
                 ///////// end that lil functionality
                 
                 testQuestButton.AddEvent(MouseEventType.mouseOver, typeof(UISetTextEvent), panelText, questDescription);
-                // Runs the hover handlers once before the mouse-out handler exists, so panelText
-                // shows this quest's description until the pointer first leaves a button.
+                // Running over then out once sets the button's hover look; it fires no hover
+                // events, so panelText keeps the tavern description.
                 testQuestButton.MouseOver();
                 testQuestButton.MouseOut();
                 testQuestButton.AddEvent(MouseEventType.mouseOut, typeof(UISetTextEvent), panelText, TextManager.getTextManager().GetText("Tavern_Description"));
